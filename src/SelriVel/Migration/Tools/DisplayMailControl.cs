@@ -106,7 +106,7 @@ namespace SelriVel.Migration.Tools
 				// The checked-folder list and the archive reader are reset each time the control
 				// loads a file.
 				Message.ObjCheckResult = new List<string>();
-				Message.ObjZipFiledll = new ZipFile(Message.StrFileName);
+				Message.ObjZipFiledll = new ZipFileReader.ZipFile(Message.StrFileName);
 				addFirstNode();
 				loadPreviewWebBrowser();
 			}

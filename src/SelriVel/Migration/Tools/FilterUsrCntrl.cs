@@ -12,7 +12,6 @@ using SelriVel.Migration.Tools.Properties;
 using log4net;
 using System.Diagnostics;
 using Microsoft.Win32;
-using OutlookMacExporter_X32;
 
 namespace SelriVel.Migration.Tools
 {

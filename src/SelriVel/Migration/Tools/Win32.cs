@@ -27,5 +27,20 @@ namespace SelriVel.Migration.Tools
                                                         uint cbSizeFileInfo,
                                                         uint uFlags);
         // End of Get File Info Declare
+
+        /// <summary>
+        /// File information filled by SHGetFileInfo.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+        public struct SHFILEINFO
+        {
+            public IntPtr hIcon;
+            public int iIcon;
+            public uint dwAttributes;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+            public string szDisplayName;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+            public string szTypeName;
+        }
     }
 }

@@ -21,7 +21,6 @@ using System.Resources;
 using System.Threading;
 using System.Xml;
 using Redemption;
-using DatabaseMigration;
 using PrinoVex.Gadgets;
 
 namespace SelriVel.Migration.Tools

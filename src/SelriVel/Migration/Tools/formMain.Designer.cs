@@ -81,6 +81,7 @@ namespace SelriVel.Migration.Tools
             this.toolStripProgBar = new System.Windows.Forms.ToolStripProgressBar();
             this.toolStripStatuslblName = new System.Windows.Forms.ToolStripStatusLabel();
             this.pnlMain = new System.Windows.Forms.Panel();
+            this.backWorker = new System.ComponentModel.BackgroundWorker();
             this.menuStripMain.SuspendLayout();
             this.toolStripMain.SuspendLayout();
             this.statusStripMail.SuspendLayout();
@@ -277,6 +278,10 @@ namespace SelriVel.Migration.Tools
             this.pnlMain.Name = "pnlMain";
             this.pnlMain.Size = new System.Drawing.Size(864, 516);
             this.pnlMain.TabIndex = 3;
+            // 
+            // backWorker
+            // 
+            this.backWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backWorker_DoWork);
             // 
             // formMain
             // 

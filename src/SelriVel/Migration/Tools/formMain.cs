@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using PrinoVex.Gadgets;
-using PrinoVex.GadgetsRedemptionLib;
-using PrinoVex.UIFramework;
 
 using log4net;
 
@@ -22,6 +20,7 @@ namespace SelriVel.Migration.Tools
 
         private string m_strFileName;
         private string m_strScanTime;
+        private DateTime m_objScanStart;
         private Processing m_objProcess;
 
         public delegate void OnCalendarComplition(object p_obj);
@@ -483,6 +482,132 @@ namespace SelriVel.Migration.Tools
                 m_objLogFile.Error("formMain Class -> openOLMFileDialog() ::" + ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
             }
+        }
+
+        /// <summary>
+        /// Advanced mode: scans the chosen file into the database off the UI thread while the
+        /// display control grows its folder tree and the menus wait. A file scanned before is
+        /// scanned afresh, so one row stays for it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void scanOLMFile()
+        {
+            try
+            {
+                Message.ObjAddToDb = new OLMManager.AddOLMToDatabase();
+                int l_intOldFileId = Message.ObjAddToDb.fetchFileId(Message.StrFileName, "yes");
+                if (l_intOldFileId > 0)
+                {
+                    Message.ObjAddToDb.callToDeleteTable(l_intOldFileId);
+                    Message.ObjAddToDb.deleteEntryFromTable(OLMManager.TableName.StrTBLFile, OLMManager.FileFields.StrFileID + " = " + l_intOldFileId);
+                }
+                Message.bCalendarScanOnce = true;
+                Message.bContactScanOnce = true;
+                Message.bTaskScanOnce = true;
+                Message.ObjAddToDb.raiseFileId += new OLMManager.AddOLMToDatabase.onFetchingFileId(f_objAddToDb_raiseFileId);
+                Message.ObjAddToDb.createTreeView += new OLMManager.AddOLMToDatabase.OnCreateTreeView(f_objAddToDb_createTreeView);
+                Message.ObjAddToDb.CalendarComplition += new OLMManager.AddOLMToDatabase.OnCalendarComplition(f_objAddToDb_CalendarComplition);
+                Message.ObjAddToDb.ContactComplition += new OLMManager.AddOLMToDatabase.OnContactComplition(f_objAddToDb_ContactComplition);
+                Message.ObjAddToDb.TaskComplition += new OLMManager.AddOLMToDatabase.OnTaskComplition(f_objAddToDb_TaskComplition);
+                Message.ObjAddToDb.CompletionEvent += new OLMManager.AddOLMToDatabase.OnCompletion(f_objAddToDb_CompletionEvent);
+
+                Message.ObjDisplayControl = new DisplayMailControl();
+                LoadControl.loadDisplayMailControl();
+                menuStripMain.Enabled = false;
+                toolStripMain.Enabled = false;
+                toolStripProgBar.Style = ProgressBarStyle.Marquee;
+                toolStripProgBar.Visible = true;
+                toolStripStatuslblName.Visible = true;
+                m_objScanStart = DateTime.Now;
+                backWorker.RunWorkerAsync();
+            }
+            catch (System.Exception ex)
+            {
+                m_objLogFile.Error("formMain Class -> scanOLMFile() ::" + ex.Message);
+                m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
+            }
+        }
+
+        private void backWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            Message.ObjAddToDb.callReadZipFile(Message.StrFileName, "");
+        }
+
+        private void f_objAddToDb_raiseFileId(object p_obj)
+        {
+            Message.IntFileId = (int)p_obj;
+        }
+
+        private void f_objAddToDb_createTreeView(object p_obj)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new OnCreateTreeView(f_objAddToDb_createTreeView), p_obj);
+                return;
+            }
+            Message.ObjDisplayControl.createTreeView(p_obj);
+        }
+
+        /// <summary>
+        /// The Calendar, Contact and Task folder rows are made once per scan, with their first item,
+        /// and every item is stored under that folder's id.
+        /// </summary>
+        private int addScanFolder(string p_strFolder, ref bool p_bScanOnce)
+        {
+            if (p_bScanOnce)
+            {
+                Message.ObjAddToDb.callInsertFolderInfo("", p_strFolder, Message.IntFileId);
+                Message.ObjDisplayControl.createTreeView(p_strFolder);
+                p_bScanOnce = false;
+            }
+            return Message.ObjAddToDb.fetchFolderIdFromPath(p_strFolder, Message.IntFileId);
+        }
+
+        private void f_objAddToDb_CalendarComplition(object p_obj)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new OnCalendarComplition(f_objAddToDb_CalendarComplition), p_obj);
+                return;
+            }
+            Message.ObjAddToDb.callAddCalendarToDB(p_obj, Message.IntFileId.ToString(), addScanFolder(Message.StrCal, ref Message.bCalendarScanOnce));
+        }
+
+        private void f_objAddToDb_ContactComplition(object p_obj)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new OnContactComplition(f_objAddToDb_ContactComplition), p_obj);
+                return;
+            }
+            Message.ObjAddToDb.callAddContactToDB(p_obj, Message.IntFileId.ToString(), addScanFolder(Message.StrContact, ref Message.bContactScanOnce));
+        }
+
+        private void f_objAddToDb_TaskComplition(object p_obj)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new OnTaskComplition(f_objAddToDb_TaskComplition), p_obj);
+                return;
+            }
+            Message.ObjAddToDb.callAddTaskToDB(p_obj, Message.IntFileId.ToString(), addScanFolder(Message.StrTask, ref Message.bTaskScanOnce));
+        }
+
+        /// <summary>
+        /// The scan ends: the file's row turns to status yes with its scan time, and the scanned
+        /// files are listed.
+        /// </summary>
+        private void f_objAddToDb_CompletionEvent()
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new OnCompletion(f_objAddToDb_CompletionEvent));
+                return;
+            }
+            m_strScanTime = (DateTime.Now - m_objScanStart).ToString(@"hh\:mm\:ss");
+            Message.ObjAddToDb.updateFileInfo("yes", m_strScanTime, Message.IntFileId);
+            Message.bFileScanComplete = true;
+            loadAndSaveOtherContents();
         }
         #endregion Methods
     }
