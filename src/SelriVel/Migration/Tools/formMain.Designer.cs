@@ -114,7 +114,6 @@ namespace SelriVel.Migration.Tools
             this.activateProductToolStripMenuItem.Name = "activateProductToolStripMenuItem";
             this.activateProductToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
             this.activateProductToolStripMenuItem.Text = "&Activate Software";
-            this.activateProductToolStripMenuItem.Visible = false;
             this.activateProductToolStripMenuItem.Click += new System.EventHandler(this.activateProductToolStripMenuItem_Click);
             // 
             // openToolStripMenuItem
@@ -195,7 +194,6 @@ namespace SelriVel.Migration.Tools
             this.toolStripHistory.Name = "toolStripHistory";
             this.toolStripHistory.Size = new System.Drawing.Size(82, 35);
             this.toolStripHistory.Text = "&History";
-            this.toolStripHistory.Visible = false;
             this.toolStripHistory.Click += new System.EventHandler(this.toolStripScannedFile_Click);
             // 
             // toolStripSupport
