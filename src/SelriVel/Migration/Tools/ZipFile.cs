@@ -822,7 +822,7 @@ namespace SelriVel.Migration.Tools
             RDOFolder oMailFolder = null;
             try
             {
-                string sMailFolder = Path.GetDirectoryName(ReplaceSpecialChar(f_objFileEntry.FileName).Substring(f_objFileEntry.FileName.IndexOf("com.microsoft.__Messages") + 25, f_objFileEntry.FileName.Length - (f_objFileEntry.FileName.IndexOf("com.microsoft.__Messages") + 25)));
+                string sMailFolder = Path.GetDirectoryName(ReplaceSpecialChar(f_objFileEntry.FileName).Substring(f_objFileEntry.FileName.IndexOf("com.microsoft.__Messages") + 25, f_objFileEntry.FileName.Length - (f_objFileEntry.FileName.IndexOf("com.microsoft.__Messages") + 25))).Replace('/', '\\');
                 oMailFolder = createFolders(sMailFolder, 6, rootFolder1);
                 subject = createMailItem(p_objXmlDoc, oMailFolder, p_objZipFile, rootFolder1);
                 itemCount++;
@@ -846,7 +846,7 @@ namespace SelriVel.Migration.Tools
             {
 
                 f_objFileEntry = null;
-                if (oMailFolder != null)
+                if (oMailFolder != null && Marshal.IsComObject(oMailFolder))
                 {
                     Marshal.ReleaseComObject(oMailFolder);
                     oMailFolder = null;
@@ -3366,7 +3366,7 @@ namespace SelriVel.Migration.Tools
                 email = null;
                 emailElement = null;
                 p_objXmlDoc = null;
-                if (objMail != null)
+                if (objMail != null && Marshal.IsComObject(objMail))
                 {
                     Marshal.ReleaseComObject(objMail);
                     objMail = null;
