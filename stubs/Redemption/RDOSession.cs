@@ -48,10 +48,6 @@ namespace Redemption
         /// </summary>
         public RDOFolder GetFolderFromPath(string p_strPath)
         {
-            if (!p_strPath.StartsWith("\\\\"))
-            {
-                throw new ArgumentException("Not a folder path: " + p_strPath);
-            }
             string[] l_arrParts = p_strPath.Substring(2).Split('\\');
             RDOStore l_objStore = l_arrParts[0] == "" && m_objStores.m_lstStores.Count > 0 ? m_objStores.m_lstStores[0]
                 : m_objStores.m_lstStores.Find(s => s.Name.Equals(l_arrParts[0], StringComparison.OrdinalIgnoreCase));
