@@ -1,6 +1,7 @@
 namespace PrinoVex.Gadgets
 {
     using System;
+    using System.Collections.Generic;
     using System.Data;
     using System.Windows.Forms;
     using log4net;
@@ -36,6 +37,10 @@ namespace PrinoVex.Gadgets
         private int m_intCurrentPage;
         private int m_intTotalPage;
         private string m_strFolder;
+
+        // names of hidden columns the grid took out: Mono builds the grid's columns again when its
+        // window is made, and the columns callers hid are hidden again then
+        private List<string> m_objHiddenColumns = new List<string>();
 
         /// <summary>
         /// Initializes a new instance of the PagingControl class and shows the first page
@@ -90,6 +95,8 @@ namespace PrinoVex.Gadgets
             this.DataGrid.MultiSelect = false;
             this.DataGrid.RowHeadersVisible = false;
             this.DataGrid.BackgroundColor = System.Drawing.Color.White;
+            this.DataGrid.ColumnRemoved += new DataGridViewColumnEventHandler(this.DataGrid_ColumnRemoved);
+            this.DataGrid.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.DataGrid_DataBindingComplete);
 
             this.Controls.Add(this.DataGrid);
             this.Controls.Add(this.TopBar);
@@ -129,6 +136,26 @@ namespace PrinoVex.Gadgets
                 m_objLogFile.Error("PagingControl -> showPage() ::" + exc.Message);
                 m_objLogFile.Error("Stack Strace :: " + exc.StackTrace);
             }
+        }
+
+        private void DataGrid_ColumnRemoved(object sender, DataGridViewColumnEventArgs e)
+        {
+            if (!e.Column.Visible)
+            {
+                m_objHiddenColumns.Add(e.Column.Name);
+            }
+        }
+
+        private void DataGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (string strName in m_objHiddenColumns)
+            {
+                if (DataGrid.Columns[strName] != null)
+                {
+                    DataGrid.Columns[strName].Visible = false;
+                }
+            }
+            m_objHiddenColumns.Clear();
         }
 
         private void btnFirst_Click(object sender, EventArgs e)
