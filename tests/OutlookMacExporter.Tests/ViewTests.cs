@@ -1,0 +1,121 @@
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PrinoVex.Gadgets;
+using SelriVel.Migration.Tools;
+using Xunit;
+
+namespace OutlookMacExporter.Tests
+{
+    /// <summary>
+    /// The views: the mail grid's paging, the contact search and a task's recurrence text.
+    /// </summary>
+    public class ViewTests
+    {
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static DataTable Table(params string[] columns)
+        {
+            var table = new DataTable();
+            foreach (string column in columns) table.Columns.Add(column);
+            return table;
+        }
+
+        // The mail grid as DisplayMailControl builds it, with the offsets column hidden as
+        // loadMailInfoToGridView hides it.
+        static PagingControl MailGrid(int rows)
+        {
+            DataTable table = Table("EmailID", "Subject", "StartOffset");
+            for (int i = 0; i < rows; i++) table.Rows.Add(i, "Mail " + i, 0);
+            Message.StrCurrentFolder = "Inbox";
+            var display = new DisplayMailControl();
+            display.loadPagingControl(table);
+            var paging = Field<PagingControl>(display, "m_objPagingCntrl");
+            paging.DataGrid.Columns["StartOffset"].Visible = false;
+            return paging;
+        }
+
+        static void Press(PagingControl paging, string button)
+        {
+            paging.TopBar.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+        }
+
+        static string Page(PagingControl paging)
+        {
+            return string.Join(",", paging.DataGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["EmailID"].Value));
+        }
+
+        [Fact]
+        public void MailGridShowsTenRowsAPageAndPagesThroughThem()
+        {
+            PagingControl paging = MailGrid(25);
+            Assert.Equal("0,1,2,3,4,5,6,7,8,9", Page(paging));
+            Press(paging, "Next");
+            Assert.Equal("10,11,12,13,14,15,16,17,18,19", Page(paging));
+            Assert.Equal("10", paging.DataGrid.SelectedRows[0].Cells["EmailID"].Value);
+            Assert.False(paging.DataGrid.Columns["StartOffset"].Visible);
+            Press(paging, "Next");
+            Assert.Equal("20,21,22,23,24", Page(paging));
+            Press(paging, "Previous");
+            Press(paging, "First");
+            Assert.Equal("0,1,2,3,4,5,6,7,8,9", Page(paging));
+        }
+
+        [Theory]
+        [InlineData(20, "10,11,12,13,14,15,16,17,18,19")]
+        [InlineData(21, "20")]
+        [InlineData(0, "")]
+        public void LastPageHoldsTheRemainingRows(int rows, string lastPage)
+        {
+            PagingControl paging = MailGrid(rows);
+            Press(paging, "Last");
+            Assert.Equal(lastPage, Page(paging));
+        }
+
+        [Theory]
+        [InlineData("ali", "Alice Smith,alicia keys")]
+        [InlineData("O'Brien", "Pat O'Brien")]
+        [InlineData("100%", "100% Pure")]
+        [InlineData("[Admin]", "Dan [Admin]")]
+        public void ContactSearchShowsTheCardsWhoseNameHoldsTheText(string search, string found)
+        {
+            DataTable table = Table("Name", "CellPhone", "BirthDay", "BusinessTitle", "EmailAddress", "Annivarsary", "NickName",
+                "NotesP", "Pager", "SpouseName", "HPhone", "BPhone", "PrimePhone", "HAddr", "HCity", "HState", "HCountry",
+                "HZipCode", "BCompany", "Baddr", "BCity", "BState", "BCountry", "BZipCode", "BFax", "Bhome");
+            foreach (string name in new[] { "Alice Smith", "Bob Jones", "alicia keys", "Pat O'Brien", "100% Pure", "Dan [Admin]", "100 Main" })
+                table.Rows.Add(name);
+            var contacts = new ContactBaseControl(table, 8);
+            Field<TextBox>(contacts, "tbxSearchName").Text = search;
+            Field<Button>(contacts, "btnSearch").PerformClick();
+            var cards = Field<TableLayoutPanel>(contacts, "tblContactBase").Controls.OfType<ContactControl>();
+            Assert.Equal(found, string.Join(",", cards.Select(c => Field<Label>(c, "lblName").Text)));
+            Assert.Equal("Contact (" + cards.Count() + ")", Field<Label>(contacts, "lblContactName").Text);
+        }
+
+        [Theory]
+        [InlineData("", "", "", "", "", "No Recurrence")]
+        [InlineData("Weekly", "Monday Wednesday", "", "", "", "Occurs Weekly on Monday Wednesday from 2024-01-01 To No End Date")]
+        [InlineData("Absolute Monthly", "", "", "15", "", "Occurs every month of date 15 from 2024-01-01 To No End Date")]
+        [InlineData("Relative Monthly", "Tuesday", "", "", "2", "Occurs every Tuesday of second week from 2024-01-01 To No End Date")]
+        [InlineData("Absolute Yearly", "", "3", "15", "", "Occurs every March on 15 from 2024-01-01 To No End Date")]
+        [InlineData("Relative Yearly", "Friday", "11", "", "5", "Occurs every Friday of last week of November from 2024-01-01 To No End Date")]
+        public void TaskShowsItsRecurrence(string pattern, string days, string months, string dayOfMonth, string week, string text)
+        {
+            DataTable table = Table("TaskId", "Subject", "NotePlain", "StartDate", "CompletedDate", "DueDate", "Status", "Priority",
+                "Reminder", "RecPattern", "Days", "Months", "DayOfMonth", "Week", "RecStartDate", "RecEndDate");
+            table.Rows.Add("1", "Report", "", "2024-01-01", "", "2024-01-05", "", "Normal", "", pattern, days, months, dayOfMonth, week, "2024-01-01", "No End Date");
+            var dataSet = new DataSet();
+            dataSet.Tables.Add(table);
+            Message.StrCurrentFolder = "Task";
+            var display = new DisplayMailControl();
+            display.loadTaskInfoToGridView(dataSet);
+            display.loadTaskViewControl();
+            display.displayTaskToBrowser(Field<PagingControl>(display, "m_objPagingCntrl").DataGrid.Rows[0]);
+            Assert.Equal(text, Field<Label>(Message.ObjTaskControl, "lblRecurrenceData").Text);
+        }
+    }
+}
