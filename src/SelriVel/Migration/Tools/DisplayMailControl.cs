@@ -23,7 +23,7 @@ using ZipFileReader;
 
 namespace SelriVel.Migration.Tools
 {
-	public class DisplayMailControl : UserControl
+	public partial class DisplayMailControl : UserControl
 	{
 		public delegate void OnContactGeneration(object p_obj);
 
