@@ -81,6 +81,7 @@ namespace SelriVel.Migration.Tools
             this.toolStripProgBar = new System.Windows.Forms.ToolStripProgressBar();
             this.toolStripStatuslblName = new System.Windows.Forms.ToolStripStatusLabel();
             this.pnlMain = new System.Windows.Forms.Panel();
+            this.backWorker = new System.ComponentModel.BackgroundWorker();
             this.menuStripMain.SuspendLayout();
             this.toolStripMain.SuspendLayout();
             this.statusStripMail.SuspendLayout();
@@ -113,7 +114,6 @@ namespace SelriVel.Migration.Tools
             this.activateProductToolStripMenuItem.Name = "activateProductToolStripMenuItem";
             this.activateProductToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
             this.activateProductToolStripMenuItem.Text = "&Activate Software";
-            this.activateProductToolStripMenuItem.Visible = false;
             this.activateProductToolStripMenuItem.Click += new System.EventHandler(this.activateProductToolStripMenuItem_Click);
             // 
             // openToolStripMenuItem
@@ -194,7 +194,6 @@ namespace SelriVel.Migration.Tools
             this.toolStripHistory.Name = "toolStripHistory";
             this.toolStripHistory.Size = new System.Drawing.Size(82, 35);
             this.toolStripHistory.Text = "&History";
-            this.toolStripHistory.Visible = false;
             this.toolStripHistory.Click += new System.EventHandler(this.toolStripScannedFile_Click);
             // 
             // toolStripSupport
@@ -277,6 +276,10 @@ namespace SelriVel.Migration.Tools
             this.pnlMain.Name = "pnlMain";
             this.pnlMain.Size = new System.Drawing.Size(864, 516);
             this.pnlMain.TabIndex = 3;
+            // 
+            // backWorker
+            // 
+            this.backWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backWorker_DoWork);
             // 
             // formMain
             // 
