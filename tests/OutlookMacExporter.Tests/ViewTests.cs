@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using PrinoVex.Gadgets;
 using SelriVel.Migration.Tools;
+using Message = SelriVel.Migration.Tools.Message;
 using Xunit;
 
 namespace OutlookMacExporter.Tests
