@@ -93,6 +93,10 @@ namespace OutlookMacExporter.Tests
                 Entry("Calendar.xml", Appointments(Recurring("OPFRecurrencePatternWeekly", "<monday>1</monday><wednesday>1</wednesday><OPFRecurrenceIsNoEnd>1</OPFRecurrenceIsNoEnd>"))),
                 Entry("Tasks.xml", "<tasks><task><OPFTaskCopyName>Pay bills</OPFTaskCopyName><OPFTaskGetPriority>2</OPFTaskGetPriority></task></tasks>"),
                 Entry("Contacts.xml", "<contacts>" + Contact("Ann", "ann@example.com") + Contact("Bob", "bob@example.com") + "</contacts>"));
+            // A fresh database from the template, where formMain_Load puts it for the program.
+            string bin = Path.GetDirectoryName(typeof(AddOLMToDatabase).Assembly.Location);
+            Directory.CreateDirectory(Path.Combine(bin, "Database"));
+            File.Copy(Path.Combine(bin, "OLM_Mail.mdb"), Path.Combine(bin, "Database", "OLM_Mail.mdb"), true);
             var db = new AddOLMToDatabase();
             int fileId = 0;
             var folders = new Dictionary<string, int>();
