@@ -59,7 +59,20 @@ namespace PrinoVex.Gadgets
         public static bool checkPrevInstance()
         {
             Process l_objCurrent = Process.GetCurrentProcess();
-            return Process.GetProcessesByName(l_objCurrent.ProcessName).Length > 1;
+            string l_strExe = Path.GetFileName(Assembly.GetEntryAssembly().Location);
+            foreach (Process l_objProcess in Process.GetProcesses())
+            {
+                // Under Mono another copy is named after the runtime; its command line names the
+                // program.
+                string l_strCmdLine = "/proc/" + l_objProcess.Id + "/cmdline";
+                l_strCmdLine = File.Exists(l_strCmdLine) ? File.ReadAllText(l_strCmdLine) : string.Empty;
+                if (l_objProcess.Id != l_objCurrent.Id && (l_objProcess.ProcessName == l_objCurrent.ProcessName ||
+                    (l_objProcess.ProcessName.StartsWith("mono") && l_strCmdLine.Contains(l_strExe))))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>

@@ -55,6 +55,7 @@ namespace SelriVel.Migration.Tools
                 // Show Splash screen at beginning of startup 
                 Splash objSplashForm = new Splash();
                 objSplashForm.Show();
+                Application.DoEvents();
                 // The constructor blocks the UI thread for five seconds while the splash is up,
                 // before any of this form's controls are created.
                 System.Threading.Thread.Sleep(5000);
