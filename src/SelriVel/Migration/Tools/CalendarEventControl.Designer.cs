@@ -67,7 +67,7 @@ namespace SelriVel.Migration.Tools
             this.calendarEvent.Location = new System.Drawing.Point(0, 0);
             this.calendarEvent.Name = "calendarEvent";
             this.calendarEvent.Size = new System.Drawing.Size(640, 394);
-            this.calendarEvent.LoadItems += this.calendarEvent_LoadItems;
+            this.calendarEvent.LoadItems += new System.Windows.Forms.Calendar.Calendar.CalendarLoadEventHandler(this.calendarEvent_LoadItems);
             // 
             // pnlCalTop
             // 
