@@ -51,7 +51,7 @@ namespace OLMManager
         public AddOLMToDatabase()
         {
             m_strConnString = string.Empty;
-            m_objQueue = new Queue();
+            m_objQueue = Queue.Synchronized(new Queue());
             m_bReadQueue = true;            
             m_intFileId = -1;
             // Any failure here is only logged, and the connection string may stay empty, so later
@@ -333,7 +333,7 @@ namespace OLMManager
                 l_bResult = callInsertCalendarInfo(l_objmailProp.StrRecStartDate, l_objmailProp.StrRecEndDate, l_objmailProp.StrCalStartTime,
                         l_objmailProp.StrCalEndTime, l_objmailProp.StrIsRecurring, l_objmailProp.StrRecPattern, l_objmailProp.StrDays,
                         l_objmailProp.StrSummary, l_objmailProp.StrDescPlainBody, l_objmailProp.StrLocation, l_objmailProp.StrAttendeeAddr, l_objmailProp.StrTimeZone, l_objmailProp.StrCategoryList,
-                        p_strFileId.ToString(),
+                        p_intFolderId.ToString(),
                         p_strFileId, l_objmailProp.StrMonth, l_objmailProp.StrDayOfMonth, l_objmailProp.StrWeek, l_objmailProp.BNoEndDate.ToString(), l_objmailProp.BAllDayEvent.ToString(),
                         l_objmailProp.StrAttendeeName, l_objmailProp.StrAttendeeType, l_objmailProp.StrOccurrences, l_objmailProp.StrReminderMinB4Start,
                         l_objmailProp.StrBusyStatus, l_objmailProp.StrSensitivity, l_objmailProp.IntDuration.ToString(), l_objmailProp.IntInterval.ToString());

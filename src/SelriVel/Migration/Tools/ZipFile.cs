@@ -61,7 +61,7 @@ namespace SelriVel.Migration.Tools
         private bool m_readQueue = true;
         private bool m_checkDemoLimit = false;
         #region Queue
-        internal Queue m_objQueue = new Queue();
+        internal Queue m_objQueue = Queue.Synchronized(new Queue());
         #endregion
         #region session Variables
         internal RDOSession m_objRDOSession = null;
@@ -1335,12 +1335,7 @@ namespace SelriVel.Migration.Tools
 
                 // recurrence
 
-                if (tmpTaskXMLElement.GetElementsByTagName("OPFRecurrencePatternType")[0] != null)
-                {
-                    // f_strIsRecc is a field. If a task has no pattern element, it keeps the value
-                    // left by the previous item.
-                    f_strIsRecc = RetrieveProperties("OPFRecurrencePatternType", tmpTaskXMLElement);
-                }
+                f_strIsRecc = RetrieveProperties("OPFRecurrencePatternType", tmpTaskXMLElement);
 
                 // The recurrence settings are filled in only when a pattern type was found.
                 // Pattern names not listed below leave the pattern created but with its defaults.
@@ -2465,12 +2460,7 @@ namespace SelriVel.Migration.Tools
                     }
                 }
 
-                // f_strIsRecc is kept across items. An appointment without this element reuses the
-                // flag of the one before it.
-                if (oCalendarElement.GetElementsByTagName("OPFCalendarEventIsRecurring")[0] != null)
-                {
-                    f_strIsRecc = RetrieveProperties("OPFCalendarEventIsRecurring", oCalendarElement);
-                }
+                f_strIsRecc = RetrieveProperties("OPFCalendarEventIsRecurring", oCalendarElement);
                 if (f_strIsRecc == "1")
                 {
                     rPattern = f_objAppointment.GetRecurrencePattern();
