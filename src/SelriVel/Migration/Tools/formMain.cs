@@ -258,7 +258,6 @@ namespace SelriVel.Migration.Tools
             // Home returns to the start. The flags below reset the scan state, so the next file is
             // scanned from scratch: per-type scans may run once again, copy and scan views are
             // cleared, and the chosen file and destination are forgotten.
-            LoadControl.loadModeControl();
             toolStripStatuslblName.Visible = false;
             toolStripProgBar.Visible = false;
             toolStripHome.Enabled = false;
@@ -281,13 +280,13 @@ namespace SelriVel.Migration.Tools
             // A fresh list replaces the old check results, so earlier selections do not carry
             // over.
             Message.ObjCheckResult = new List<string>();
+            LoadControl.loadModeControl();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripOpen_Click(object sender, EventArgs e)
         {
             // This handler repeats the Home reset exactly. A change to one should be made to both.
-            LoadControl.loadModeControl();
             toolStripStatuslblName.Visible = false;
             toolStripProgBar.Visible = false;
             toolStripHome.Enabled = false;
@@ -306,6 +305,7 @@ namespace SelriVel.Migration.Tools
             Message.StrDestinationPath = "";/*Set the Path to blank once again.*/
             Message.StrFileName = "";
             Message.ObjCheckResult = new List<string>();
+            LoadControl.loadModeControl();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
