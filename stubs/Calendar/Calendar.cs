@@ -46,6 +46,9 @@ namespace System.Windows.Forms.Calendar
         private DateTime m_objViewStart = DateTime.Today;
         private DateTime m_objViewEnd = DateTime.Today.AddDays(6);
 
+        // Texts stay on one line, cut with an ellipsis where the cell is narrow
+        private static StringFormat m_objOneLine = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter };
+
         // Where each item was drawn, for the double-click
         private List<KeyValuePair<RectangleF, CalendarItem>> m_objItemAreas = new List<KeyValuePair<RectangleF, CalendarItem>>();
 
@@ -104,7 +107,7 @@ namespace System.Windows.Forms.Calendar
                 RectangleF objCell = new RectangleF(((intOffset + i) % intColumns) * fltWidth, ((intOffset + i) / intColumns) * fltHeight, fltWidth, fltHeight);
                 objGraphics.FillRectangle(objDay == DateTime.Today ? Brushes.LightYellow : Brushes.WhiteSmoke, objCell.X, objCell.Y, objCell.Width, fltLine);
                 objGraphics.DrawRectangle(Pens.Gray, objCell.X, objCell.Y, objCell.Width, objCell.Height);
-                objGraphics.DrawString(objDay.ToString("ddd d MMM yyyy"), Font, Brushes.Black, new RectangleF(objCell.X + 2, objCell.Y + 2, objCell.Width - 4, fltLine));
+                objGraphics.DrawString(objDay.ToString("ddd d MMM"), Font, Brushes.Black, new RectangleF(objCell.X + 2, objCell.Y + 2, objCell.Width - 4, fltLine), m_objOneLine);
                 float fltTop = objCell.Y + fltLine + 2;
                 foreach (CalendarItem objItem in Items)
                 {
@@ -118,7 +121,7 @@ namespace System.Windows.Forms.Calendar
                         objGraphics.FillRectangle(objBack, objArea);
                     }
                     Brush objText = objItem.m_objColor.GetBrightness() < 0.5f ? Brushes.White : Brushes.Black;
-                    objGraphics.DrawString(objItem.m_objStart.ToShortTimeString() + " " + objItem.m_strText, Font, objText, objArea);
+                    objGraphics.DrawString(objItem.m_objStart.ToShortTimeString() + " " + objItem.m_strText, Font, objText, objArea, m_objOneLine);
                     m_objItemAreas.Add(new KeyValuePair<RectangleF, CalendarItem>(objArea, objItem));
                     fltTop += fltLine + 2;
                 }

@@ -79,7 +79,7 @@ namespace SelriVel.Migration.Tools
             this.AcceptButton = this.btnClose;
             this.CancelButton = this.btnClose;
             this.BackColor = Color.White;
-            this.ClientSize = new Size(480, 400);
+            this.ClientSize = new Size(600, 400);
             this.Controls.Add(this.tblCalView);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
