@@ -104,6 +104,7 @@ namespace SelriVel.Migration.Tools
             // 
             // pnlData
             // 
+            this.pnlData.AutoScroll = true;
             this.pnlData.Controls.Add(this.tblData);
             this.pnlData.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlData.Location = new System.Drawing.Point(0, 32);
@@ -113,7 +114,7 @@ namespace SelriVel.Migration.Tools
             // 
             // tblData
             // 
-            this.tblData.AutoScroll = true;
+            this.tblData.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.tblData.ColumnCount = 2;
             this.tblData.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
             this.tblData.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -132,7 +133,6 @@ namespace SelriVel.Migration.Tools
             this.tblData.Controls.Add(this.pnlRemData, 1, 7);
             this.tblData.Controls.Add(this.pnlNote, 0, 8);
             this.tblData.Controls.Add(this.pnlNoteData, 1, 8);
-            this.tblData.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tblData.Location = new System.Drawing.Point(0, 0);
             this.tblData.Name = "tblData";
             this.tblData.RowCount = 9;
@@ -145,7 +145,7 @@ namespace SelriVel.Migration.Tools
             this.tblData.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
             this.tblData.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
             this.tblData.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 120F));
-            this.tblData.Size = new System.Drawing.Size(600, 418);
+            this.tblData.Size = new System.Drawing.Size(600, 360);
             this.tblData.TabIndex = 0;
             // 
             // pnlRecDetail
