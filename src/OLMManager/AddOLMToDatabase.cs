@@ -1067,6 +1067,7 @@ namespace OLMManager
             try
             {
                 l_objDataAccessLayer = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                p_path = p_path.Replace('\'', '_');
                 string[] l_strFields = { FileFields.StrFileID };
                 Filter[] l_objFltrs = new Filter[2];
                 l_objFltrs[0].FieldName = FileFields.StrPath;
