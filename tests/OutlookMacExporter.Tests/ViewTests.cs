@@ -1,7 +1,11 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using PrinoVex.Gadgets;
 using SelriVel.Migration.Tools;
 using Message = SelriVel.Migration.Tools.Message;
@@ -14,6 +18,50 @@ namespace OutlookMacExporter.Tests
     /// </summary>
     public class ViewTests
     {
+        [Fact]
+        public void ExportsOnlyTheTickedFoldersOfAScannedArchive()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "folders-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string box = "Local/com.microsoft.__Messages/", attachments = "Local/com.microsoft.__Attachments/";
+            Func<string, string, string> mail = (subject, extra) => "<emails><email><OPFMessageCopySubject>" + subject + "</OPFMessageCopySubject>" +
+                "<OPFMessageCopyReceivedTime>2012-03-01T10:00:00</OPFMessageCopyReceivedTime><OPFMessageCopyBody>b</OPFMessageCopyBody>" + extra + "</email></emails>";
+            string file = TestArchive.Write(Path.Combine(dir, "Scanned.olm"),
+                TestArchive.Entry(attachments + "att-1", "attached text"),
+                TestArchive.Entry(box + "Inbox/__message_attachment__1.xml", mail("Not ticked", "")),
+                TestArchive.Entry(box + "Inbox/Work/__message_attachment__2.xml", mail("Ticked", "<OPFMessageCopyAttachmentList><messageAttachment OPFAttachmentURL=\"" +
+                    attachments + "att-1\" OPFAttachmentName=\"a.txt\"/></OPFMessageCopyAttachmentList>")),
+                TestArchive.Entry("Local/Address Book/Contacts.xml", "<contacts><contact><OPFContactCopyFirstName>Carol</OPFContactCopyFirstName></contact></contacts>"),
+                TestArchive.Entry("Local/Tasks/Tasks.xml", "<tasks><task><OPFTaskCopyName>Report</OPFTaskCopyName></task></tasks>"));
+            // The advanced scan as the home screen starts it.
+            using (var form = new formMain())
+            {
+                form.Show();
+                Message.StrFileName = file;
+                Message.bFileScanComplete = false;
+                form.scanOLMFile();
+                for (DateTime until = DateTime.Now.AddSeconds(60); !Message.bFileScanComplete && DateTime.Now < until; )
+                    Application.DoEvents();
+                form.Hide();
+            }
+            // Work and Contact ticked, as the tree reports them; the filter screen ticks their boxes.
+            Message.ObjCheckResult = new List<string> { "Inbox\\Work", Message.StrContact };
+            Message.StrDestinationPath = dir;
+            var filter = new FilterUsrCntrl(file, dir, true);
+            filter.chkMails.Checked = filter.chkContacts.Checked = true;
+            typeof(FilterUsrCntrl).GetMethod("workerFolderExport_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(filter, new object[] { null, null });
+
+            XElement store = XElement.Load(Path.Combine(dir, "Scanned.pst")).Element("folder");
+            XElement inbox = store.Elements("folder").Single(f => (string)f.Attribute("name") == "Inbox");
+            Assert.Empty(inbox.Elements("item"));
+            XElement ticked = inbox.Element("folder").Elements("item").Single();
+            Assert.Equal("Ticked", (string)ticked.Element("Subject"));
+            Assert.Equal("attached text", System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(ticked.Element("attachment").Value)));
+            Assert.Equal(new[] { "Inbox", "Contacts" }, store.Elements("folder").Select(f => (string)f.Attribute("name")));
+            Assert.Equal("Carol", (string)store.Elements("folder").Last().Element("item").Element("FullName"));
+            Directory.Delete(dir, true);
+        }
+
         static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);

@@ -200,8 +200,6 @@ namespace SelriVel.Migration.Tools
             // chkMails
             // 
             this.chkMails.AutoSize = true;
-            this.chkMails.Checked = true;
-            this.chkMails.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkMails.Location = new System.Drawing.Point(10, 6);
             this.chkMails.Name = "chkMails";
             this.chkMails.Size = new System.Drawing.Size(49, 17);
@@ -222,8 +220,6 @@ namespace SelriVel.Migration.Tools
             // chkContacts
             // 
             this.chkContacts.AutoSize = true;
-            this.chkContacts.Checked = true;
-            this.chkContacts.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkContacts.Location = new System.Drawing.Point(10, 6);
             this.chkContacts.Name = "chkContacts";
             this.chkContacts.Size = new System.Drawing.Size(68, 17);
@@ -243,8 +239,6 @@ namespace SelriVel.Migration.Tools
             // chkCalenders
             // 
             this.chkCalenders.AutoSize = true;
-            this.chkCalenders.Checked = true;
-            this.chkCalenders.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkCalenders.Location = new System.Drawing.Point(10, 6);
             this.chkCalenders.Name = "chkCalenders";
             this.chkCalenders.Size = new System.Drawing.Size(67, 17);
@@ -265,8 +259,6 @@ namespace SelriVel.Migration.Tools
             // chkTasks
             // 
             this.chkTasks.AutoSize = true;
-            this.chkTasks.Checked = true;
-            this.chkTasks.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkTasks.Location = new System.Drawing.Point(10, 6);
             this.chkTasks.Name = "chkTasks";
             this.chkTasks.Size = new System.Drawing.Size(52, 17);
