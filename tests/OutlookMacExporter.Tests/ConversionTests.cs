@@ -18,7 +18,7 @@ namespace OutlookMacExporter.Tests
     public class ConversionTests : IDisposable
     {
         const string Messages = "Local/com.microsoft.__Messages/";
-        const string Attachments = "Local/com.microsoft.__Attachments/";
+        internal const string Attachments = "Local/com.microsoft.__Attachments/";
         readonly string m_dir = Path.Combine(Path.GetTempPath(), "conversion-" + Guid.NewGuid().ToString("N"));
 
         public void Dispose()
@@ -192,12 +192,12 @@ namespace OutlookMacExporter.Tests
             return XElement.Load(Path.Combine(m_dir, "Archive.pst")).Element("folder");
         }
 
-        static KeyValuePair<string, string> MailEntry(string p_folder, int p_number, string p_xml)
+        internal static KeyValuePair<string, string> MailEntry(string p_folder, int p_number, string p_xml)
         {
             return TestArchive.Entry(Messages + p_folder + "/__message_attachment__" + p_number + ".xml", p_xml);
         }
 
-        static string Mail(string p_subject, string p_received, string p_sent, string p_extra)
+        internal static string Mail(string p_subject, string p_received, string p_sent, string p_extra)
         {
             return "<emails><email><OPFMessageCopySentTime>" + p_sent + "</OPFMessageCopySentTime><OPFMessageCopyReceivedTime>" + p_received + "</OPFMessageCopyReceivedTime>" +
                 "<OPFMessageCopyFromAddresses><emailAddress OPFContactEmailAddressAddress=\"alice@example.com\"/></OPFMessageCopyFromAddresses>" +
@@ -205,7 +205,7 @@ namespace OutlookMacExporter.Tests
                 "<OPFMessageCopySubject>" + p_subject + "</OPFMessageCopySubject><OPFMessageCopyBody>Body of " + p_subject + "</OPFMessageCopyBody>" + p_extra + "</email></emails>";
         }
 
-        static string Attach(string p_id, string p_name)
+        internal static string Attach(string p_id, string p_name)
         {
             return "<OPFMessageCopyAttachmentList><messageAttachment OPFAttachmentURL=\"" + Attachments + p_id + "\" OPFAttachmentName=\"" + p_name + "\"/></OPFMessageCopyAttachmentList>";
         }

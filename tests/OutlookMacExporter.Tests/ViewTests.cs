@@ -23,14 +23,10 @@ namespace OutlookMacExporter.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "folders-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            string box = "Local/com.microsoft.__Messages/", attachments = "Local/com.microsoft.__Attachments/";
-            Func<string, string, string> mail = (subject, extra) => "<emails><email><OPFMessageCopySubject>" + subject + "</OPFMessageCopySubject>" +
-                "<OPFMessageCopyReceivedTime>2012-03-01T10:00:00</OPFMessageCopyReceivedTime><OPFMessageCopyBody>b</OPFMessageCopyBody>" + extra + "</email></emails>";
             string file = TestArchive.Write(Path.Combine(dir, "Scanned.olm"),
-                TestArchive.Entry(attachments + "att-1", "attached text"),
-                TestArchive.Entry(box + "Inbox/__message_attachment__1.xml", mail("Not ticked", "")),
-                TestArchive.Entry(box + "Inbox/Work/__message_attachment__2.xml", mail("Ticked", "<OPFMessageCopyAttachmentList><messageAttachment OPFAttachmentURL=\"" +
-                    attachments + "att-1\" OPFAttachmentName=\"a.txt\"/></OPFMessageCopyAttachmentList>")),
+                TestArchive.Entry(ConversionTests.Attachments + "att-1", "attached text"),
+                ConversionTests.MailEntry("Inbox", 1, ConversionTests.Mail("Not ticked", "2012-03-01T10:00:00", "2012-03-01T10:00:00", "")),
+                ConversionTests.MailEntry("Inbox/Work", 2, ConversionTests.Mail("Ticked", "2012-03-01T10:00:00", "2012-03-01T10:00:00", ConversionTests.Attach("att-1", "a.txt"))),
                 TestArchive.Entry("Local/Address Book/Contacts.xml", "<contacts><contact><OPFContactCopyFirstName>Carol</OPFContactCopyFirstName></contact></contacts>"),
                 TestArchive.Entry("Local/Tasks/Tasks.xml", "<tasks><task><OPFTaskCopyName>Report</OPFTaskCopyName></task></tasks>"));
             // The advanced scan as the home screen starts it.

@@ -97,7 +97,7 @@ namespace PrinoVex.Gadgets
 
         public static void ShowAboutUs(string p_strAppName, string p_strVersion, string p_strWeb)
         {
-            MessageBox.Show(p_strAppName + Environment.NewLine + "Version " + p_strVersion + Environment.NewLine + p_strWeb, "About " + p_strAppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            ShowAlert(string.Empty, "About " + p_strAppName, p_strAppName + Environment.NewLine + "Version " + p_strVersion + Environment.NewLine + p_strWeb, Choice.OK, IconType.INFORMATION);
         }
 
         /// <summary>
