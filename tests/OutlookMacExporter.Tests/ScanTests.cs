@@ -4,8 +4,10 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Threading;
+using System.Windows.Forms;
 using OLMManager;
+using formMain = SelriVel.Migration.Tools.formMain;
+using Message = SelriVel.Migration.Tools.Message;
 using Xunit;
 using ZipFileReader;
 using static OutlookMacExporter.Tests.TestArchive;
@@ -82,6 +84,22 @@ namespace OutlookMacExporter.Tests
             return Encoding.UTF8.GetString(data, (int)from, (int)(Convert.ToInt64(end) - from));
         }
 
+        /// <summary>Scans as the home screen's Next does in advanced mode, pumping the form's events until the scan completes.</summary>
+        internal static void ScanThroughMainForm(string path)
+        {
+            using (var form = new formMain())
+            {
+                form.Show();
+                Message.StrFileName = path;
+                Message.bFileScanComplete = false;
+                form.scanOLMFile();
+                for (DateTime until = DateTime.Now.AddSeconds(60); !Message.bFileScanComplete && DateTime.Now < until; )
+                    Application.DoEvents();
+                form.Hide();
+            }
+            Assert.True(Message.bFileScanComplete);
+        }
+
         [Fact]
         public void ScanWritesFoldersMailsAttachmentsAndItemsThatReadBack()
         {
@@ -93,32 +111,11 @@ namespace OutlookMacExporter.Tests
                 Entry("Calendar.xml", Appointments(Recurring("OPFRecurrencePatternWeekly", "<monday>1</monday><wednesday>1</wednesday><OPFRecurrenceIsNoEnd>1</OPFRecurrenceIsNoEnd>"))),
                 Entry("Tasks.xml", "<tasks><task><OPFTaskCopyName>Pay bills</OPFTaskCopyName><OPFTaskGetPriority>2</OPFTaskGetPriority></task></tasks>"),
                 Entry("Contacts.xml", "<contacts>" + Contact("Ann", "ann@example.com") + Contact("Bob", "bob@example.com") + "</contacts>"));
-            // A fresh database from the template, where formMain_Load puts it for the program.
-            string bin = Path.GetDirectoryName(typeof(AddOLMToDatabase).Assembly.Location);
-            Directory.CreateDirectory(Path.Combine(bin, "Database"));
-            File.Copy(Path.Combine(bin, "OLM_Mail.mdb"), Path.Combine(bin, "Database", "OLM_Mail.mdb"), true);
-            var db = new AddOLMToDatabase();
-            int fileId = 0;
-            var folders = new Dictionary<string, int>();
-            Func<string, int> folder = name =>
-            {
-                if (!folders.ContainsKey(name))
-                {
-                    db.callInsertFolderInfo("", name, fileId);
-                    folders[name] = db.fetchFolderIdFromPath(name, fileId);
-                }
-                return folders[name];
-            };
-            var done = new ManualResetEvent(false);
-            db.raiseFileId += o => fileId = (int)o;
-            db.CalendarComplition += o => db.callAddCalendarToDB(o, fileId.ToString(), folder("Calendar"));
-            db.TaskComplition += o => db.callAddTaskToDB(o, fileId.ToString(), folder("Task"));
-            db.ContactComplition += o => db.callAddContactToDB(o, fileId.ToString(), folder("Contact"));
-            db.CompletionEvent += () => done.Set();
+            ScanThroughMainForm(path);
 
-            db.callReadZipFile(path, "");
-
-            Assert.True(done.WaitOne(30000));
+            var db = Message.ObjAddToDb;
+            int fileId = Message.IntFileId;
+            Assert.Equal(fileId, db.fetchFileId(path, "yes"));
             DataRow mail = db.getEmailsFromFolderPath("Inbox", fileId).Tables[0].Rows[0];
             Assert.Equal("Hello", mail["Subject"].ToString());
             Assert.EndsWith("<OPFMessageCopyBody>Body of Hello</OPFMessageCopyBody><OPFMessageCopyAttachmentList>"

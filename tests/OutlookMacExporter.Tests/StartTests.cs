@@ -15,13 +15,16 @@ namespace OutlookMacExporter.Tests
         [Fact]
         public void MainFormStartsAsDemoOnTheHomeScreen()
         {
+            string database = System.IO.Path.GetDirectoryName(typeof(formMain).Assembly.Location) + "/Database";
+            if (System.IO.Directory.Exists(database))
+                System.IO.Directory.Delete(database, true);
             using (var form = new formMain())
             {
                 form.Show();
                 Application.DoEvents();
                 Assert.Equal("PrinoVex Outlook Mac Exporter v5.0 - Demo Version", form.Text);
                 Assert.IsType<ModeControl>(Assert.Single(form.pnlMain.Controls.Cast<Control>()));
-                Assert.True(System.IO.File.Exists(System.IO.Path.GetDirectoryName(typeof(formMain).Assembly.Location) + "/Database/OLM_Mail.mdb"));
+                Assert.True(System.IO.File.Exists(database + "/OLM_Mail.mdb"));
                 form.Hide();
             }
         }

@@ -29,17 +29,7 @@ namespace OutlookMacExporter.Tests
                 ConversionTests.MailEntry("Inbox/Work", 2, ConversionTests.Mail("Ticked", "2012-03-01T10:00:00", "2012-03-01T10:00:00", ConversionTests.Attach("att-1", "a.txt"))),
                 TestArchive.Entry("Local/Address Book/Contacts.xml", "<contacts><contact><OPFContactCopyFirstName>Carol</OPFContactCopyFirstName></contact></contacts>"),
                 TestArchive.Entry("Local/Tasks/Tasks.xml", "<tasks><task><OPFTaskCopyName>Report</OPFTaskCopyName></task></tasks>"));
-            // The advanced scan as the home screen starts it.
-            using (var form = new formMain())
-            {
-                form.Show();
-                Message.StrFileName = file;
-                Message.bFileScanComplete = false;
-                form.scanOLMFile();
-                for (DateTime until = DateTime.Now.AddSeconds(60); !Message.bFileScanComplete && DateTime.Now < until; )
-                    Application.DoEvents();
-                form.Hide();
-            }
+            ScanTests.ScanThroughMainForm(file);
             // Work and Contact ticked, as the tree reports them; the filter screen ticks their boxes.
             Message.ObjCheckResult = new List<string> { "Inbox\\Work", Message.StrContact };
             Message.StrDestinationPath = dir;
@@ -150,17 +140,32 @@ namespace OutlookMacExporter.Tests
         [InlineData("Relative Yearly", "Friday", "11", "", "5", "Occurs every Friday of last week of November from 2024-01-01 To No End Date")]
         public void TaskShowsItsRecurrence(string pattern, string days, string months, string dayOfMonth, string week, string text)
         {
+            ShowTasks(new[] { "1", "Report", "", "2024-01-01", "", "2024-01-05", "", "Normal", "", pattern, days, months, dayOfMonth, week, "2024-01-01", "No End Date" });
+            Assert.Equal(text, Field<Label>(Message.ObjTaskControl, "lblRecurrenceData").Text);
+        }
+
+        [Fact]
+        public void ATaskWithoutDatesClearsTheDatesOfTheTaskShownBefore()
+        {
+            ShowTasks(new[] { "1", "Dated", "", "2024-01-01", "", "2024-01-05", "", "", "", "", "", "", "", "", "", "" },
+                new[] { "2", "Undated", "", "", "", "", "", "", "", "", "", "", "", "", "", "" });
+            Assert.Equal("|", Field<TextBox>(Message.ObjTaskControl, "tbxStartDate").Text + "|" + Field<TextBox>(Message.ObjTaskControl, "tbxDueDate").Text);
+        }
+
+        /// <summary>Loads the task rows into the task grid and shows each in turn, as a click on it does.</summary>
+        static void ShowTasks(params string[][] rows)
+        {
             DataTable table = Table("TaskId", "Subject", "NotePlain", "StartDate", "CompletedDate", "DueDate", "Status", "Priority",
                 "Reminder", "RecPattern", "Days", "Months", "DayOfMonth", "Week", "RecStartDate", "RecEndDate");
-            table.Rows.Add("1", "Report", "", "2024-01-01", "", "2024-01-05", "", "Normal", "", pattern, days, months, dayOfMonth, week, "2024-01-01", "No End Date");
+            foreach (string[] row in rows) table.Rows.Add(row);
             var dataSet = new DataSet();
             dataSet.Tables.Add(table);
             Message.StrCurrentFolder = "Task";
             var display = new DisplayMailControl();
             display.loadTaskInfoToGridView(dataSet);
             display.loadTaskViewControl();
-            display.displayTaskToBrowser(Field<PagingControl>(display, "m_objPagingCntrl").DataGrid.Rows[0]);
-            Assert.Equal(text, Field<Label>(Message.ObjTaskControl, "lblRecurrenceData").Text);
+            foreach (DataGridViewRow row in Field<PagingControl>(display, "m_objPagingCntrl").DataGrid.Rows)
+                display.displayTaskToBrowser(row);
         }
     }
 }

@@ -62,14 +62,21 @@ namespace PrinoVex.Gadgets
             string l_strExe = Path.GetFileName(Assembly.GetEntryAssembly().Location);
             foreach (Process l_objProcess in Process.GetProcesses())
             {
-                // Under Mono another copy is named after the runtime; its command line names the
-                // program.
-                string l_strCmdLine = "/proc/" + l_objProcess.Id + "/cmdline";
-                l_strCmdLine = File.Exists(l_strCmdLine) ? File.ReadAllText(l_strCmdLine) : string.Empty;
-                if (l_objProcess.Id != l_objCurrent.Id && (l_objProcess.ProcessName == l_objCurrent.ProcessName ||
-                    (l_objProcess.ProcessName.StartsWith("mono") && l_strCmdLine.Contains(l_strExe))))
+                try
                 {
-                    return true;
+                    // Under Mono another copy is named after the runtime; its command line names the
+                    // program.
+                    string l_strCmdLine = "/proc/" + l_objProcess.Id + "/cmdline";
+                    l_strCmdLine = File.Exists(l_strCmdLine) ? File.ReadAllText(l_strCmdLine) : string.Empty;
+                    if (l_objProcess.Id != l_objCurrent.Id && (l_objProcess.ProcessName == l_objCurrent.ProcessName ||
+                        (l_objProcess.ProcessName.StartsWith("mono") && l_strCmdLine.Contains(l_strExe))))
+                    {
+                        return true;
+                    }
+                }
+                catch (Exception)
+                {
+                    // The process ended while the list was walked: its entry or name is gone.
                 }
             }
             return false;

@@ -72,15 +72,23 @@ namespace SelriVel.Migration.Tools
         {
             TaskTempProp objProp = (TaskTempProp)p_obj;
             lblSubject.Text = objProp.StrSub;
-            // Dates are shown only when present; an empty value leaves the box unchanged, and text
+            // Dates are shown only when present; an empty value clears the box, and text
             // Convert.ToDateTime cannot parse throws.
             if(!string.IsNullOrEmpty(objProp.StrDue))
             {
                 tbxDueDate.Text = Convert.ToDateTime(objProp.StrDue).ToShortDateString();
             }
+            else
+            {
+                tbxDueDate.Text = "";
+            }
             if(!string.IsNullOrEmpty(objProp.StrStart))
             {
                 tbxStartDate.Text = Convert.ToDateTime(objProp.StrStart).ToShortDateString();
+            }
+            else
+            {
+                tbxStartDate.Text = "";
             }
             // These fields are copied as given, with no empty check.
             lblRecurrenceData.Text = objProp.StrRec;

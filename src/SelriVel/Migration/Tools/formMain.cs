@@ -529,86 +529,159 @@ namespace SelriVel.Migration.Tools
             }
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void backWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            Message.ObjAddToDb.callReadZipFile(Message.StrFileName, "");
+            try
+            {
+                Message.ObjAddToDb.callReadZipFile(Message.StrFileName, "");
+            }
+            catch (System.Exception ex)
+            {
+                m_objLogFile.Error("formMain Class -> backWorker_DoWork() ::" + ex.Message);
+                m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
+            }
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void f_objAddToDb_raiseFileId(object p_obj)
         {
-            Message.IntFileId = (int)p_obj;
+            try
+            {
+                Message.IntFileId = (int)p_obj;
+            }
+            catch (System.Exception ex)
+            {
+                m_objLogFile.Error("formMain Class -> f_objAddToDb_raiseFileId() ::" + ex.Message);
+                m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
+            }
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void f_objAddToDb_createTreeView(object p_obj)
         {
-            if (InvokeRequired)
+            try
             {
-                Invoke(new OnCreateTreeView(f_objAddToDb_createTreeView), p_obj);
-                return;
+                if (InvokeRequired)
+                {
+                    Invoke(new OnCreateTreeView(f_objAddToDb_createTreeView), p_obj);
+                    return;
+                }
+                Message.ObjDisplayControl.createTreeView(p_obj);
             }
-            Message.ObjDisplayControl.createTreeView(p_obj);
+            catch (System.Exception ex)
+            {
+                m_objLogFile.Error("formMain Class -> f_objAddToDb_createTreeView() ::" + ex.Message);
+                m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
+            }
         }
 
         /// <summary>
         /// The Calendar, Contact and Task folder rows are made once per scan, with their first item,
         /// and every item is stored under that folder's id.
         /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private int addScanFolder(string p_strFolder, ref bool p_bScanOnce)
         {
-            if (p_bScanOnce)
+            try
             {
-                Message.ObjAddToDb.callInsertFolderInfo("", p_strFolder, Message.IntFileId);
-                Message.ObjDisplayControl.createTreeView(p_strFolder);
-                p_bScanOnce = false;
+                if (p_bScanOnce)
+                {
+                    Message.ObjAddToDb.callInsertFolderInfo("", p_strFolder, Message.IntFileId);
+                    Message.ObjDisplayControl.createTreeView(p_strFolder);
+                    p_bScanOnce = false;
+                }
+                return Message.ObjAddToDb.fetchFolderIdFromPath(p_strFolder, Message.IntFileId);
             }
-            return Message.ObjAddToDb.fetchFolderIdFromPath(p_strFolder, Message.IntFileId);
+            catch (System.Exception ex)
+            {
+                m_objLogFile.Error("formMain Class -> addScanFolder() ::" + ex.Message);
+                m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
+            }
+            return 0;
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void f_objAddToDb_CalendarComplition(object p_obj)
         {
-            if (InvokeRequired)
+            try
             {
-                Invoke(new OnCalendarComplition(f_objAddToDb_CalendarComplition), p_obj);
-                return;
+                if (InvokeRequired)
+                {
+                    Invoke(new OnCalendarComplition(f_objAddToDb_CalendarComplition), p_obj);
+                    return;
+                }
+                Message.ObjAddToDb.callAddCalendarToDB(p_obj, Message.IntFileId.ToString(), addScanFolder(Message.StrCal, ref Message.bCalendarScanOnce));
             }
-            Message.ObjAddToDb.callAddCalendarToDB(p_obj, Message.IntFileId.ToString(), addScanFolder(Message.StrCal, ref Message.bCalendarScanOnce));
+            catch (System.Exception ex)
+            {
+                m_objLogFile.Error("formMain Class -> f_objAddToDb_CalendarComplition() ::" + ex.Message);
+                m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
+            }
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void f_objAddToDb_ContactComplition(object p_obj)
         {
-            if (InvokeRequired)
+            try
             {
-                Invoke(new OnContactComplition(f_objAddToDb_ContactComplition), p_obj);
-                return;
+                if (InvokeRequired)
+                {
+                    Invoke(new OnContactComplition(f_objAddToDb_ContactComplition), p_obj);
+                    return;
+                }
+                Message.ObjAddToDb.callAddContactToDB(p_obj, Message.IntFileId.ToString(), addScanFolder(Message.StrContact, ref Message.bContactScanOnce));
             }
-            Message.ObjAddToDb.callAddContactToDB(p_obj, Message.IntFileId.ToString(), addScanFolder(Message.StrContact, ref Message.bContactScanOnce));
+            catch (System.Exception ex)
+            {
+                m_objLogFile.Error("formMain Class -> f_objAddToDb_ContactComplition() ::" + ex.Message);
+                m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
+            }
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void f_objAddToDb_TaskComplition(object p_obj)
         {
-            if (InvokeRequired)
+            try
             {
-                Invoke(new OnTaskComplition(f_objAddToDb_TaskComplition), p_obj);
-                return;
+                if (InvokeRequired)
+                {
+                    Invoke(new OnTaskComplition(f_objAddToDb_TaskComplition), p_obj);
+                    return;
+                }
+                Message.ObjAddToDb.callAddTaskToDB(p_obj, Message.IntFileId.ToString(), addScanFolder(Message.StrTask, ref Message.bTaskScanOnce));
             }
-            Message.ObjAddToDb.callAddTaskToDB(p_obj, Message.IntFileId.ToString(), addScanFolder(Message.StrTask, ref Message.bTaskScanOnce));
+            catch (System.Exception ex)
+            {
+                m_objLogFile.Error("formMain Class -> f_objAddToDb_TaskComplition() ::" + ex.Message);
+                m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
+            }
         }
 
         /// <summary>
         /// The scan ends: the file's row turns to status yes with its scan time, and the scanned
         /// files are listed.
         /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void f_objAddToDb_CompletionEvent()
         {
-            if (InvokeRequired)
+            try
             {
-                Invoke(new OnCompletion(f_objAddToDb_CompletionEvent));
-                return;
+                if (InvokeRequired)
+                {
+                    Invoke(new OnCompletion(f_objAddToDb_CompletionEvent));
+                    return;
+                }
+                m_strScanTime = (DateTime.Now - m_objScanStart).ToString(@"hh\:mm\:ss");
+                Message.ObjAddToDb.updateFileInfo("yes", m_strScanTime, Message.IntFileId);
+                Message.bFileScanComplete = true;
+                loadAndSaveOtherContents();
             }
-            m_strScanTime = (DateTime.Now - m_objScanStart).ToString(@"hh\:mm\:ss");
-            Message.ObjAddToDb.updateFileInfo("yes", m_strScanTime, Message.IntFileId);
-            Message.bFileScanComplete = true;
-            loadAndSaveOtherContents();
+            catch (System.Exception ex)
+            {
+                m_objLogFile.Error("formMain Class -> f_objAddToDb_CompletionEvent() ::" + ex.Message);
+                m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
+            }
         }
         #endregion Methods
     }
