@@ -25,7 +25,7 @@ namespace OLMManager
         /// Database queue for mail
         /// </summary>
         private Queue               m_objQueue;                 // Database Queue
-        private bool                m_bReadQueue;               // to be true;
+        private volatile bool       m_bReadQueue;               // to be true;
 
         private int                 m_intFileId;
 
@@ -136,6 +136,7 @@ namespace OLMManager
                 }
                 // The consumer thread starts after m_intFileId is set and before reading begins,
                 // so every queued mail is stored under the current file id.
+                m_bReadQueue = true;
                 Thread t_objQueueReadrTh = new Thread(new ThreadStart(DeQueueFileEntry));
                 t_objQueueReadrTh.Start();
                 ZipReader l_objZipREader = new ZipReader();
@@ -147,10 +148,12 @@ namespace OLMManager
                 // This call raises the mail, calendar, task and contact events, and finally
                 // CompletionEvent, which stops the queue loop.
                 l_objZipREader.ReadZipEML(p_strScrFilePath, p_strDestPath);
+                l_bResult = true;
                 m_objLog4Net.Debug("-------------------------- End callReadZipFile (OLMManager.dll)------------------------");
             }
             catch(Exception ex)
             {
+                m_bReadQueue = false;
                 m_objLog4Net.Error("AddOLMToDatabase -> callReadZipFile() :: " + ex.Message);
                 m_objLog4Net.Error("StackStrace :: " + ex.StackTrace);
             }

@@ -74,11 +74,27 @@ namespace OutlookMacExporter.Tests
             db.callAddTaskToDB(new TaskProperties { StrTaskName = "Pay bills", StrPriority = "High" }, fileId.ToString(), 0);
             db.callAddContactToDB(new ContactProperties { StrFirstName = "Ann", StrLastName = "Lee", StrEmailAddress1 = "ann@example.com", StrCellPhone = "555" }, fileId.ToString(), 0);
             DataRow calendar = db.getCalendarInfoFromDB(fileId.ToString()).Tables[0].Rows[0];
+            Assert.Equal(calendarFolder.ToString(), db.getAllCalendar(fileId).Tables[0].Rows[0]["FolderId"].ToString());
             Assert.Equal("Standup|Room 1|1|Daily|No End Date", string.Join("|", calendar[1], calendar[2], calendar["IsRecurring"], calendar["RecPattern"], calendar["RecEndDate"]));
             DataRow task = db.getTaskInfoFromDB(fileId.ToString()).Tables[0].Rows[0];
             Assert.Equal("Pay bills|High", task[1] + "|" + task["Priority"]);
             DataRow contact = db.getContactInfoFromDB(fileId.ToString()).Tables[0].Rows[0];
             Assert.Equal("Ann Lee|555|ann@example.com", string.Join("|", contact[0], contact[1], contact[2].ToString().Trim()));
+        }
+
+        [Fact]
+        public void OneInstanceReadsArchiveAfterArchiveAndReportsEachRead()
+        {
+            var done = new System.Threading.AutoResetEvent(false);
+            db.CompletionEvent += () => done.Set();
+            db.ContactComplition += o => System.Threading.Thread.Sleep(500);   // the mail is read after this pause
+            foreach (string subject in new[] { "First", "Second" })
+            {
+                string file = TestArchive.Write("/tmp/" + Guid.NewGuid() + ".olm", TestArchive.Entry("Contacts.xml", "<contacts><contact/></contacts>"), ConversionTests.MailEntry("Inbox", 1, ConversionTests.Mail(subject, "2012-03-01T10:00:00", "2012-03-01T10:00:00", "")));
+                Assert.True(db.callReadZipFile(file, ""));
+                Assert.True(done.WaitOne(10000));
+                Assert.Equal(subject, db.getEmailsFromFolderPath("Inbox", db.fetchFileId(file, "no")).Tables[0].Rows[0]["Subject"]);
+            }
         }
 
         [Fact]
