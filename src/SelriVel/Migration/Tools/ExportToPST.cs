@@ -258,7 +258,7 @@ namespace SelriVel.Migration.Tools
             // The probe path starts with two backslashes and each segment adds one more plus its
             // name. For "Inbox\Sub" the probes are "\\\Inbox" and then "\\\Inbox\Sub". This
             // matches a store-relative FolderPath such as "\\Store\Inbox" once the store name is
-            // removed in getFolderInstance.
+            // removed in getFolderInstance. The path lookup puts the store name back in.
             string strFirstFolderPath = "\\\\";
             try
             {
@@ -274,7 +274,7 @@ namespace SelriVel.Migration.Tools
                     
                     getFolderInstance(p_objRootFolder, strTempFolderName, strFirstFolderPath);
 
-                    String strFilderPathTemp=strFirstFolderPath;
+                    String strFilderPathTemp=strFirstFolderPath.Insert(2, m_objDestPstStore.Name);
 
                     // A lookup that throws is treated the same as a folder that was not found, so
                     // the missing level is then created.

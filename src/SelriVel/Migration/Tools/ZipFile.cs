@@ -3439,8 +3439,8 @@ namespace SelriVel.Migration.Tools
             RDOFolder rootFolder1 = null;
             String[] arrFolder = null;
             // The path is built one level at a time under the root. For example, "Inbox\Sub" is
-            // looked up as "\\\Inbox" and then "\\\Inbox\Sub", and any level that is not found is
-            // created with the given folder type.
+            // searched as "\\\Inbox" and then "\\\Inbox\Sub" and looked up with the store name,
+            // "\\Store\Inbox", and any level that is not found is created with the given folder type.
             string rootPath = @"\\";
             RDOFolder objFolder1 = null;
             try
@@ -3453,7 +3453,7 @@ namespace SelriVel.Migration.Tools
                     rootPath = rootPath + @"\" + sNewPath;
                     objFolder1 = getFolderInstance(rootFolder1, sNewPath, rootPath, rootFolder);
 
-                    string folderPathToFind = rootPath;
+                    string folderPathToFind = rootPath.Insert(2, rootFolder.Store.Name);
                     try
                     {
                         // A path that cannot be resolved throws, and that is treated as "not
