@@ -136,6 +136,15 @@ namespace OutlookMacExporter.Tests
         }
 
         [Fact]
+        public void AttendeesAreSmtpRecipientsOfTheirType()
+        {
+            XElement review = Item(Folder(Convert(null, Calendar(Appointment("Review", "2012-03-05T09:00:00", "<OPFCalendarEventCopyAttendeeList>" +
+                "<appointmentAttendee OPFCalendarAttendeeAddress=\"dan@example.com\" OPFCalendarAttendeeName=\"Dan\" OPFCalendarAttendeeType=\"2\"/></OPFCalendarEventCopyAttendeeList>"))), "Calendar"), "Subject", "Review");
+
+            Assert.Equal(new[] { "Dan", "dan@example.com", "SMTP", "2" }, review.Element("recipient").Attributes().Select(a => a.Value));
+        }
+
+        [Fact]
         public void DateFiltersKeepTheChosenDays()
         {
             XElement root = Convert(filter =>

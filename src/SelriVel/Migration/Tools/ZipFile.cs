@@ -2434,8 +2434,9 @@ namespace SelriVel.Migration.Tools
                         strType = RetrieveAttendee("OPFCalendarAttendeeType", xCalenderNode);
                     }
 
-                    // The attendee type is passed as text taken from the archive.
-                    f_objAppointment.Recipients.AddEx(strUserName, strEmailID, strType, "");
+                    // The attendee type is passed as text taken from the archive, as the recipient
+                    // type; the address is an SMTP address.
+                    f_objAppointment.Recipients.AddEx(strUserName, strEmailID, "SMTP", strType);
                 }
 
                 string strFreeBusyStatus = RetrieveProperties("OPFCalendarEventCopyFreeBusyStatus", oCalendarElement);
@@ -2609,7 +2610,7 @@ namespace SelriVel.Migration.Tools
                     for (int i = 0; i < ArrPEmail.Length; i++)
                     {
 
-                        f_objAppointmentItem.Recipients.AddEx(ArrPName[i], ArrPEmail[i], ArrPType[i], "");
+                        f_objAppointmentItem.Recipients.AddEx(ArrPName[i], ArrPEmail[i], "SMTP", ArrPType[i]);
                     }
                 }
 
