@@ -136,6 +136,17 @@ namespace OutlookMacExporter.Tests
         }
 
         [Fact]
+        public void SenderIsShownByItsName()
+        {
+            XElement inbox = Folder(Convert(null,
+                MailEntry("Inbox", 1, Mail("Named", "2012-03-01T10:00:00", "2012-03-01T10:00:00", "").Replace("alice@example.com\"", "alice@example.com\" OPFContactEmailAddressName=\"Alice\"")),
+                MailEntry("Inbox", 2, Mail("Unnamed", "2012-03-01T10:00:00", "2012-03-01T10:00:00", ""))), "Inbox");
+
+            Assert.Equal(new[] { "Alice", "Alice", "alice@example.com" }, new[] { "SenderName", "SentOnBehalfOfName", "SenderEmailAddress" }.Select(p => (string)Item(inbox, "Subject", "Named").Element(p)));
+            Assert.Equal("alice@example.com", (string)Item(inbox, "Subject", "Unnamed").Element("SenderName"));
+        }
+
+        [Fact]
         public void AttendeesAreSmtpRecipientsOfTheirType()
         {
             XElement review = Item(Folder(Convert(null, Calendar(Appointment("Review", "2012-03-05T09:00:00", "<OPFCalendarEventCopyAttendeeList>" +

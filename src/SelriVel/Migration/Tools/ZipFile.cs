@@ -3184,8 +3184,8 @@ namespace SelriVel.Migration.Tools
                     }
                 }
                 objMail.SenderEmailAddress = strTmpFromEmailId;
-                objMail.SenderName = strTmpFromEmailId;
-                objMail.SentOnBehalfOfName = strTmpFromEmailId;
+                objMail.SenderName = strTmpFromEmailName != "" ? strTmpFromEmailName : strTmpFromEmailId;
+                objMail.SentOnBehalfOfName = strTmpFromEmailName != "" ? strTmpFromEmailName : strTmpFromEmailId;
 
                 //THIS CODE IS TO GET THE EMAIL ADDRESS FROM DIFFERENT TAGGED NODES 
                 xMailNodeList = emailElement.SelectNodes("//OPFMessageCopyToAddresses//emailAddress");
