@@ -118,6 +118,17 @@ namespace OutlookMacExporter.Tests
         }
 
         [Fact]
+        public void ATaskWithoutPatternAfterARecurringOneDoesNotRecur()
+        {
+            XElement tasks = Folder(Convert(null, TestArchive.Entry("Local/Tasks/Tasks.xml", "<tasks><task><OPFTaskCopyName>Weekly</OPFTaskCopyName>" +
+                "<OPFRecurrencePatternType>OPFRecurrencePatternWeekly</OPFRecurrencePatternType><OPFRecurrenceIsNoEnd>1</OPFRecurrenceIsNoEnd><monday>1</monday></task>" +
+                "<task><OPFTaskCopyName>Once</OPFTaskCopyName></task></tasks>")), "Tasks");
+
+            Assert.NotNull(Item(tasks, "Subject", "Weekly").Element("recurrence"));
+            Assert.Null(Item(tasks, "Subject", "Once").Element("recurrence"));
+        }
+
+        [Fact]
         public void PriorityAndBusyStatusMapping()
         {
             XElement root = Convert(null,
