@@ -3129,9 +3129,10 @@ namespace SelriVel.Migration.Tools
                     // date to MinValue, not just the offset.
                     double intP_strTimeToReturn = Convert.ToDouble(p_strTimeToReturn);
                     string[] sTime = p_strTimeToReturn.Split('.');
-                    // The offset is split at the dot into hours and minutes. For example, "5.30"
-                    // adds 5 h 30 min and "0.0" adds nothing.
-                    ts = new TimeSpan(Convert.ToInt32(sTime[0]), Convert.ToInt32(sTime[1]), 0);
+                    // The offset is split at the dot into hours and minutes, the minutes taking the
+                    // sign of the hours. For example, "5.30" adds 5 h 30 min, "-03.30" takes off
+                    // 3 h 30 min and "0.0" adds nothing.
+                    ts = new TimeSpan(Convert.ToInt32(sTime[0]), (sTime[0].StartsWith("-") ? -1 : 1) * Convert.ToInt32(sTime[1]), 0);
                 }
             }
             catch (Exception)
