@@ -164,9 +164,10 @@ namespace SelriVel.Migration.Tools
             {
                 if (m_objRDOSession != null)
                 {
-                    // This step needs the store opened by createPST. It saves before logging off
-                    // so that the written folders are persisted.
-                    m_objDestPstStore.Save();
+                    // This saves the store opened by createPST before logging off so that the
+                    // written folders are persisted. Without a store the session is still logged off.
+                    if (m_objDestPstStore != null)
+                        m_objDestPstStore.Save();
                     GC.Collect();
                     m_objRDOSession.Logoff();
                 }
@@ -454,7 +455,7 @@ namespace SelriVel.Migration.Tools
                     m_objRDOSession.Logon();
                     try
                     {
-                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(f_strPstPath, 2, "");
+                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(f_strPstPath, i, "");
                     }
                     catch
                     {

@@ -3717,7 +3717,7 @@ namespace SelriVel.Migration.Tools
                     m_objRDOSession.Logon(null, null, null, null, null, null);
                     try
                     {
-                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(path, 2, "");
+                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(path, f, "");
                     }
                     catch
                     {
@@ -3745,8 +3745,9 @@ namespace SelriVel.Migration.Tools
                 if (p_objRDOSession != null)
                 {
                     // The destination store must be saved before logoff so that every written item
-                    // is kept in the file.
-                    m_objDestPstStore.Save();
+                    // is kept in the file. Without a store the session is still logged off.
+                    if (m_objDestPstStore != null)
+                        m_objDestPstStore.Save();
 
                     // Collecting the garbage before Logoff releases the remaining COM wrappers, so
                     // the session and the store can close the file.
