@@ -221,11 +221,11 @@ namespace SelriVel.Migration.Tools
                     string strCompletePath = string.Empty;
                     
                     strCompletePath = p_strFolderPath;
-                    // Every "Trash" in the path is replaced, not just a whole segment, so
-                    // "MyTrash" becomes "MyDeleted Items".
+                    // Only a segment named exactly "Trash" is replaced, so "MyTrash" stays as it
+                    // is.
                     if (strCompletePath.Contains("Trash"))
                     {
-                        strCompletePath = strCompletePath.Replace("Trash", "Deleted Items");
+                        strCompletePath = string.Join("\\", strCompletePath.Split('\\').Select(s => s == "Trash" ? "Deleted Items" : s).ToArray());
                     }
 
                     m_objDestFolder = createFolders(m_objDestPstStore.IPMRootFolder, strCompletePath, 6);
@@ -464,8 +464,9 @@ namespace SelriVel.Migration.Tools
                 }
 
                 // Existing top-level folders are deleted so that the output starts with an empty
-                // IPM tree. This also applies if the store opened an existing file.
-                foreach (Redemption.RDOFolder oDestRootSubFolder in m_objDestPstStore.IPMRootFolder.Folders)
+                // IPM tree. This also applies if the store opened an existing file. The loop goes
+                // over a copy of the list, so deleting skips no folder.
+                foreach (Redemption.RDOFolder oDestRootSubFolder in m_objDestPstStore.IPMRootFolder.Folders.Cast<Redemption.RDOFolder>().ToList())
                 {
                     oDestRootSubFolder.Delete();
                 }
