@@ -147,6 +147,15 @@ namespace OutlookMacExporter.Tests
         }
 
         [Fact]
+        public void AnAppointmentWithoutTimeZoneTakesNoOffsetFromTheOneBefore()
+        {
+            XElement calendar = Folder(Convert(null, Calendar(Appointment("Paris", "2012-03-05T09:00:00", "<OPFCalendarEventCopyTimeZone>(GMT+01:00) Paris</OPFCalendarEventCopyTimeZone>"),
+                Appointment("No zone", "2012-03-05T09:00:00", ""))), "Calendar");
+
+            Assert.Equal("2012-03-05T09:00:00", (string)Item(calendar, "Subject", "No zone").Element("Start"));
+        }
+
+        [Fact]
         public void SenderIsShownByItsName()
         {
             XElement inbox = Folder(Convert(null,

@@ -2366,7 +2366,8 @@ namespace SelriVel.Migration.Tools
                     // Six characters from index 4 of the time zone string are taken, and the colon
                     // is turned into a dot. For example, "+05:30" becomes "+05.30", which
                     // readHeaderDateValues turns into an offset of 5 h 30 min. If the string is
-                    // too short, the previous value of m_strTimeToReturn stays in place.
+                    // too short, the offset stays zero.
+                    m_strTimeToReturn = "0.0";
                     m_strTimeToReturn = m_strZone.Substring(4, 6);
                     m_strTimeToReturn = m_strTimeToReturn.Replace(':', '.');
                 }
