@@ -118,6 +118,17 @@ namespace OutlookMacExporter.Tests
         }
 
         [Fact]
+        public void ATaskWithoutPatternAfterARecurringOneDoesNotRecur()
+        {
+            XElement tasks = Folder(Convert(null, TestArchive.Entry("Local/Tasks/Tasks.xml", "<tasks><task><OPFTaskCopyName>Weekly</OPFTaskCopyName>" +
+                "<OPFRecurrencePatternType>OPFRecurrencePatternWeekly</OPFRecurrencePatternType><OPFRecurrenceIsNoEnd>1</OPFRecurrenceIsNoEnd><monday>1</monday></task>" +
+                "<task><OPFTaskCopyName>Once</OPFTaskCopyName></task></tasks>")), "Tasks");
+
+            Assert.NotNull(Item(tasks, "Subject", "Weekly").Element("recurrence"));
+            Assert.Null(Item(tasks, "Subject", "Once").Element("recurrence"));
+        }
+
+        [Fact]
         public void PriorityAndBusyStatusMapping()
         {
             XElement root = Convert(null,
@@ -133,6 +144,35 @@ namespace OutlookMacExporter.Tests
             Assert.Equal(new[] { "2", "1", "0" }, new[] { "High", "Normal", "Low" }.Select(s => (string)Item(inbox, "Subject", s).Element("Importance")));
             Assert.Equal(new[] { "olFree", "olTentative", "olOutOfOffice" }, new[] { "Free", "Tentative", "Away" }.Select(s => (string)Item(calendar, "Subject", s).Element("BusyStatus")));
             Assert.Equal("0", (string)Item(Folder(root, "Tasks"), "Subject", "Later").Element("Importance"));
+        }
+
+        [Fact]
+        public void AnAppointmentWithoutTimeZoneTakesNoOffsetFromTheOneBefore()
+        {
+            XElement calendar = Folder(Convert(null, Calendar(Appointment("Paris", "2012-03-05T09:00:00", "<OPFCalendarEventCopyTimeZone>(GMT+01:00) Paris</OPFCalendarEventCopyTimeZone>"),
+                Appointment("No zone", "2012-03-05T09:00:00", ""))), "Calendar");
+
+            Assert.Equal("2012-03-05T09:00:00", (string)Item(calendar, "Subject", "No zone").Element("Start"));
+        }
+
+        [Fact]
+        public void SenderIsShownByItsName()
+        {
+            XElement inbox = Folder(Convert(null,
+                MailEntry("Inbox", 1, Mail("Named", "2012-03-01T10:00:00", "2012-03-01T10:00:00", "").Replace("alice@example.com\"", "alice@example.com\" OPFContactEmailAddressName=\"Alice\"")),
+                MailEntry("Inbox", 2, Mail("Unnamed", "2012-03-01T10:00:00", "2012-03-01T10:00:00", ""))), "Inbox");
+
+            Assert.Equal(new[] { "Alice", "Alice", "alice@example.com" }, new[] { "SenderName", "SentOnBehalfOfName", "SenderEmailAddress" }.Select(p => (string)Item(inbox, "Subject", "Named").Element(p)));
+            Assert.Equal("alice@example.com", (string)Item(inbox, "Subject", "Unnamed").Element("SenderName"));
+        }
+
+        [Fact]
+        public void AttendeesAreSmtpRecipientsOfTheirType()
+        {
+            XElement review = Item(Folder(Convert(null, Calendar(Appointment("Review", "2012-03-05T09:00:00", "<OPFCalendarEventCopyAttendeeList>" +
+                "<appointmentAttendee OPFCalendarAttendeeAddress=\"dan@example.com\" OPFCalendarAttendeeName=\"Dan\" OPFCalendarAttendeeType=\"2\"/></OPFCalendarEventCopyAttendeeList>"))), "Calendar"), "Subject", "Review");
+
+            Assert.Equal(new[] { "Dan", "dan@example.com", "SMTP", "2" }, review.Element("recipient").Attributes().Select(a => a.Value));
         }
 
         [Fact]

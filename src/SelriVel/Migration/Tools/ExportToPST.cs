@@ -164,9 +164,10 @@ namespace SelriVel.Migration.Tools
             {
                 if (m_objRDOSession != null)
                 {
-                    // This step needs the store opened by createPST. It saves before logging off
-                    // so that the written folders are persisted.
-                    m_objDestPstStore.Save();
+                    // This saves the store opened by createPST before logging off so that the
+                    // written folders are persisted. Without a store the session is still logged off.
+                    if (m_objDestPstStore != null)
+                        m_objDestPstStore.Save();
                     GC.Collect();
                     m_objRDOSession.Logoff();
                 }
@@ -220,11 +221,11 @@ namespace SelriVel.Migration.Tools
                     string strCompletePath = string.Empty;
                     
                     strCompletePath = p_strFolderPath;
-                    // Every "Trash" in the path is replaced, not just a whole segment, so
-                    // "MyTrash" becomes "MyDeleted Items".
+                    // Only a segment named exactly "Trash" is replaced, so "MyTrash" stays as it
+                    // is.
                     if (strCompletePath.Contains("Trash"))
                     {
-                        strCompletePath = strCompletePath.Replace("Trash", "Deleted Items");
+                        strCompletePath = string.Join("\\", strCompletePath.Split('\\').Select(s => s == "Trash" ? "Deleted Items" : s).ToArray());
                     }
 
                     m_objDestFolder = createFolders(m_objDestPstStore.IPMRootFolder, strCompletePath, 6);
@@ -258,7 +259,7 @@ namespace SelriVel.Migration.Tools
             // The probe path starts with two backslashes and each segment adds one more plus its
             // name. For "Inbox\Sub" the probes are "\\\Inbox" and then "\\\Inbox\Sub". This
             // matches a store-relative FolderPath such as "\\Store\Inbox" once the store name is
-            // removed in getFolderInstance.
+            // removed in getFolderInstance. The path lookup puts the store name back in.
             string strFirstFolderPath = "\\\\";
             try
             {
@@ -274,7 +275,7 @@ namespace SelriVel.Migration.Tools
                     
                     getFolderInstance(p_objRootFolder, strTempFolderName, strFirstFolderPath);
 
-                    String strFilderPathTemp=strFirstFolderPath;
+                    String strFilderPathTemp=strFirstFolderPath.Insert(2, m_objDestPstStore.Name);
 
                     // A lookup that throws is treated the same as a folder that was not found, so
                     // the missing level is then created.
@@ -454,7 +455,7 @@ namespace SelriVel.Migration.Tools
                     m_objRDOSession.Logon();
                     try
                     {
-                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(f_strPstPath, 2, "");
+                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(f_strPstPath, i, "");
                     }
                     catch
                     {
@@ -463,8 +464,9 @@ namespace SelriVel.Migration.Tools
                 }
 
                 // Existing top-level folders are deleted so that the output starts with an empty
-                // IPM tree. This also applies if the store opened an existing file.
-                foreach (Redemption.RDOFolder oDestRootSubFolder in m_objDestPstStore.IPMRootFolder.Folders)
+                // IPM tree. This also applies if the store opened an existing file. The loop goes
+                // over a copy of the list, so deleting skips no folder.
+                foreach (Redemption.RDOFolder oDestRootSubFolder in m_objDestPstStore.IPMRootFolder.Folders.Cast<Redemption.RDOFolder>().ToList())
                 {
                     oDestRootSubFolder.Delete();
                 }

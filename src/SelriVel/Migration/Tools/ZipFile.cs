@@ -2366,7 +2366,8 @@ namespace SelriVel.Migration.Tools
                     // Six characters from index 4 of the time zone string are taken, and the colon
                     // is turned into a dot. For example, "+05:30" becomes "+05.30", which
                     // readHeaderDateValues turns into an offset of 5 h 30 min. If the string is
-                    // too short, the previous value of m_strTimeToReturn stays in place.
+                    // too short, the offset stays zero.
+                    m_strTimeToReturn = "0.0";
                     m_strTimeToReturn = m_strZone.Substring(4, 6);
                     m_strTimeToReturn = m_strTimeToReturn.Replace(':', '.');
                 }
@@ -2434,8 +2435,9 @@ namespace SelriVel.Migration.Tools
                         strType = RetrieveAttendee("OPFCalendarAttendeeType", xCalenderNode);
                     }
 
-                    // The attendee type is passed as text taken from the archive.
-                    f_objAppointment.Recipients.AddEx(strUserName, strEmailID, strType, "");
+                    // The attendee type is passed as text taken from the archive, as the recipient
+                    // type; the address is an SMTP address.
+                    f_objAppointment.Recipients.AddEx(strUserName, strEmailID, "SMTP", strType);
                 }
 
                 string strFreeBusyStatus = RetrieveProperties("OPFCalendarEventCopyFreeBusyStatus", oCalendarElement);
@@ -2609,7 +2611,7 @@ namespace SelriVel.Migration.Tools
                     for (int i = 0; i < ArrPEmail.Length; i++)
                     {
 
-                        f_objAppointmentItem.Recipients.AddEx(ArrPName[i], ArrPEmail[i], ArrPType[i], "");
+                        f_objAppointmentItem.Recipients.AddEx(ArrPName[i], ArrPEmail[i], "SMTP", ArrPType[i]);
                     }
                 }
 
@@ -3128,9 +3130,10 @@ namespace SelriVel.Migration.Tools
                     // date to MinValue, not just the offset.
                     double intP_strTimeToReturn = Convert.ToDouble(p_strTimeToReturn);
                     string[] sTime = p_strTimeToReturn.Split('.');
-                    // The offset is split at the dot into hours and minutes. For example, "5.30"
-                    // adds 5 h 30 min and "0.0" adds nothing.
-                    ts = new TimeSpan(Convert.ToInt32(sTime[0]), Convert.ToInt32(sTime[1]), 0);
+                    // The offset is split at the dot into hours and minutes, the minutes taking the
+                    // sign of the hours. For example, "5.30" adds 5 h 30 min, "-03.30" takes off
+                    // 3 h 30 min and "0.0" adds nothing.
+                    ts = new TimeSpan(Convert.ToInt32(sTime[0]), (sTime[0].StartsWith("-") ? -1 : 1) * Convert.ToInt32(sTime[1]), 0);
                 }
             }
             catch (Exception)
@@ -3183,8 +3186,8 @@ namespace SelriVel.Migration.Tools
                     }
                 }
                 objMail.SenderEmailAddress = strTmpFromEmailId;
-                objMail.SenderName = strTmpFromEmailId;
-                objMail.SentOnBehalfOfName = strTmpFromEmailId;
+                objMail.SenderName = strTmpFromEmailName != "" ? strTmpFromEmailName : strTmpFromEmailId;
+                objMail.SentOnBehalfOfName = strTmpFromEmailName != "" ? strTmpFromEmailName : strTmpFromEmailId;
 
                 //THIS CODE IS TO GET THE EMAIL ADDRESS FROM DIFFERENT TAGGED NODES 
                 xMailNodeList = emailElement.SelectNodes("//OPFMessageCopyToAddresses//emailAddress");
@@ -3439,8 +3442,8 @@ namespace SelriVel.Migration.Tools
             RDOFolder rootFolder1 = null;
             String[] arrFolder = null;
             // The path is built one level at a time under the root. For example, "Inbox\Sub" is
-            // looked up as "\\\Inbox" and then "\\\Inbox\Sub", and any level that is not found is
-            // created with the given folder type.
+            // searched as "\\\Inbox" and then "\\\Inbox\Sub" and looked up with the store name,
+            // "\\Store\Inbox", and any level that is not found is created with the given folder type.
             string rootPath = @"\\";
             RDOFolder objFolder1 = null;
             try
@@ -3453,7 +3456,7 @@ namespace SelriVel.Migration.Tools
                     rootPath = rootPath + @"\" + sNewPath;
                     objFolder1 = getFolderInstance(rootFolder1, sNewPath, rootPath, rootFolder);
 
-                    string folderPathToFind = rootPath;
+                    string folderPathToFind = rootPath.Insert(2, rootFolder.Store.Name);
                     try
                     {
                         // A path that cannot be resolved throws, and that is treated as "not
@@ -3715,7 +3718,7 @@ namespace SelriVel.Migration.Tools
                     m_objRDOSession.Logon(null, null, null, null, null, null);
                     try
                     {
-                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(path, 2, "");
+                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(path, f, "");
                     }
                     catch
                     {
@@ -3743,8 +3746,9 @@ namespace SelriVel.Migration.Tools
                 if (p_objRDOSession != null)
                 {
                     // The destination store must be saved before logoff so that every written item
-                    // is kept in the file.
-                    m_objDestPstStore.Save();
+                    // is kept in the file. Without a store the session is still logged off.
+                    if (m_objDestPstStore != null)
+                        m_objDestPstStore.Save();
 
                     // Collecting the garbage before Logoff releases the remaining COM wrappers, so
                     // the session and the store can close the file.
