@@ -58,7 +58,7 @@ namespace SelriVel.Migration.Tools
         private int itemCount;
         private bool m_isUnicode;
         internal ManualResetEvent singleEvent;
-        private bool m_readQueue = true;
+        private volatile bool m_readQueue = true;
         private bool m_checkDemoLimit = false;
         #region Queue
         internal Queue m_objQueue = Queue.Synchronized(new Queue());
@@ -209,6 +209,7 @@ namespace SelriVel.Migration.Tools
 
             catch (Exception ex)
             {
+                m_readQueue = false;
                 m_objLogFile.Error("ZipFile Class -> openFileReadCall() :: " + ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
             }
