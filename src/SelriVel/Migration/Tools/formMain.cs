@@ -190,12 +190,12 @@ namespace SelriVel.Migration.Tools
                 }
 
                 // The temp folder sits at the root of the drive holding the executable, not beside
-                // it. For a startup path of C:\Program Files\Tool this gives C:\Temp, which is
-                // deleted with all its contents.
+                // it. For a startup path of C:\Program Files\Tool this gives C:\Temp, which other
+                // programs share, so it is deleted only when nothing is left in it.
                 string fullPath = Path.GetPathRoot(Application.StartupPath) + @"Temp";
-                if (Directory.Exists(fullPath))
+                if (Directory.Exists(fullPath) && Directory.GetFileSystemEntries(fullPath).Length == 0)
                 {
-                    Directory.Delete(fullPath, true);
+                    Directory.Delete(fullPath, false);
                 }
 
                 // The trial edition opens the vendor page on exit; the full edition does not.
