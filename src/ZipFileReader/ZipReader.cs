@@ -205,7 +205,7 @@ namespace ZipFileReader
         }
 
         /// <summary>
-        /// Parses the entry's data as XML, with the same "]>" rewrite the readers of these bytes use.
+        /// Parses the entry's data as XML.
         /// </summary>
         private XmlDocument loadXml(BinaryReader p_objReader, ZipFileEntry p_objEntry)
         {
@@ -213,7 +213,7 @@ namespace ZipFileReader
             byte[] l_bytData = p_objReader.ReadBytes((int)(p_objEntry.Header.EndOffset - p_objEntry.Header.StartOffset));
             XmlDocument l_objXmlDoc = new XmlDocument();
             l_objXmlDoc.XmlResolver = null;
-            l_objXmlDoc.LoadXml(Encoding.UTF8.GetString(l_bytData).Replace("]>", "]/>"));
+            l_objXmlDoc.LoadXml(Encoding.UTF8.GetString(l_bytData));
             return l_objXmlDoc;
         }
 

@@ -48,6 +48,26 @@ namespace OutlookMacExporter.Tests
             Directory.Delete(dir, true);
         }
 
+        [Fact]
+        public void AMailWrittenInCdataIsScannedPreviewedAndExported()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "cdata-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = TestArchive.Write(Path.Combine(dir, "Cdata.olm"),
+                ConversionTests.MailEntry("Inbox", 1, ConversionTests.Mail("<![CDATA[Fish & <Chips>]]>", "2012-03-01T10:00:00", "2012-03-01T10:00:00", "")));
+            ScanTests.ScanThroughMainForm(file);
+            DataRow mail = Message.ObjAddToDb.getEmailsFromFolderPath("Inbox", Message.IntFileId).Tables[0].Rows[0];
+            Assert.Equal("Body of Fish & <Chips>", new DisplayMailControl().readMailDataFromFile(Convert.ToInt64(mail["StartOffset"]), Convert.ToInt64(mail["EndOffset"])));
+            Message.ObjCheckResult = new List<string> { "Inbox" };
+            Message.StrDestinationPath = dir;
+            var filter = new FilterUsrCntrl(file, dir, true);
+            filter.chkMails.Checked = true;
+            typeof(FilterUsrCntrl).GetMethod("workerFolderExport_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(filter, new object[] { null, null });
+            XElement item = XElement.Load(Path.Combine(dir, "Cdata.pst")).Element("folder").Element("folder").Element("item");
+            Assert.Equal("Body of Fish & <Chips>", (string)item.Element("Body"));
+            Directory.Delete(dir, true);
+        }
+
         static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);

@@ -1099,9 +1099,6 @@ namespace SelriVel.Migration.Tools
 				byte[] value = new byte[num];
 				value = binaryReader.ReadBytes((int)num);
 				text = Encoding.UTF8.GetString(value);
-				// Every "]>" in the fragment is rewritten to "]/>" before parsing, so LoadXml sees
-				// the altered text rather than the raw bytes.
-				text = text.Replace("]>", "]/>");
 				xmlDocument.LoadXml(text);
 				// Only the first "email" element is read; the cast assumes it exists, and a
 				// missing one ends in the catch with an empty result.

@@ -763,7 +763,6 @@ namespace SelriVel.Migration.Tools
 
                 sContent = Encoding.UTF8.GetString(arrFileBytes);
                 arrFileBytes = null;
-                sContent = sContent.Replace("]>", "]/>");
                 oXmlDoc.LoadXml(sContent);
 
                 if (m_objFilter.chkBoxEmailInterval.Checked)
@@ -1187,8 +1186,6 @@ namespace SelriVel.Migration.Tools
 
                 string xmlData = Encoding.UTF8.GetString(arrTaskBytes);
 
-                xmlData = xmlData.Replace("]>", "]/>");
-
                 arrTaskBytes = null;
                 XmlDocument oTaskXmlDoc = new XmlDocument();
                 oTaskXmlDoc.XmlResolver = null;
@@ -1564,7 +1561,6 @@ namespace SelriVel.Migration.Tools
 
                 XmlDocument oContactXmlDoc = new XmlDocument();
                 oContactXmlDoc.XmlResolver = null;
-                xmlData = xmlData.Replace("]>", "]/>");
                 try
                 {
                     oContactXmlDoc.LoadXml(xmlData);
@@ -2108,7 +2104,6 @@ namespace SelriVel.Migration.Tools
                 arrDistListBytes = zipFileReader.ReadBytes((int)(objGroupXML.Header.EndOffset - objGroupXML.Header.StartOffset));
                 string xmlData = Encoding.UTF8.GetString(arrDistListBytes);
 
-                xmlData = xmlData.Replace("]>", "]/>");
                 XmlDocument oDistListXmlDoc = new XmlDocument();
                 oDistListXmlDoc.XmlResolver = null;
                 oDistListXmlDoc.LoadXml(xmlData);
@@ -2256,7 +2251,6 @@ namespace SelriVel.Migration.Tools
                 byte[] arrCalendarBytes = new byte[(objCalendarXML.Header.EndOffset - objCalendarXML.Header.StartOffset)];
                 arrCalendarBytes = zipFileReader.ReadBytes((int)(objCalendarXML.Header.EndOffset - objCalendarXML.Header.StartOffset));
                 string xmlData = Encoding.UTF8.GetString(arrCalendarBytes);
-                xmlData = xmlData.Replace("]>", "]/>");
                 arrCalendarBytes = null;
                 addCalendarToPST(ref objAppointment, ref objItems, oCalendarFolder, xmlData, p_statusObj);
             }
