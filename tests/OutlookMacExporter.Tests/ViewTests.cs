@@ -68,9 +68,35 @@ namespace OutlookMacExporter.Tests
             Directory.Delete(dir, true);
         }
 
+        [Fact]
+        public void UncheckingAFolderUnchecksTheArchiveNodeAndNoOther()
+        {
+            Message.StrFileName = "Archive.olm";
+            var display = Shown(new DisplayMailControl(), 400, 200);
+            for (int i = 0; i < 30; i++) display.createTreeView("Folder" + i);
+            var tree = Field<TreeView>(display, "trvFolder");
+            TreeNode root = tree.Nodes[0];
+            root.Checked = true;
+            tree.TopNode = root.Nodes[10];
+            root.Nodes[12].Checked = false;
+            Assert.False(root.Checked);
+            Assert.Equal(29, root.Nodes.Cast<TreeNode>().Count(n => n.Checked));
+        }
+
         static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Shows the control in a window of its own, so its Load runs as on screen.</summary>
+        static T Shown<T>(T control, int width = 800, int height = 600) where T : Control
+        {
+            var form = new Form { Width = width, Height = height };
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Show();
+            Application.DoEvents();
+            return control;
         }
 
         static DataTable Table(params string[] columns)

@@ -340,7 +340,7 @@ namespace SelriVel.Migration.Tools
 			}
 			if (!p_bCheck)
 			{
-				p_objNode.TreeView.TopNode.Checked = false;
+				p_objNode.TreeView.Nodes[0].Checked = false;
 			}
 		}
 
