@@ -99,6 +99,12 @@ namespace OutlookMacExporter.Tests
             return control;
         }
 
+        /// <summary>Raises an event of the control as its window does, through the protected On... method.</summary>
+        static void Raise(Control control, string method, EventArgs args)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+        }
+
         static DataTable Table(params string[] columns)
         {
             var table = new DataTable();
@@ -164,17 +170,43 @@ namespace OutlookMacExporter.Tests
         [InlineData("[Admin]", "Dan [Admin]")]
         public void ContactSearchShowsTheCardsWhoseNameHoldsTheText(string search, string found)
         {
+            var contacts = new ContactBaseControl(ContactTable("Alice Smith", "Bob Jones", "alicia keys", "Pat O'Brien", "100% Pure", "Dan [Admin]", "100 Main"), 8);
+            Search(contacts, search);
+            Assert.Equal(found, Cards(contacts));
+            Assert.Equal("Contact (" + found.Split(',').Length + ")", Field<Label>(contacts, "lblContactName").Text);
+        }
+
+        [Fact]
+        public void ScrollingDownAddsTheNextContactsAndNothingElseDoes()
+        {
+            var contacts = Shown(new ContactBaseControl(ContactTable(Enumerable.Range(0, 20).Select(i => "P" + i).ToArray()), 8));
+            var table = Field<TableLayoutPanel>(contacts, "tblContactBase");
+            Raise(table, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallDecrement, 100, 50, ScrollOrientation.VerticalScroll));
+            Assert.Equal("P0,P1,P2,P3,P4,P5,P6,P7", Cards(contacts));
+            Raise(table, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+            Raise(table, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallIncrement, 50, 100, ScrollOrientation.VerticalScroll));
+            Assert.Equal("P0,P1,P2,P3,P4,P5,P6,P7,P8,P9,P10,P11", Cards(contacts));
+        }
+
+        static DataTable ContactTable(params string[] names)
+        {
             DataTable table = Table("Name", "CellPhone", "BirthDay", "BusinessTitle", "EmailAddress", "Annivarsary", "NickName",
                 "NotesP", "Pager", "SpouseName", "HPhone", "BPhone", "PrimePhone", "HAddr", "HCity", "HState", "HCountry",
                 "HZipCode", "BCompany", "Baddr", "BCity", "BState", "BCountry", "BZipCode", "BFax", "Bhome");
-            foreach (string name in new[] { "Alice Smith", "Bob Jones", "alicia keys", "Pat O'Brien", "100% Pure", "Dan [Admin]", "100 Main" })
+            foreach (string name in names)
                 table.Rows.Add(name);
-            var contacts = new ContactBaseControl(table, 8);
-            Field<TextBox>(contacts, "tbxSearchName").Text = search;
+            return table;
+        }
+
+        static void Search(ContactBaseControl contacts, string text)
+        {
+            Field<TextBox>(contacts, "tbxSearchName").Text = text;
             Field<Button>(contacts, "btnSearch").PerformClick();
-            var cards = Field<TableLayoutPanel>(contacts, "tblContactBase").Controls.OfType<ContactControl>();
-            Assert.Equal(found, string.Join(",", cards.Select(c => Field<Label>(c, "lblName").Text)));
-            Assert.Equal("Contact (" + cards.Count() + ")", Field<Label>(contacts, "lblContactName").Text);
+        }
+
+        static string Cards(ContactBaseControl contacts)
+        {
+            return string.Join(",", Field<TableLayoutPanel>(contacts, "tblContactBase").Controls.OfType<ContactControl>().Select(c => Field<Label>(c, "lblName").Text));
         }
 
         [Theory]

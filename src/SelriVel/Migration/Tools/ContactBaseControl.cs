@@ -193,7 +193,7 @@ namespace SelriVel.Migration.Tools
         {
             try
             {
-                if (m_intContactEnd <= m_intTotalContact)
+                if (e.NewValue > e.OldValue && m_intContactEnd <= m_intTotalContact)
                 {
                     m_strBtn = "next";
                     m_intCurrentContact = (m_intContactEnd) - 1;
