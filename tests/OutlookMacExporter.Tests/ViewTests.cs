@@ -105,6 +105,17 @@ namespace OutlookMacExporter.Tests
             control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
         }
 
+        /// <summary>Runs the action, closing each alert it shows as the user's OK does.</summary>
+        static void CloseAlerts(Action action)
+        {
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) form.Close(); };
+                timer.Start();
+                action();
+            }
+        }
+
         static DataTable Table(params string[] columns)
         {
             var table = new DataTable();
@@ -185,7 +196,10 @@ namespace OutlookMacExporter.Tests
             Assert.Equal("P0,P1,P2,P3,P4,P5,P6,P7", Cards(contacts));
             Raise(table, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
             Raise(table, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallIncrement, 50, 100, ScrollOrientation.VerticalScroll));
-            Assert.Equal("P0,P1,P2,P3,P4,P5,P6,P7,P8,P9,P10,P11", Cards(contacts));
+            // A search that finds nothing leaves the shown cards, and scrolling goes on after them.
+            CloseAlerts(() => Search(contacts, "nobody"));
+            Raise(table, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+            Assert.Equal("P0,P1,P2,P3,P4,P5,P6,P7,P8,P9,P10,P11,P12,P13", Cards(contacts));
         }
 
         static DataTable ContactTable(params string[] names)

@@ -347,11 +347,11 @@ namespace SelriVel.Migration.Tools
             {
                 objDataTable = (SelectRowsFromDataTable(m_objDatatable, "Name like '%" + EscapeLikeValue(p_strSearchValue) + "%'").ToTable());
 
-                m_intContactStrat = 0;
-                m_intContactEnd = m_intContactPageSize;
-                m_objSearchDataTable = objDataTable;
                 if (objDataTable.Rows.Count > 0)
                 {
+                    m_intContactStrat = 0;
+                    m_intContactEnd = m_intContactPageSize;
+                    m_objSearchDataTable = objDataTable;
                     lblContactName.Text = "Contact" + " (" + objDataTable.Rows.Count + ")";
                     m_intTotalContact = objDataTable.Rows.Count;
                     Message.bIsSearch = true;
