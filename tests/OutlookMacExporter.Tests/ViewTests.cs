@@ -69,6 +69,17 @@ namespace OutlookMacExporter.Tests
         }
 
         [Fact]
+        public void EachCalendarPagesInItsOwnView()
+        {
+            var first = Shown(new CalendarEventControl(null, Table("Summary")));
+            Field<Button>(first, "btnDaily").PerformClick();
+            var second = Shown(new CalendarEventControl(null, Table("Summary")));
+            Field<Button>(second, "btnRight").PerformClick();
+            var calendar = Field<System.Windows.Forms.Calendar.Calendar>(second, "calendarEvent");
+            Assert.Equal(30, (Field<DateTime>(calendar, "m_objViewEnd") - Field<DateTime>(calendar, "m_objViewStart")).Days);
+        }
+
+        [Fact]
         public void UncheckingAFolderUnchecksTheArchiveNodeAndNoOther()
         {
             Message.StrFileName = "Archive.olm";

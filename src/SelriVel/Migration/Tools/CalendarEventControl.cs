@@ -43,7 +43,7 @@ namespace SelriVel.Migration.Tools
         /// <summary>
         /// Calendar view mode Var
         /// </summary>
-        private static string m_strView = "m";
+        private string m_strView = "m";
 
         /// <summary>
         /// OnDatagridClick Delegate Var
