@@ -14,7 +14,8 @@ using Xunit;
 namespace OutlookMacExporter.Tests
 {
     /// <summary>
-    /// The views: the mail grid's paging, the contact search and a task's recurrence text.
+    /// The views: the mail grid's paging and preview, the contact cards, the calendar's paging, the folder tree and a
+    /// task's recurrence text.
     /// </summary>
     public class ViewTests
     {
@@ -232,6 +233,21 @@ namespace OutlookMacExporter.Tests
         static string Cards(ContactBaseControl contacts)
         {
             return string.Join(",", Field<TableLayoutPanel>(contacts, "tblContactBase").Controls.OfType<ContactControl>().Select(c => Field<Label>(c, "lblName").Text));
+        }
+
+        [Fact]
+        public void ASwitchedMailOrTaskViewIsDisposed()
+        {
+            var display = new DisplayMailControl();
+            Message.ObjDisplayControl = display;
+            LoadControl.loadMailControl();
+            MailControl mail = Message.ObjMailControl;
+            display.loadTaskViewControl();
+            Assert.True(mail.IsDisposed);
+            TaskControl task = Message.ObjTaskControl;
+            LoadControl.loadMailControl();
+            Assert.True(task.IsDisposed);
+            Assert.False(Message.ObjMailControl.IsDisposed);
         }
 
         [Theory]

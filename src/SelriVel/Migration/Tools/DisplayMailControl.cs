@@ -376,6 +376,11 @@ namespace SelriVel.Migration.Tools
 			try
 			{
 				Message.bLoadTaskView = true;
+				// The mail or task view shown before is disposed, not only removed.
+				foreach (Control control in new ArrayList(pnlBody.Controls))
+				{
+					control.Dispose();
+				}
 				pnlBody.Controls.Clear();
 				TaskControl taskControl = new TaskControl();
 				Message.ObjTaskControl = taskControl;

@@ -185,6 +185,11 @@ namespace SelriVel.Migration.Tools
 
                 objMailCntrl.Dock = DockStyle.Fill;
 
+                // The mail or task view shown before is disposed, not only removed.
+                foreach (Control objOldCntrl in Message.ObjDisplayControl.pnlBody.Controls.Cast<Control>().ToArray())
+                {
+                    objOldCntrl.Dispose();
+                }
                 Message.ObjDisplayControl.pnlBody.Controls.Clear();
 
                 Message.ObjDisplayControl.pnlBody.Controls.Add(objMailCntrl);
