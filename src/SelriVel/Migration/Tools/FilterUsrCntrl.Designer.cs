@@ -527,7 +527,7 @@ namespace SelriVel.Migration.Tools
             this.lblCalendarNotes.Name = "lblCalendarNotes";
             this.lblCalendarNotes.Size = new System.Drawing.Size(852, 25);
             this.lblCalendarNotes.TabIndex = 7;
-            this.lblCalendarNotes.Text = "Note : the calendar date range must span at least two days.";
+            this.lblCalendarNotes.Text = "Note : the From and To days are both included in a date range.";
             this.lblCalendarNotes.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // pnlBottom

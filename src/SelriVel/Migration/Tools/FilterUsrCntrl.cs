@@ -270,11 +270,8 @@ namespace SelriVel.Migration.Tools
 
                 if (chkCalenders.Checked)
                 {
-                    // The calendar range must span at least two calendar days: From has to be
-                    // strictly earlier than To. The mail check above accepts From equal to To, so
-                    // a single-day mail range is allowed but a single-day calendar range is
-                    // rejected.
-                    if (dtCalenderFrom.Value.Date >= dtCalenderTo.Value.Date && chkBoxCalenderInterval.Checked)
+                    // As for mails, From may equal To: a single-day range is allowed.
+                    if (dtCalenderFrom.Value.Date > dtCalenderTo.Value.Date && chkBoxCalenderInterval.Checked)
                     {
                         Util.ShowAlert(Message.StrCompanyName, Message.StrAppName, "Calendar Filter is not proper. Please check the Filter Dates.", Choice.OK, IconType.ERROR);
                         return;
