@@ -1023,10 +1023,10 @@ namespace SelriVel.Migration.Tools
 					empty = "August";
 					break;
 				case "9":
-					empty = "Sepyember";
+					empty = "September";
 					break;
 				case "10":
-					empty = "Octomber";
+					empty = "October";
 					break;
 				case "11":
 					empty = "November";
