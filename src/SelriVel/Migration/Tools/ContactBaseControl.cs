@@ -356,6 +356,10 @@ namespace SelriVel.Migration.Tools
                     m_intTotalContact = objDataTable.Rows.Count;
                     Message.bIsSearch = true;
                     // to remove the existing tableLayout
+                    foreach (Control objCard in this.tblContactBase.Controls.Cast<Control>().ToArray())
+                    {
+                        objCard.Dispose();
+                    }
                     this.tblContactBase.Controls.Clear();
                     readValues(objDataTable, m_intContactStrat, m_intContactEnd);
                 }

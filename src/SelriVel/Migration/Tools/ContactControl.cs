@@ -112,6 +112,7 @@ namespace SelriVel.Migration.Tools
                 retrieveValues(ref p_objContactProp);
                 objDetailContact.assignValues(p_objContactProp);
                 objDetailContact.ShowDialog();
+                objDetailContact.Dispose();
             }
             catch (Exception exc)
             {

@@ -483,6 +483,10 @@ namespace SelriVel.Migration.Tools
                 m_objLogFile.Error("formMain Class -> openOLMFileDialog() ::" + ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
             }
+            finally
+            {
+                ofdOLM.Dispose();
+            }
         }
 
         /// <summary>
