@@ -345,7 +345,12 @@ namespace SelriVel.Migration.Tools
             DataTable objDataTable = new DataTable();
             try
             {
-                objDataTable = (SelectRowsFromDataTable(m_objDatatable, "Name like '%" + EscapeLikeValue(p_strSearchValue) + "%'").ToTable());
+                // With no view (an empty contact table), nothing is found.
+                DataView objView = SelectRowsFromDataTable(m_objDatatable, "Name like '%" + EscapeLikeValue(p_strSearchValue) + "%'");
+                if (objView != null)
+                {
+                    objDataTable = objView.ToTable();
+                }
 
                 if (objDataTable.Rows.Count > 0)
                 {
