@@ -14,7 +14,8 @@ using Xunit;
 namespace OutlookMacExporter.Tests
 {
     /// <summary>
-    /// The views: the mail grid's paging, the contact search and a task's recurrence text.
+    /// The views: the mail grid's paging and preview, the contact cards, the calendar's paging, the folder tree and a
+    /// task's recurrence text.
     /// </summary>
     public class ViewTests
     {
@@ -48,9 +49,83 @@ namespace OutlookMacExporter.Tests
             Directory.Delete(dir, true);
         }
 
+        [Fact]
+        public void AMailWrittenInCdataIsScannedPreviewedAndExported()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "cdata-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = TestArchive.Write(Path.Combine(dir, "Cdata.olm"),
+                ConversionTests.MailEntry("Inbox", 1, ConversionTests.Mail("<![CDATA[Fish & <Chips>]]>", "2012-03-01T10:00:00", "2012-03-01T10:00:00", "")));
+            ScanTests.ScanThroughMainForm(file);
+            DataRow mail = Message.ObjAddToDb.getEmailsFromFolderPath("Inbox", Message.IntFileId).Tables[0].Rows[0];
+            Assert.Equal("Body of Fish & <Chips>", new DisplayMailControl().readMailDataFromFile(Convert.ToInt64(mail["StartOffset"]), Convert.ToInt64(mail["EndOffset"])));
+            Message.ObjCheckResult = new List<string> { "Inbox" };
+            Message.StrDestinationPath = dir;
+            var filter = new FilterUsrCntrl(file, dir, true);
+            filter.chkMails.Checked = true;
+            typeof(FilterUsrCntrl).GetMethod("workerFolderExport_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(filter, new object[] { null, null });
+            XElement item = XElement.Load(Path.Combine(dir, "Cdata.pst")).Element("folder").Element("folder").Element("item");
+            Assert.Equal("Body of Fish & <Chips>", (string)item.Element("Body"));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void EachCalendarPagesInItsOwnView()
+        {
+            var first = Shown(new CalendarEventControl(null, Table("Summary")));
+            Field<Button>(first, "btnDaily").PerformClick();
+            var second = Shown(new CalendarEventControl(null, Table("Summary")));
+            Field<Button>(second, "btnRight").PerformClick();
+            var calendar = Field<System.Windows.Forms.Calendar.Calendar>(second, "calendarEvent");
+            Assert.Equal(30, (Field<DateTime>(calendar, "m_objViewEnd") - Field<DateTime>(calendar, "m_objViewStart")).Days);
+        }
+
+        [Fact]
+        public void UncheckingAFolderUnchecksTheArchiveNodeAndNoOther()
+        {
+            Message.StrFileName = "Archive.olm";
+            var display = Shown(new DisplayMailControl(), 400, 200);
+            for (int i = 0; i < 30; i++) display.createTreeView("Folder" + i);
+            var tree = Field<TreeView>(display, "trvFolder");
+            TreeNode root = tree.Nodes[0];
+            root.Checked = true;
+            tree.TopNode = root.Nodes[10];
+            root.Nodes[12].Checked = false;
+            Assert.False(root.Checked);
+            Assert.Equal(29, root.Nodes.Cast<TreeNode>().Count(n => n.Checked));
+        }
+
         static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Shows the control in a window of its own, so its Load runs as on screen.</summary>
+        static T Shown<T>(T control, int width = 800, int height = 600) where T : Control
+        {
+            var form = new Form { Width = width, Height = height };
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Show();
+            Application.DoEvents();
+            return control;
+        }
+
+        /// <summary>Raises an event of the control as its window does, through the protected On... method.</summary>
+        static void Raise(Control control, string method, EventArgs args)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+        }
+
+        /// <summary>Runs the action, closing each alert it shows as the user's OK does.</summary>
+        static void CloseAlerts(Action action)
+        {
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) form.Close(); };
+                timer.Start();
+                action();
+            }
         }
 
         static DataTable Table(params string[] columns)
@@ -118,17 +193,61 @@ namespace OutlookMacExporter.Tests
         [InlineData("[Admin]", "Dan [Admin]")]
         public void ContactSearchShowsTheCardsWhoseNameHoldsTheText(string search, string found)
         {
+            var contacts = new ContactBaseControl(ContactTable("Alice Smith", "Bob Jones", "alicia keys", "Pat O'Brien", "100% Pure", "Dan [Admin]", "100 Main"), 8);
+            Search(contacts, search);
+            Assert.Equal(found, Cards(contacts));
+            Assert.Equal("Contact (" + found.Split(',').Length + ")", Field<Label>(contacts, "lblContactName").Text);
+        }
+
+        [Fact]
+        public void ScrollingDownAddsTheNextContactsAndNothingElseDoes()
+        {
+            var contacts = Shown(new ContactBaseControl(ContactTable(Enumerable.Range(0, 20).Select(i => "P" + i).ToArray()), 8));
+            var table = Field<TableLayoutPanel>(contacts, "tblContactBase");
+            Raise(table, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallDecrement, 100, 50, ScrollOrientation.VerticalScroll));
+            Assert.Equal("P0,P1,P2,P3,P4,P5,P6,P7", Cards(contacts));
+            Raise(table, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+            Raise(table, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallIncrement, 50, 100, ScrollOrientation.VerticalScroll));
+            // A search that finds nothing leaves the shown cards, and scrolling goes on after them.
+            CloseAlerts(() => Search(contacts, "nobody"));
+            Raise(table, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+            Assert.Equal("P0,P1,P2,P3,P4,P5,P6,P7,P8,P9,P10,P11,P12,P13", Cards(contacts));
+        }
+
+        static DataTable ContactTable(params string[] names)
+        {
             DataTable table = Table("Name", "CellPhone", "BirthDay", "BusinessTitle", "EmailAddress", "Annivarsary", "NickName",
                 "NotesP", "Pager", "SpouseName", "HPhone", "BPhone", "PrimePhone", "HAddr", "HCity", "HState", "HCountry",
                 "HZipCode", "BCompany", "Baddr", "BCity", "BState", "BCountry", "BZipCode", "BFax", "Bhome");
-            foreach (string name in new[] { "Alice Smith", "Bob Jones", "alicia keys", "Pat O'Brien", "100% Pure", "Dan [Admin]", "100 Main" })
+            foreach (string name in names)
                 table.Rows.Add(name);
-            var contacts = new ContactBaseControl(table, 8);
-            Field<TextBox>(contacts, "tbxSearchName").Text = search;
+            return table;
+        }
+
+        static void Search(ContactBaseControl contacts, string text)
+        {
+            Field<TextBox>(contacts, "tbxSearchName").Text = text;
             Field<Button>(contacts, "btnSearch").PerformClick();
-            var cards = Field<TableLayoutPanel>(contacts, "tblContactBase").Controls.OfType<ContactControl>();
-            Assert.Equal(found, string.Join(",", cards.Select(c => Field<Label>(c, "lblName").Text)));
-            Assert.Equal("Contact (" + cards.Count() + ")", Field<Label>(contacts, "lblContactName").Text);
+        }
+
+        static string Cards(ContactBaseControl contacts)
+        {
+            return string.Join(",", Field<TableLayoutPanel>(contacts, "tblContactBase").Controls.OfType<ContactControl>().Select(c => Field<Label>(c, "lblName").Text));
+        }
+
+        [Fact]
+        public void ASwitchedMailOrTaskViewIsDisposed()
+        {
+            var display = new DisplayMailControl();
+            Message.ObjDisplayControl = display;
+            LoadControl.loadMailControl();
+            MailControl mail = Message.ObjMailControl;
+            display.loadTaskViewControl();
+            Assert.True(mail.IsDisposed);
+            TaskControl task = Message.ObjTaskControl;
+            LoadControl.loadMailControl();
+            Assert.True(task.IsDisposed);
+            Assert.False(Message.ObjMailControl.IsDisposed);
         }
 
         [Theory]

@@ -193,7 +193,7 @@ namespace SelriVel.Migration.Tools
         {
             try
             {
-                if (m_intContactEnd <= m_intTotalContact)
+                if (e.NewValue > e.OldValue && m_intContactEnd <= m_intTotalContact)
                 {
                     m_strBtn = "next";
                     m_intCurrentContact = (m_intContactEnd) - 1;
@@ -345,17 +345,26 @@ namespace SelriVel.Migration.Tools
             DataTable objDataTable = new DataTable();
             try
             {
-                objDataTable = (SelectRowsFromDataTable(m_objDatatable, "Name like '%" + EscapeLikeValue(p_strSearchValue) + "%'").ToTable());
+                // With no view (an empty contact table), nothing is found.
+                DataView objView = SelectRowsFromDataTable(m_objDatatable, "Name like '%" + EscapeLikeValue(p_strSearchValue) + "%'");
+                if (objView != null)
+                {
+                    objDataTable = objView.ToTable();
+                }
 
-                m_intContactStrat = 0;
-                m_intContactEnd = m_intContactPageSize;
-                m_objSearchDataTable = objDataTable;
                 if (objDataTable.Rows.Count > 0)
                 {
+                    m_intContactStrat = 0;
+                    m_intContactEnd = m_intContactPageSize;
+                    m_objSearchDataTable = objDataTable;
                     lblContactName.Text = "Contact" + " (" + objDataTable.Rows.Count + ")";
                     m_intTotalContact = objDataTable.Rows.Count;
                     Message.bIsSearch = true;
                     // to remove the existing tableLayout
+                    foreach (Control objCard in this.tblContactBase.Controls.Cast<Control>().ToArray())
+                    {
+                        objCard.Dispose();
+                    }
                     this.tblContactBase.Controls.Clear();
                     readValues(objDataTable, m_intContactStrat, m_intContactEnd);
                 }

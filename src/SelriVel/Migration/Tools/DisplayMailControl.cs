@@ -340,7 +340,7 @@ namespace SelriVel.Migration.Tools
 			}
 			if (!p_bCheck)
 			{
-				p_objNode.TreeView.TopNode.Checked = false;
+				p_objNode.TreeView.Nodes[0].Checked = false;
 			}
 		}
 
@@ -376,6 +376,11 @@ namespace SelriVel.Migration.Tools
 			try
 			{
 				Message.bLoadTaskView = true;
+				// The mail or task view shown before is disposed, not only removed.
+				foreach (Control control in new ArrayList(pnlBody.Controls))
+				{
+					control.Dispose();
+				}
 				pnlBody.Controls.Clear();
 				TaskControl taskControl = new TaskControl();
 				Message.ObjTaskControl = taskControl;
@@ -1018,10 +1023,10 @@ namespace SelriVel.Migration.Tools
 					empty = "August";
 					break;
 				case "9":
-					empty = "Sepyember";
+					empty = "September";
 					break;
 				case "10":
-					empty = "Octomber";
+					empty = "October";
 					break;
 				case "11":
 					empty = "November";
@@ -1099,9 +1104,6 @@ namespace SelriVel.Migration.Tools
 				byte[] value = new byte[num];
 				value = binaryReader.ReadBytes((int)num);
 				text = Encoding.UTF8.GetString(value);
-				// Every "]>" in the fragment is rewritten to "]/>" before parsing, so LoadXml sees
-				// the altered text rather than the raw bytes.
-				text = text.Replace("]>", "]/>");
 				xmlDocument.LoadXml(text);
 				// Only the first "email" element is read; the cast assumes it exists, and a
 				// missing one ends in the catch with an empty result.
