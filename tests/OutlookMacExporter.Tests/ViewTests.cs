@@ -204,10 +204,12 @@ namespace OutlookMacExporter.Tests
         {
             var contacts = Shown(new ContactBaseControl(ContactTable(Enumerable.Range(0, 20).Select(i => "P" + i).ToArray()), 8));
             var table = Field<TableLayoutPanel>(contacts, "tblContactBase");
-            Raise(table, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallDecrement, 100, 50, ScrollOrientation.VerticalScroll));
+            // Scroll events as Mono's scroll bar raises them, with no old position: up at the top, then down and its end.
+            Raise(table, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallDecrement, 0));
             Assert.Equal("P0,P1,P2,P3,P4,P5,P6,P7", Cards(contacts));
             Raise(table, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
-            Raise(table, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallIncrement, 50, 100, ScrollOrientation.VerticalScroll));
+            Raise(table, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallIncrement, 5));
+            Raise(table, "OnScroll", new ScrollEventArgs(ScrollEventType.EndScroll, 5));
             // A search that finds nothing leaves the shown cards, and scrolling goes on after them.
             CloseAlerts(() => Search(contacts, "nobody"));
             Raise(table, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));

@@ -44,6 +44,7 @@ namespace SelriVel.Migration.Tools
         private int m_intTotalPage;
         private int m_intCurrentPage;
         private string m_strBtn;
+        private int m_intScrollValue;   // the table's scroll position at the last scroll event
                 
         #endregion
 
@@ -193,7 +194,9 @@ namespace SelriVel.Migration.Tools
         {
             try
             {
-                if (e.NewValue > e.OldValue && m_intContactEnd <= m_intTotalContact)
+                // Only a move down appends contacts. The new position is compared with the last
+                // event's, as Mono gives no old position.
+                if (e.NewValue > m_intScrollValue && m_intContactEnd <= m_intTotalContact)
                 {
                     m_strBtn = "next";
                     m_intCurrentContact = (m_intContactEnd) - 1;
@@ -209,6 +212,7 @@ namespace SelriVel.Migration.Tools
                         readValues(m_objDatatable, m_intContactStrat, m_intContactEnd);
                     }
                 }
+                m_intScrollValue = e.NewValue;
             }
             catch (Exception exc)
             {
