@@ -1,10 +1,3 @@
-using log4net;
-using OLMManager;
-using System.Data.Odbc;
-using System.Runtime.CompilerServices;
-using System.Timers;
-using System.Xml.Serialization;
-
 namespace OLMManager
 {
 	/// <summary>
@@ -19,7 +12,6 @@ namespace OLMManager
 
 		public string m_StrText;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public CalFields()
 		{
 			// Empty defaults let string operations run on unset fields without null checks.
