@@ -321,30 +321,30 @@ namespace OLMManager
             CalFields l_result = new CalFields();
             try
             {
-                ZipFileReader.CalendarProperties l_objmailProp = (ZipFileReader.CalendarProperties)p_obj;
+                ZipFileReader.CalendarProperties l_objCalProp = (ZipFileReader.CalendarProperties)p_obj;
                 
                 // convert
-                l_objmailProp.StrCalStartTime = convertTZToDateTime(l_objmailProp.StrCalStartTime);
-                l_objmailProp.StrCalEndTime = convertTZToDateTime(l_objmailProp.StrCalEndTime);
+                l_objCalProp.StrCalStartTime = convertTZToDateTime(l_objCalProp.StrCalStartTime);
+                l_objCalProp.StrCalEndTime = convertTZToDateTime(l_objCalProp.StrCalEndTime);
                 // "No End Date" is a literal marker kept as text. Converting it would fail to
                 // parse and turn it into an empty string.
-                if (l_objmailProp.StrRecEndDate.Equals("No End Date") == false)  // if Recurring Date == No End Date then End Date should not convert.
+                if (l_objCalProp.StrRecEndDate.Equals("No End Date") == false)  // if Recurring Date == No End Date then End Date should not convert.
                 {
-                    l_objmailProp.StrRecEndDate = convertTZToDateTime(l_objmailProp.StrRecEndDate);
+                    l_objCalProp.StrRecEndDate = convertTZToDateTime(l_objCalProp.StrRecEndDate);
                 }
-                l_objmailProp.StrRecStartDate = convertTZToDateTime(l_objmailProp.StrRecStartDate);
-                l_bResult = callInsertCalendarInfo(l_objmailProp.StrRecStartDate, l_objmailProp.StrRecEndDate, l_objmailProp.StrCalStartTime,
-                        l_objmailProp.StrCalEndTime, l_objmailProp.StrIsRecurring, l_objmailProp.StrRecPattern, l_objmailProp.StrDays,
-                        l_objmailProp.StrSummary, l_objmailProp.StrDescPlainBody, l_objmailProp.StrLocation, l_objmailProp.StrAttendeeAddr, l_objmailProp.StrTimeZone, l_objmailProp.StrCategoryList,
+                l_objCalProp.StrRecStartDate = convertTZToDateTime(l_objCalProp.StrRecStartDate);
+                l_bResult = callInsertCalendarInfo(l_objCalProp.StrRecStartDate, l_objCalProp.StrRecEndDate, l_objCalProp.StrCalStartTime,
+                        l_objCalProp.StrCalEndTime, l_objCalProp.StrIsRecurring, l_objCalProp.StrRecPattern, l_objCalProp.StrDays,
+                        l_objCalProp.StrSummary, l_objCalProp.StrDescPlainBody, l_objCalProp.StrLocation, l_objCalProp.StrAttendeeAddr, l_objCalProp.StrTimeZone, l_objCalProp.StrCategoryList,
                         p_intFolderId.ToString(),
-                        p_strFileId, l_objmailProp.StrMonth, l_objmailProp.StrDayOfMonth, l_objmailProp.StrWeek, l_objmailProp.BNoEndDate.ToString(), l_objmailProp.BAllDayEvent.ToString(),
-                        l_objmailProp.StrAttendeeName, l_objmailProp.StrAttendeeType, l_objmailProp.StrOccurrences, l_objmailProp.StrReminderMinB4Start,
-                        l_objmailProp.StrBusyStatus, l_objmailProp.StrSensitivity, l_objmailProp.IntDuration.ToString(), l_objmailProp.IntInterval.ToString());
+                        p_strFileId, l_objCalProp.StrMonth, l_objCalProp.StrDayOfMonth, l_objCalProp.StrWeek, l_objCalProp.BNoEndDate.ToString(), l_objCalProp.BAllDayEvent.ToString(),
+                        l_objCalProp.StrAttendeeName, l_objCalProp.StrAttendeeType, l_objCalProp.StrOccurrences, l_objCalProp.StrReminderMinB4Start,
+                        l_objCalProp.StrBusyStatus, l_objCalProp.StrSensitivity, l_objCalProp.IntDuration.ToString(), l_objCalProp.IntInterval.ToString());
                 //  Setting for event -- when calendar entry finish.
 
-                l_result.m_StrStart = l_objmailProp.StrCalStartTime;
-                l_result.m_StrEnd = l_objmailProp.StrCalEndTime;
-                l_result.m_StrText = l_objmailProp.StrSummary;
+                l_result.m_StrStart = l_objCalProp.StrCalStartTime;
+                l_result.m_StrEnd = l_objCalProp.StrCalEndTime;
+                l_result.m_StrText = l_objCalProp.StrSummary;
             }
             catch (Exception ex)
             {
@@ -364,25 +364,25 @@ namespace OLMManager
             bool l_bResult = false;
             try
             {
-                ZipFileReader.TaskProperties l_objmailProp = (ZipFileReader.TaskProperties)p_obj;
+                ZipFileReader.TaskProperties l_objTaskProp = (ZipFileReader.TaskProperties)p_obj;
                 
                 // convert
-                l_objmailProp.StrCompletedDate = convertTZToDateTime(l_objmailProp.StrCompletedDate);
-                l_objmailProp.StrStartDate = convertTZToDateTime(l_objmailProp.StrStartDate);
-                l_objmailProp.StrDueDate = convertTZToDateTime(l_objmailProp.StrDueDate);
-                l_objmailProp.StrRecStartDate = convertTZToDateTime(l_objmailProp.StrRecStartDate);
-                l_objmailProp.StrReminder = convertTZToDateTime(l_objmailProp.StrReminder);
+                l_objTaskProp.StrCompletedDate = convertTZToDateTime(l_objTaskProp.StrCompletedDate);
+                l_objTaskProp.StrStartDate = convertTZToDateTime(l_objTaskProp.StrStartDate);
+                l_objTaskProp.StrDueDate = convertTZToDateTime(l_objTaskProp.StrDueDate);
+                l_objTaskProp.StrRecStartDate = convertTZToDateTime(l_objTaskProp.StrRecStartDate);
+                l_objTaskProp.StrReminder = convertTZToDateTime(l_objTaskProp.StrReminder);
                 // Same "No End Date" marker as for calendar entries; it is stored unchanged.
-                if (l_objmailProp.StrRecEndDate.Equals("No End Date") == false)  // if Recurring Date == No End Date then End Date should not convert.
+                if (l_objTaskProp.StrRecEndDate.Equals("No End Date") == false)  // if Recurring Date == No End Date then End Date should not convert.
                 {
-                    l_objmailProp.StrRecEndDate = convertTZToDateTime(l_objmailProp.StrRecEndDate);
+                    l_objTaskProp.StrRecEndDate = convertTZToDateTime(l_objTaskProp.StrRecEndDate);
                 }
                 // insert into database
-                l_bResult = callInsertTaskInfo(l_objmailProp.StrTaskName, l_objmailProp.StrNotePlain, l_objmailProp.StrStartDate,
-                    l_objmailProp.StrCompletedDate, l_objmailProp.StrDueDate, l_objmailProp.StrStatus, l_objmailProp.StrPriority,
-                    l_objmailProp.StrReminder, l_objmailProp.StrRecPattern, l_objmailProp.StrDays, l_objmailProp.StrMonth, l_objmailProp.StrDayOfMonth,
-                    l_objmailProp.StrWeek, l_objmailProp.StrRecStartDate, l_objmailProp.StrRecEndDate, p_intFolderId.ToString(), p_strFileId, l_objmailProp.StrCategory,l_objmailProp.StrNoEndDate,l_objmailProp.StrOccurrence, 
-                    l_objmailProp.StrInterval, l_objmailProp.StrDuration);
+                l_bResult = callInsertTaskInfo(l_objTaskProp.StrTaskName, l_objTaskProp.StrNotePlain, l_objTaskProp.StrStartDate,
+                    l_objTaskProp.StrCompletedDate, l_objTaskProp.StrDueDate, l_objTaskProp.StrStatus, l_objTaskProp.StrPriority,
+                    l_objTaskProp.StrReminder, l_objTaskProp.StrRecPattern, l_objTaskProp.StrDays, l_objTaskProp.StrMonth, l_objTaskProp.StrDayOfMonth,
+                    l_objTaskProp.StrWeek, l_objTaskProp.StrRecStartDate, l_objTaskProp.StrRecEndDate, p_intFolderId.ToString(), p_strFileId, l_objTaskProp.StrCategory,l_objTaskProp.StrNoEndDate,l_objTaskProp.StrOccurrence, 
+                    l_objTaskProp.StrInterval, l_objTaskProp.StrDuration);
             }
             catch (Exception ex)
             {
@@ -404,31 +404,31 @@ namespace OLMManager
             string l_strEmail = string.Empty;            
             try
             {
-                ZipFileReader.ContactProperties l_objmailProp = (ZipFileReader.ContactProperties)p_obj;
+                ZipFileReader.ContactProperties l_objContactProp = (ZipFileReader.ContactProperties)p_obj;
                 // convert 
-                l_objmailProp.StrAnniversary = convertTZToDate(l_objmailProp.StrAnniversary);
-                l_objmailProp.StrBirthday = convertTZToDate(l_objmailProp.StrBirthday);
+                l_objContactProp.StrAnniversary = convertTZToDate(l_objContactProp.StrAnniversary);
+                l_objContactProp.StrBirthday = convertTZToDate(l_objContactProp.StrBirthday);
                 // Joins the trimmed parts with single spaces. Example: "Ann", "", "Lee" gives "Ann
                 // Lee", and the Replace below turns it into "Ann Lee".
-                l_strName = l_objmailProp.StrFirstName.Trim() + " " + l_objmailProp.StrMiddleName.Trim() + " " + l_objmailProp.StrLastName.Trim();
-                l_strEmail = l_objmailProp.StrEmailAddress1.Trim() + " " + l_objmailProp.StrEmailAddress2.Trim() + " " + l_objmailProp.StrEmailAddress3.Trim();
+                l_strName = l_objContactProp.StrFirstName.Trim() + " " + l_objContactProp.StrMiddleName.Trim() + " " + l_objContactProp.StrLastName.Trim();
+                l_strEmail = l_objContactProp.StrEmailAddress1.Trim() + " " + l_objContactProp.StrEmailAddress2.Trim() + " " + l_objContactProp.StrEmailAddress3.Trim();
                 // Collapses one level of doubled spaces only. If all three parts are empty, "  "
                 // becomes " ".
                 l_strName = l_strName.Replace("  ", " ");
                 l_strEmail = l_strEmail.Replace("  ", " ");
                 // insert in DB
-                l_bResult = callInsertContactInfo(l_strName, l_objmailProp.StrTitle, l_strEmail,
-                    l_objmailProp.StrAnniversary, l_objmailProp.StrBirthday, l_objmailProp.StrNickName, 
-                    l_objmailProp.StrPager, l_objmailProp.StrNotesPlain, l_objmailProp.StrSpousesName,
-                    l_objmailProp.StrBusinessTitle, l_objmailProp.StrBusinessState, l_objmailProp.StrBusinessCountry,
-                    l_objmailProp.StrBusinessCity, l_objmailProp.StrBusinessCompany, l_objmailProp.StrBusinessFax,
-                    l_objmailProp.StrBusinessHome, l_objmailProp.StrBusinessPhone, l_objmailProp.StrBusinessStreetAddr, l_objmailProp.StrBusinessZip, l_objmailProp.StrCellPhone,
-                    l_objmailProp.StrHomeCity, l_objmailProp.StrHomeState, l_objmailProp.StrHomeCountry, l_objmailProp.StrHomeStreetAddr,
-                    l_objmailProp.StrHomePhone, l_objmailProp.StrHomeZip, p_strFileId, p_intFolderId.ToString(), l_objmailProp.StrInterests,
-                    l_objmailProp.StrHomePhone2, l_objmailProp.StrHomeFax, l_objmailProp.StrBusinessPhone2, l_objmailProp.StrBusinessDept, l_objmailProp.StrChildren,
-                    l_objmailProp.StrIMEmailAddress, l_objmailProp.StrNameSuffix, l_objmailProp.StrCategory, l_objmailProp.StrAssistant, l_objmailProp.StrHomeWebPage,
-                    l_objmailProp.StrCustomPhone, l_objmailProp.StrFirstName, l_objmailProp.StrMiddleName, l_objmailProp.StrLastName, l_objmailProp.StrEmailAddress1, 
-                    l_objmailProp.StrEmailAddress2, l_objmailProp.StrEmailAddress3, l_objmailProp.StrPrimaryPhone);
+                l_bResult = callInsertContactInfo(l_strName, l_objContactProp.StrTitle, l_strEmail,
+                    l_objContactProp.StrAnniversary, l_objContactProp.StrBirthday, l_objContactProp.StrNickName, 
+                    l_objContactProp.StrPager, l_objContactProp.StrNotesPlain, l_objContactProp.StrSpousesName,
+                    l_objContactProp.StrBusinessTitle, l_objContactProp.StrBusinessState, l_objContactProp.StrBusinessCountry,
+                    l_objContactProp.StrBusinessCity, l_objContactProp.StrBusinessCompany, l_objContactProp.StrBusinessFax,
+                    l_objContactProp.StrBusinessHome, l_objContactProp.StrBusinessPhone, l_objContactProp.StrBusinessStreetAddr, l_objContactProp.StrBusinessZip, l_objContactProp.StrCellPhone,
+                    l_objContactProp.StrHomeCity, l_objContactProp.StrHomeState, l_objContactProp.StrHomeCountry, l_objContactProp.StrHomeStreetAddr,
+                    l_objContactProp.StrHomePhone, l_objContactProp.StrHomeZip, p_strFileId, p_intFolderId.ToString(), l_objContactProp.StrInterests,
+                    l_objContactProp.StrHomePhone2, l_objContactProp.StrHomeFax, l_objContactProp.StrBusinessPhone2, l_objContactProp.StrBusinessDept, l_objContactProp.StrChildren,
+                    l_objContactProp.StrIMEmailAddress, l_objContactProp.StrNameSuffix, l_objContactProp.StrCategory, l_objContactProp.StrAssistant, l_objContactProp.StrHomeWebPage,
+                    l_objContactProp.StrCustomPhone, l_objContactProp.StrFirstName, l_objContactProp.StrMiddleName, l_objContactProp.StrLastName, l_objContactProp.StrEmailAddress1, 
+                    l_objContactProp.StrEmailAddress2, l_objContactProp.StrEmailAddress3, l_objContactProp.StrPrimaryPhone);
             }
             catch (Exception ex)
             {
