@@ -523,7 +523,7 @@ namespace OLMManager
             string p_strTo, string p_strCC, int p_intFolderId, int p_intHasAttach, DateTime p_objRecDate, DateTime p_objSent,
             long p_lngStartOffset, long p_lngEndOffset, int p_intFileId, string p_FileName)
         {
-            string m_strTableName = TableName.StrTBLEmails;
+            string l_strTableName = TableName.StrTBLEmails;
             bool l_bResult = false;
             try
             {
@@ -536,7 +536,7 @@ namespace OLMManager
 				MailFields.StrCC, MailFields.StrFolderID, MailFields.StrIsAttach, MailFields.StrRecDate, MailFields.StrSentDate, MailFields.StrStartOff,
 				MailFields.StrEndOff,MailFields.StrFileId , MailFields.StrFileName};
 
-                l_bResult = insertInToDB(m_strTableName, ref l_strValues, l_strFields);
+                l_bResult = insertInToDB(l_strTableName, ref l_strValues, l_strFields);
             }
             catch (Exception ex)
             {
@@ -556,7 +556,7 @@ namespace OLMManager
                 string p_strAttendeName, string p_strAttendeType, string p_strOccurrence,string p_strRemB4Time, string p_strBusyStatus,
                 string p_strSensitivity, string p_strDuration, string p_strInterval)
         {
-            string m_strTableName = TableName.StrTBLCalendar;
+            string l_strTableName = TableName.StrTBLCalendar;
             bool l_bResult = false;
             try
             {
@@ -572,7 +572,7 @@ namespace OLMManager
                     CalendarFields.StrMonth, CalendarFields.StrDayOfMonth, CalendarFields.StrWeek, CalendarFields.StrNoEndDate, CalendarFields.StrAlDayEvent,
                     CalendarFields.StrAtendeName, CalendarFields.StrAtendeType, CalendarFields.StrOccurrence, CalendarFields.StrRemB4Start, CalendarFields.StrBusyStatus,
                     CalendarFields.StrSensitivity, CalendarFields.StrDuration,CalendarFields.StrInterval};                
-                l_bResult = insertInToDB(m_strTableName, ref l_strValues, l_strFields);
+                l_bResult = insertInToDB(l_strTableName, ref l_strValues, l_strFields);
             }
             catch (Exception ex)
             {
@@ -591,7 +591,7 @@ namespace OLMManager
                 string p_strRecEnd, string p_strFolderId, string p_strFileId, string p_strCategory, string p_strNoEndDate, 
                 string p_strOccurrence, string p_strInterval,string p_strDuration)
         {
-            string m_strTableName = TableName.StrTBLTasks;
+            string l_strTableName = TableName.StrTBLTasks;
             bool l_bResult = false;
             try
             {
@@ -605,7 +605,7 @@ namespace OLMManager
 				    TaskFields.StrDays, TaskFields.StrMonth, TaskFields.StrDayOfMonth, TaskFields.StrWeek, TaskFields.StrRecStart,
                     TaskFields.StrRecEnd, TaskFields.StrFolderId, TaskFields.StrFileId,TaskFields.StrCategory, TaskFields.StrNoEndDate,
                     TaskFields.StrOccurrence, TaskFields.StrInterval, TaskFields.StrDuration};                
-                l_bResult = insertInToDB(m_strTableName, ref l_strValues, l_strFields);
+                l_bResult = insertInToDB(l_strTableName, ref l_strValues, l_strFields);
             }
             catch (Exception ex)
             {
@@ -626,7 +626,7 @@ namespace OLMManager
                 string p_strChild, string p_strIM, string p_strSuffix, string p_strCategory, string p_strAssistant, string p_strWebPage, string p_strCustPhone,
                 string p_strFName, string p_strMName, string p_strLName, string p_strEmail1, string p_strEmail2, string p_strEmail3, string p_strPrimaryPhone)
         {
-            string m_strTableName = TableName.StrTBLContact;
+            string l_strTableName = TableName.StrTBLContact;
             bool l_bResult = false;
             try
             {
@@ -645,7 +645,7 @@ namespace OLMManager
 				    ContactFields.StrSuffix, ContactFields.StrCategory, ContactFields.StrAssistant, ContactFields.StrHWebPage, ContactFields.StrCustomPhone, ContactFields.StrFName,
 				    ContactFields.StrMName, ContactFields.StrLName, ContactFields.StrEmail1, ContactFields.StrEmail2, ContactFields.StrEmail3, ContactFields.StrPrimePhone};
                 
-                l_bResult = insertInToDB(m_strTableName, ref l_strValues, l_strFields);
+                l_bResult = insertInToDB(l_strTableName, ref l_strValues, l_strFields);
             }
             catch (Exception ex)
             {
@@ -664,14 +664,14 @@ namespace OLMManager
         public bool callInsertFolderInfo(string p_strFolderName, string p_strFolderPath, int p_intFileId)
         {
             bool l_bResult = false;
-            string m_strTableName = TableName.StrTBLFolder;
+            string l_strTableName = TableName.StrTBLFolder;
             DataAccessLayer l_objDataAccessLayer = null;
             try
             {
                 l_objDataAccessLayer = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
                 string[] l_strFields = { FolderFields.StrFolderName, FolderFields.StrPath, FolderFields.StrFileId };
                 string[] l_strValues = { p_strFolderName, p_strFolderPath, p_intFileId.ToString() };
-                l_bResult = insertInToDB(m_strTableName, ref l_strValues, l_strFields);
+                l_bResult = insertInToDB(l_strTableName, ref l_strValues, l_strFields);
             }
             catch (Exception ex)
             {
