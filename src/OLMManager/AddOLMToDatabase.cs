@@ -137,8 +137,8 @@ namespace OLMManager
                 // The consumer thread starts after m_intFileId is set and before reading begins,
                 // so every queued mail is stored under the current file id.
                 m_bReadQueue = true;
-                Thread t_objQueueReadrTh = new Thread(new ThreadStart(DeQueueFileEntry));
-                t_objQueueReadrTh.Start();
+                Thread l_objQueueReaderThread = new Thread(new ThreadStart(DeQueueFileEntry));
+                l_objQueueReaderThread.Start();
                 ZipReader l_objZipREader = new ZipReader();
                 l_objZipREader.CompletionEvent += new ZipReader.OnCompletion(f_objZipREader_CompletionEvent);
                 l_objZipREader.mailComplition += new ZipReader.OnMailComplition(f_objZipREader_mailComplition);
