@@ -734,11 +734,11 @@ namespace OLMManager
                 // Bytes are divided by 1073741824 (2^30) and rounded to 4 places. Example:
                 // 536870912 bytes gives 0.5 and is stored as "0.5GB". A non-numeric size throws
                 // and is logged, and nothing is inserted.
-                double l_objsize = Math.Round((double.Parse(p_strSize) / 1073741824), 4);
+                double l_dblSize = Math.Round((double.Parse(p_strSize) / 1073741824), 4);
                 // fields 
                 string[] strFields = { FileFields.StrFileName, FileFields.StrPath, FileFields.StrSize, FileFields.StrStatus, 
 				FileFields.StrLastScan, FileFields.StrScanTime };
-                string[] strValues = { p_strFileName, p_strPath, l_objsize.ToString().ToString() + "GB", p_strStatus,
+                string[] strValues = { p_strFileName, p_strPath, l_dblSize.ToString() + "GB", p_strStatus,
                 p_LastScan, p_ScanTime};
                 l_bResult = insertInToDB(TableName.StrTBLFile, ref strValues, strFields);
             }
