@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.IO;
 
@@ -33,7 +32,6 @@ namespace SelriVel.Migration.Tools
         #endregion Declaration
 
         #region Constructor & Load Event
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static formMain()
         {
             // One logger is shared by every instance and created once, before any constructor
@@ -41,7 +39,6 @@ namespace SelriVel.Migration.Tools
             m_objLogFile = LogManager.GetLogger("OLM Main Form");
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public formMain()
         {
             // Both strings start empty, not null, so later comparisons and concatenation never
@@ -96,7 +93,6 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void formMain_Load(object sender, EventArgs e)
         {
             string strPath = string.Empty;
@@ -136,7 +132,6 @@ namespace SelriVel.Migration.Tools
         #endregion Constructor & Load Event
 
         #region Events
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void loadAndSaveOtherContents()
         {
             try
@@ -161,7 +156,6 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void formMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             OLMManager.AddOLMToDatabase objPO = new OLMManager.AddOLMToDatabase();
@@ -215,7 +209,6 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The menu item labelled Back to Home returns to the mode control and leaves Home as
@@ -228,31 +221,26 @@ namespace SelriVel.Migration.Tools
             LoadControl.loadModeControl();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void aboutUsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Util.ShowAboutUs(Message.StrAppName, Message.StrAppVersion, Message.StrWeb);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void activateProductToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Util.ActivateProduct(Message.StrAppName);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripBuy_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start(@"IExplore.exe", @"http://www.vendor.example/");
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripHome_Click(object sender, EventArgs e)
         {
             // Home returns to the start. The flags below reset the scan state, so the next file is
@@ -283,7 +271,6 @@ namespace SelriVel.Migration.Tools
             LoadControl.loadModeControl();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripOpen_Click(object sender, EventArgs e)
         {
             // This handler repeats the Home reset exactly. A change to one should be made to both.
@@ -308,7 +295,6 @@ namespace SelriVel.Migration.Tools
             LoadControl.loadModeControl();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripScannedFile_Click(object sender, EventArgs e)
         {
             // The history view turns on advanced mode and clears the destination, but keeps the
@@ -325,13 +311,11 @@ namespace SelriVel.Migration.Tools
             Message.StrDestinationPath = "";
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripSupport_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start(@"IExplore.exe", @"http://messenger.providesupport.com/messenger/vendorsupport.html");
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripHelp_Click(object sender, EventArgs e)
         {
             try
@@ -346,7 +330,6 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripExit_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -355,7 +338,6 @@ namespace SelriVel.Migration.Tools
 
         #region Methods
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void checkPrerequisite(bool CheckOnce)
         {
             try
@@ -379,7 +361,6 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void generateWelcomeScreen()
         {
             try
@@ -404,7 +385,6 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void f_objWelcomeCntrl_SendProductLinkEvent(object sender, LinkEventArgs e)
         {
             try
@@ -424,7 +404,6 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void f_objWelcomeCntrl_SendHelpLinkEvent(object sender, LinkEventArgs e)
         {
             try
@@ -439,7 +418,6 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void openOLMFileDialog()
         {
             // Only a single file with the .olm extension can be picked.
@@ -494,7 +472,6 @@ namespace SelriVel.Migration.Tools
         /// display control grows its folder tree and the menus wait. A file scanned before is
         /// scanned afresh, so one row stays for it.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void scanOLMFile()
         {
             try
@@ -533,7 +510,6 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void backWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             try
@@ -547,7 +523,6 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void f_objAddToDb_raiseFileId(object p_obj)
         {
             try
@@ -561,7 +536,6 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void f_objAddToDb_createTreeView(object p_obj)
         {
             try
@@ -584,7 +558,6 @@ namespace SelriVel.Migration.Tools
         /// The Calendar, Contact and Task folder rows are made once per scan, with their first item,
         /// and every item is stored under that folder's id.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int addScanFolder(string p_strFolder, ref bool p_bScanOnce)
         {
             try
@@ -605,7 +578,6 @@ namespace SelriVel.Migration.Tools
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void f_objAddToDb_CalendarComplition(object p_obj)
         {
             try
@@ -624,7 +596,6 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void f_objAddToDb_ContactComplition(object p_obj)
         {
             try
@@ -643,7 +614,6 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void f_objAddToDb_TaskComplition(object p_obj)
         {
             try
@@ -666,7 +636,6 @@ namespace SelriVel.Migration.Tools
         /// The scan ends: the file's row turns to status yes with its scan time, and the scanned
         /// files are listed.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void f_objAddToDb_CompletionEvent()
         {
             try
