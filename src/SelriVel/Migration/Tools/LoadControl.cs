@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using System.Diagnostics;
 
 namespace SelriVel.Migration.Tools
 {

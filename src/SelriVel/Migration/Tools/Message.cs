@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
 using OLMManager;
-using SelriVel.Migration.Tools;
 using System.Drawing;
-using log4net;
 using System.Globalization;
 
 namespace SelriVel.Migration.Tools
