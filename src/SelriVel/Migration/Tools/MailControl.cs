@@ -1,7 +1,6 @@
 namespace SelriVel.Migration.Tools
 {
     using System;
-    using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
     using log4net;

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using OLMManager;
 using System.Drawing;
-using System.Globalization;
 
 namespace SelriVel.Migration.Tools
 {
