@@ -53,19 +53,19 @@ namespace FarsiLibrary.Win
         {
             if (this.isMouseOver)
             {
-                using (SolidBrush brush2 = new SolidBrush(this.renderer.ColorTable.ButtonSelectedHighlight))
+                using (SolidBrush brush = new SolidBrush(this.renderer.ColorTable.ButtonSelectedHighlight))
                 {
-                    g.FillRectangle(brush2, this.crossRect);
+                    g.FillRectangle(brush, this.crossRect);
                 }
 
                 // Rectangle is a struct, so this copy leaves Bounds unchanged. DrawRectangle
                 // covers width+1 pixels, so shrinking by one keeps a 16x16 button's outline at
                 // exactly 16x16.
-                Rectangle rectangle3 = this.crossRect;
-                rectangle3.Width--;
-                rectangle3.Height--;
+                Rectangle borderRect = this.crossRect;
+                borderRect.Width--;
+                borderRect.Height--;
 
-                g.DrawRectangle(System.Drawing.SystemPens.Highlight, rectangle3);
+                g.DrawRectangle(System.Drawing.SystemPens.Highlight, borderRect);
             }
 
             // Insets are uneven: 3 at the left and top, 5 at the right, 4 at the bottom. For a
