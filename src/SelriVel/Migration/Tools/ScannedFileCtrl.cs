@@ -184,7 +184,6 @@ namespace SelriVel.Migration.Tools
                 if (dsFolder != null)
                 {
                     DisplayMailControl objMailControl = Message.ObjDisplayControl;
-                    DataTable dttFolder = dsFolder.Tables[0];
                     string sFolderPath;
                     foreach (DataRow dRow in dsFolder.Tables[0].Rows)
                     {
