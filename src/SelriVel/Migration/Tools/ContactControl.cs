@@ -63,22 +63,22 @@ namespace SelriVel.Migration.Tools
         {
             try
             {
-                ContactTempProp f_objContactProp = (ContactTempProp)p_obj;
-                lblAnni.Text = f_objContactProp.StrAnni;
-                lblBusiness.Text = f_objContactProp.StrBAddr1;
-                lblBirth.Text = f_objContactProp.StrBirth;
-                lblCell.Text = f_objContactProp.StrCell;
-                lblAddress.Text = f_objContactProp.StrHAddr1;
-                lblName.Text = f_objContactProp.StrName;
-                lblNick.Text = f_objContactProp.StrNickName;
-                lblProfile.Text = f_objContactProp.StrProfile;
-                lblNote.Text = f_objContactProp.StrNote;
-                lblPager.Text = f_objContactProp.StrPager;
-                lblSpouse.Text = f_objContactProp.StrSpouse;
-                lblEmails.Text = f_objContactProp.StrEmail;
-                lblBphone.Text = f_objContactProp.StrBPhone;
-                lblHPhone.Text = f_objContactProp.StrHPhone;
-                lblMain.Text = f_objContactProp.StrMainPhone;
+                ContactTempProp objContactProp = (ContactTempProp)p_obj;
+                lblAnni.Text = objContactProp.StrAnni;
+                lblBusiness.Text = objContactProp.StrBAddr1;
+                lblBirth.Text = objContactProp.StrBirth;
+                lblCell.Text = objContactProp.StrCell;
+                lblAddress.Text = objContactProp.StrHAddr1;
+                lblName.Text = objContactProp.StrName;
+                lblNick.Text = objContactProp.StrNickName;
+                lblProfile.Text = objContactProp.StrProfile;
+                lblNote.Text = objContactProp.StrNote;
+                lblPager.Text = objContactProp.StrPager;
+                lblSpouse.Text = objContactProp.StrSpouse;
+                lblEmails.Text = objContactProp.StrEmail;
+                lblBphone.Text = objContactProp.StrBPhone;
+                lblHPhone.Text = objContactProp.StrHPhone;
+                lblMain.Text = objContactProp.StrMainPhone;
             }
             catch (Exception exc)
             {
@@ -106,9 +106,9 @@ namespace SelriVel.Migration.Tools
             try
             {
                 DetailContactView objDetailContact = new DetailContactView();
-                ContactTempProp p_objContactProp = new ContactTempProp();
-                retrieveValues(ref p_objContactProp);
-                objDetailContact.assignValues(p_objContactProp);
+                ContactTempProp objContactProp = new ContactTempProp();
+                retrieveValues(ref objContactProp);
+                objDetailContact.assignValues(objContactProp);
                 objDetailContact.ShowDialog();
                 objDetailContact.Dispose();
             }
