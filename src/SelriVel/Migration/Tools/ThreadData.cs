@@ -7,19 +7,19 @@ namespace SelriVel.Migration.Tools
     {
         internal long StartOffset;
         internal long p_size;
-        internal int p_ThreadCnt;
-        internal string p_OLMFilePath;
-        internal string p_pathToSave;
-        internal Redemption.RDOFolder p_rootFolder;
+        internal int ThreadCnt;
+        internal string OLMFilePath;
+        internal string PathToSave;
+        internal Redemption.RDOFolder RootFolder;
 
         internal ThreadData(long startOffset, long size, string oLMFilePath, string pathToSave, Redemption.RDOFolder rootFolder, int threadCnt)
         {
             StartOffset = startOffset;
             p_size = size;
-            p_OLMFilePath = oLMFilePath;
-            p_pathToSave = pathToSave;
-            p_ThreadCnt = threadCnt;
-            p_rootFolder = rootFolder;
+            OLMFilePath = oLMFilePath;
+            PathToSave = pathToSave;
+            ThreadCnt = threadCnt;
+            RootFolder = rootFolder;
         }
     }
 }
