@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
-using System.Security;
 using System.Windows.Forms;
 using OLMManager;
 using PrinoVex.Gadgets;
@@ -11,7 +9,6 @@ using Redemption;
 using SelriVel.Migration.Tools.Properties;
 using log4net;
 using System.Diagnostics;
-using Microsoft.Win32;
 
 namespace SelriVel.Migration.Tools
 {
