@@ -268,11 +268,10 @@ namespace SelriVel.Migration.Tools
                 // looked up or added.
                 foreach (string strFolderName in p_strFolderPath.Split(new char[] { '\\' }))
                 {
-                    string strTempFolderName = strFolderName.ToString();
                     m_objCurrFolder = null;
-                    strFirstFolderPath = strFirstFolderPath + "\\" + strTempFolderName;
+                    strFirstFolderPath = strFirstFolderPath + "\\" + strFolderName;
                     
-                    getFolderInstance(p_objRootFolder, strTempFolderName, strFirstFolderPath);
+                    getFolderInstance(p_objRootFolder, strFolderName, strFirstFolderPath);
 
                     String strFilderPathTemp=strFirstFolderPath.Insert(2, m_objDestPstStore.Name);
 
@@ -291,7 +290,7 @@ namespace SelriVel.Migration.Tools
                     if (m_objCurrFolder == null)
                     {
                         ////Add the child Folder
-                        m_objCurrFolder = objFolderInfo.Folders.Add(strTempFolderName, p_iFolderType);
+                        m_objCurrFolder = objFolderInfo.Folders.Add(strFolderName, p_iFolderType);
                     }
                     
                     // The next segment is looked up or added beneath this folder. On an error, the
