@@ -203,16 +203,16 @@ namespace SelriVel.Migration.Tools
                 if (p_iParentId == 0)
                 {
                     if (oParent != null)
-                        m_objDestFolder = createFolders(oParent, strFolderName, 6);
+                        m_objDestFolder = createFolders(oParent, strFolderName, (int)rdoDefaultFolders.olFolderInbox);
                     else
-                        m_objDestFolder = createFolders(m_objDestPstStore.IPMRootFolder, strFolderName, 6);
+                        m_objDestFolder = createFolders(m_objDestPstStore.IPMRootFolder, strFolderName, (int)rdoDefaultFolders.olFolderInbox);
 
                     // If createFolders returned null, the folder is added directly under the IPM
                     // root.
                     if (m_objDestFolder == null)
                     {
                         ////Add the child Folder
-                        m_objDestFolder = m_objDestPstStore.IPMRootFolder.Folders.Add(strFolderName, 6);
+                        m_objDestFolder = m_objDestPstStore.IPMRootFolder.Folders.Add(strFolderName, (int)rdoDefaultFolders.olFolderInbox);
                     }
                 }
                 else if (p_iParentId > 0)
@@ -227,7 +227,7 @@ namespace SelriVel.Migration.Tools
                         strCompletePath = string.Join("\\", strCompletePath.Split('\\').Select(s => s == "Trash" ? "Deleted Items" : s).ToArray());
                     }
 
-                    m_objDestFolder = createFolders(m_objDestPstStore.IPMRootFolder, strCompletePath, 6);
+                    m_objDestFolder = createFolders(m_objDestPstStore.IPMRootFolder, strCompletePath, (int)rdoDefaultFolders.olFolderInbox);
 
                     return m_objDestFolder;
                 }
@@ -433,11 +433,11 @@ namespace SelriVel.Migration.Tools
                 // LogonPstStore receives 2 for Unicode and 3 otherwise.
                 if (!p_bIsUnicode)
                 {
-                    i = 3;
+                    i = (int)rdoPstFormat.pstFormatANSI;
                 }
                 else
                 {
-                    i = 2;
+                    i = (int)rdoPstFormat.pstFormatUnicode;
                 }
 
                 m_StrPstPath = f_strPstPath;
@@ -457,7 +457,7 @@ namespace SelriVel.Migration.Tools
                     }
                     catch
                     {
-                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(f_strPstPath, 3, "");
+                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(f_strPstPath, (int)rdoPstFormat.pstFormatANSI, "");
                     }
                 }
 
