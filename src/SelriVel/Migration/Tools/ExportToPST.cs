@@ -429,15 +429,15 @@ namespace SelriVel.Migration.Tools
         {
             try
             {
-                int i = 1;
+                int iPstFormat = 1;
                 // LogonPstStore receives 2 for Unicode and 3 otherwise.
                 if (!p_bIsUnicode)
                 {
-                    i = (int)rdoPstFormat.pstFormatANSI;
+                    iPstFormat = (int)rdoPstFormat.pstFormatANSI;
                 }
                 else
                 {
-                    i = (int)rdoPstFormat.pstFormatUnicode;
+                    iPstFormat = (int)rdoPstFormat.pstFormatUnicode;
                 }
 
                 m_StrPstPath = f_strPstPath;
@@ -445,7 +445,7 @@ namespace SelriVel.Migration.Tools
 
                 try
                 {
-                    m_objDestPstStore = m_objRDOSession.LogonPstStore(f_strPstPath, i, f_strPstName);
+                    m_objDestPstStore = m_objRDOSession.LogonPstStore(f_strPstPath, iPstFormat, f_strPstName);
                     m_objDestPstStore.ValidateIPMTree();
                 }
                 catch
@@ -453,7 +453,7 @@ namespace SelriVel.Migration.Tools
                     m_objRDOSession.Logon();
                     try
                     {
-                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(f_strPstPath, i, "");
+                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(f_strPstPath, iPstFormat, "");
                     }
                     catch
                     {
