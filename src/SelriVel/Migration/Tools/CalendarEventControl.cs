@@ -162,8 +162,7 @@ namespace SelriVel.Migration.Tools
         {
             try
             {
-                CalendarItem p_objcal = new CalendarItem(this.calendarEvent);
-                p_objcal = (CalendarItem)p_obj;
+                CalendarItem p_objcal = (CalendarItem)p_obj;
                 // The double-clicked item must carry a SubInfo in _objVal, as set in
                 // LoadItemsToCal. Any other value raises an exception, which is caught and logged
                 // below.
@@ -378,8 +377,7 @@ namespace SelriVel.Migration.Tools
         /// <param name="e">Event Object</param>
         private void btnRight_Click(object sender, EventArgs e)
         {
-            string p_strSelected = "R";
-            this.MoveCalendarDaysAhead(p_strSelected);
+            this.MoveCalendarDaysAhead("R");
         }
         
         /// <summary>
@@ -389,8 +387,7 @@ namespace SelriVel.Migration.Tools
         /// <param name="e">Event Object</param>
         private void btnLeft_Click(object sender, EventArgs e)
         {
-            string p_strSelected = "L";
-            this.MoveCalendarDaysAhead(p_strSelected);
+            this.MoveCalendarDaysAhead("L");
         }
 
         /// <summary>
@@ -568,9 +565,7 @@ namespace SelriVel.Migration.Tools
             {
                 if (m_objList != null)
                 {
-                    List<ItemInfo> p_objList = new List<ItemInfo>();
-                    p_objList = m_objList;
-                    foreach (ItemInfo objInfo in p_objList)
+                    foreach (ItemInfo objInfo in m_objList)
                     {
                         CalendarItem p_objCal = new CalendarItem(this.calendarEvent, objInfo.StartTime, objInfo.EndTime, objInfo.Text);
                         // A custom colour is applied only when at least one of R, G or B is
@@ -663,7 +658,7 @@ namespace SelriVel.Migration.Tools
             try
             {
                 // The paging control shows 10 rows per page.
-                m_objPagingCntrl = new PagingControl((DataTable)p_objMailTable, 10, "");
+                m_objPagingCntrl = new PagingControl(p_objMailTable, 10, "");
                 m_objPagingCntrl.DataGrid.Click += new EventHandler(DataGrid_Click);
                 // This handler runs after every rebind, for example on each page change, so the
                 // hidden columns stay hidden on every page.
