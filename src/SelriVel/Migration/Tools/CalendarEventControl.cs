@@ -162,30 +162,30 @@ namespace SelriVel.Migration.Tools
         {
             try
             {
-                CalendarItem p_objcal = (CalendarItem)p_obj;
+                CalendarItem objCalItem = (CalendarItem)p_obj;
                 // The double-clicked item must carry a SubInfo in _objVal, as set in
                 // LoadItemsToCal. Any other value raises an exception, which is caught and logged
                 // below.
-                SubInfo objInfo = (SubInfo)p_objcal._objVal;
-                CalendarTempProp p_objCalProp = new CalendarTempProp();
-                p_objCalProp.StrSummary = objInfo.StrSummary;
-                p_objCalProp.StrTo = objInfo.StrAttendee;
-                p_objCalProp.StrRecurrence = objInfo.StrRecurrence;
-                p_objCalProp.StrStart = objInfo.StrStart;
-                p_objCalProp.StrEnd = objInfo.StrEnd;
-                p_objCalProp.StrLocation = objInfo.StrLocation;
-                p_objCalProp.StrTimeZone = objInfo.StrTimeZone;
-                p_objCalProp.StrNote = objInfo.StrNote;
+                SubInfo objInfo = (SubInfo)objCalItem._objVal;
+                CalendarTempProp objCalProp = new CalendarTempProp();
+                objCalProp.StrSummary = objInfo.StrSummary;
+                objCalProp.StrTo = objInfo.StrAttendee;
+                objCalProp.StrRecurrence = objInfo.StrRecurrence;
+                objCalProp.StrStart = objInfo.StrStart;
+                objCalProp.StrEnd = objInfo.StrEnd;
+                objCalProp.StrLocation = objInfo.StrLocation;
+                objCalProp.StrTimeZone = objInfo.StrTimeZone;
+                objCalProp.StrNote = objInfo.StrNote;
 
                 // An empty recurrence string is shown in the dialog as "No Recurrence".
-                if (p_objCalProp.StrRecurrence.Equals(""))
+                if (objCalProp.StrRecurrence.Equals(""))
                 {
-                    p_objCalProp.StrRecurrence = "No Recurrence";
+                    objCalProp.StrRecurrence = "No Recurrence";
                 }
-                CalView p_objCalView = new CalView();
-                p_objCalView.assignValues(p_objCalProp);
+                CalView objCalView = new CalView();
+                objCalView.assignValues(objCalProp);
                 // The dialog is modal, so the calendar panel cannot be used until it is closed.
-                p_objCalView.ShowDialog();
+                objCalView.ShowDialog();
             }
             catch (Exception p_objEx)
             {
@@ -567,20 +567,20 @@ namespace SelriVel.Migration.Tools
                 {
                     foreach (ItemInfo objInfo in m_objList)
                     {
-                        CalendarItem p_objCal = new CalendarItem(this.calendarEvent, objInfo.StartTime, objInfo.EndTime, objInfo.Text);
+                        CalendarItem objCalItem = new CalendarItem(this.calendarEvent, objInfo.StartTime, objInfo.EndTime, objInfo.Text);
                         // A custom colour is applied only when at least one of R, G or B is
                         // nonzero. An item that is pure black, whatever its alpha, keeps the
                         // calendar's default colour.
                         if (objInfo.R != 0 || objInfo.G != 0 || objInfo.B != 0)
                         {
-                            p_objCal.ApplyColor(Color.FromArgb(objInfo.A, objInfo.R, objInfo.G, objInfo.B));
+                            objCalItem.ApplyColor(Color.FromArgb(objInfo.A, objInfo.R, objInfo.G, objInfo.B));
                         }
                         // The double-click handler casts _objVal back to SubInfo, so this field
                         // must always hold a SubInfo.
-                        p_objCal._objVal = objInfo.f_objSubInfo;
+                        objCalItem._objVal = objInfo.f_objSubInfo;
                         // _items keeps every loaded item, including those outside the current
                         // view. PlaceItems picks from this list each time the view changes.
-                        _items.Add(p_objCal);
+                        _items.Add(objCalItem);
                     }
                     this.PlaceItems();
                 }
