@@ -378,9 +378,8 @@ namespace SelriVel.Migration.Tools
                     // 3.4567 becomes "3.4Minute".
                     str = str.Substring(0, str.IndexOf('.') + 2) + "Minute";
                     Util.ShowAlert(Message.StrCompanyName, Message.StrAppName, "Migration Process Completed Successfully. Please find PST file at location " + m_strPathToSave + ".", Choice.OK, IconType.INFORMATION);
-                    string destinationPath = m_strPathToSave;
                     // Opens the export folder in Explorer once the user has dismissed the message.
-                    Process.Start(destinationPath);
+                    Process.Start(m_strPathToSave);
                 }
             }
             catch (Exception ex)
@@ -428,15 +427,15 @@ namespace SelriVel.Migration.Tools
                 SetControlPropertyThreadSafe(objStatusReport.lblMailCountData, "Text", statusObj.MailCount.ToString());
                 if (statusObj.FolderName != null)
                 {
-                    SetControlPropertyThreadSafe(objStatusReport.lblFolderNameData, "Text", statusObj.FolderName.ToString());
+                    SetControlPropertyThreadSafe(objStatusReport.lblFolderNameData, "Text", statusObj.FolderName);
                 }
                 if (statusObj.FolderPath != null)
                 {
-                    SetControlPropertyThreadSafe(objStatusReport.lblFolderPathData, "Text", statusObj.FolderPath.ToString());
+                    SetControlPropertyThreadSafe(objStatusReport.lblFolderPathData, "Text", statusObj.FolderPath);
                 }
                 if (statusObj.Subject != null)
                 {
-                    SetControlPropertyThreadSafe(objStatusReport.lblSubjectData, "Text", statusObj.Subject.ToString());
+                    SetControlPropertyThreadSafe(objStatusReport.lblSubjectData, "Text", statusObj.Subject);
                 }
             }
             catch (Exception ex)
