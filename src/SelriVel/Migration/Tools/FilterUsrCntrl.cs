@@ -372,11 +372,11 @@ namespace SelriVel.Migration.Tools
                     Message.ObjMainForm.toolStripStatuslblName.Visible = true;
 
                     Message.ObjTimeForExport.Stop();
-                    string str = null;
-                    str = Message.ObjTimeForExport.Elapsed.TotalMinutes.ToString();
+                    string strElapsedTime = null;
+                    strElapsedTime = Message.ObjTimeForExport.Elapsed.TotalMinutes.ToString();
                     // Keeps one digit after the decimal point of the elapsed minutes; for example,
                     // 3.4567 becomes "3.4Minute".
-                    str = str.Substring(0, str.IndexOf('.') + 2) + "Minute";
+                    strElapsedTime = strElapsedTime.Substring(0, strElapsedTime.IndexOf('.') + 2) + "Minute";
                     Util.ShowAlert(Message.StrCompanyName, Message.StrAppName, "Migration Process Completed Successfully. Please find PST file at location " + m_strPathToSave + ".", Choice.OK, IconType.INFORMATION);
                     // Opens the export folder in Explorer once the user has dismissed the message.
                     Process.Start(m_strPathToSave);
