@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using Redemption;
 using System.IO;
@@ -204,16 +203,16 @@ namespace SelriVel.Migration.Tools
                 if (p_iParentId == 0)
                 {
                     if (oParent != null)
-                        m_objDestFolder = createFolders(oParent, strFolderName, 6);
+                        m_objDestFolder = createFolders(oParent, strFolderName, (int)rdoDefaultFolders.olFolderInbox);
                     else
-                        m_objDestFolder = createFolders(m_objDestPstStore.IPMRootFolder, strFolderName, 6);
+                        m_objDestFolder = createFolders(m_objDestPstStore.IPMRootFolder, strFolderName, (int)rdoDefaultFolders.olFolderInbox);
 
                     // If createFolders returned null, the folder is added directly under the IPM
                     // root.
                     if (m_objDestFolder == null)
                     {
                         ////Add the child Folder
-                        m_objDestFolder = m_objDestPstStore.IPMRootFolder.Folders.Add(strFolderName, 6);
+                        m_objDestFolder = m_objDestPstStore.IPMRootFolder.Folders.Add(strFolderName, (int)rdoDefaultFolders.olFolderInbox);
                     }
                 }
                 else if (p_iParentId > 0)
@@ -228,7 +227,7 @@ namespace SelriVel.Migration.Tools
                         strCompletePath = string.Join("\\", strCompletePath.Split('\\').Select(s => s == "Trash" ? "Deleted Items" : s).ToArray());
                     }
 
-                    m_objDestFolder = createFolders(m_objDestPstStore.IPMRootFolder, strCompletePath, 6);
+                    m_objDestFolder = createFolders(m_objDestPstStore.IPMRootFolder, strCompletePath, (int)rdoDefaultFolders.olFolderInbox);
 
                     return m_objDestFolder;
                 }
@@ -269,11 +268,10 @@ namespace SelriVel.Migration.Tools
                 // looked up or added.
                 foreach (string strFolderName in p_strFolderPath.Split(new char[] { '\\' }))
                 {
-                    string strTempFolderName = strFolderName.ToString();
                     m_objCurrFolder = null;
-                    strFirstFolderPath = strFirstFolderPath + "\\" + strTempFolderName;
+                    strFirstFolderPath = strFirstFolderPath + "\\" + strFolderName;
                     
-                    getFolderInstance(p_objRootFolder, strTempFolderName, strFirstFolderPath);
+                    getFolderInstance(p_objRootFolder, strFolderName, strFirstFolderPath);
 
                     String strFilderPathTemp=strFirstFolderPath.Insert(2, m_objDestPstStore.Name);
 
@@ -292,7 +290,7 @@ namespace SelriVel.Migration.Tools
                     if (m_objCurrFolder == null)
                     {
                         ////Add the child Folder
-                        m_objCurrFolder = objFolderInfo.Folders.Add(strTempFolderName, p_iFolderType);
+                        m_objCurrFolder = objFolderInfo.Folders.Add(strFolderName, p_iFolderType);
                     }
                     
                     // The next segment is looked up or added beneath this folder. On an error, the
@@ -431,15 +429,15 @@ namespace SelriVel.Migration.Tools
         {
             try
             {
-                int i = 1;
+                int iPstFormat = 1;
                 // LogonPstStore receives 2 for Unicode and 3 otherwise.
                 if (!p_bIsUnicode)
                 {
-                    i = 3;
+                    iPstFormat = (int)rdoPstFormat.pstFormatANSI;
                 }
                 else
                 {
-                    i = 2;
+                    iPstFormat = (int)rdoPstFormat.pstFormatUnicode;
                 }
 
                 m_StrPstPath = f_strPstPath;
@@ -447,7 +445,7 @@ namespace SelriVel.Migration.Tools
 
                 try
                 {
-                    m_objDestPstStore = m_objRDOSession.LogonPstStore(f_strPstPath, i, f_strPstName);
+                    m_objDestPstStore = m_objRDOSession.LogonPstStore(f_strPstPath, iPstFormat, f_strPstName);
                     m_objDestPstStore.ValidateIPMTree();
                 }
                 catch
@@ -455,11 +453,11 @@ namespace SelriVel.Migration.Tools
                     m_objRDOSession.Logon();
                     try
                     {
-                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(f_strPstPath, i, "");
+                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(f_strPstPath, iPstFormat, "");
                     }
                     catch
                     {
-                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(f_strPstPath, 3, "");
+                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(f_strPstPath, (int)rdoPstFormat.pstFormatANSI, "");
                     }
                 }
 

@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
-using System.Security;
 using System.Windows.Forms;
 using OLMManager;
 using PrinoVex.Gadgets;
@@ -11,7 +9,6 @@ using Redemption;
 using SelriVel.Migration.Tools.Properties;
 using log4net;
 using System.Diagnostics;
-using Microsoft.Win32;
 
 namespace SelriVel.Migration.Tools
 {
@@ -375,15 +372,14 @@ namespace SelriVel.Migration.Tools
                     Message.ObjMainForm.toolStripStatuslblName.Visible = true;
 
                     Message.ObjTimeForExport.Stop();
-                    string str = null;
-                    str = Message.ObjTimeForExport.Elapsed.TotalMinutes.ToString();
+                    string strElapsedTime = null;
+                    strElapsedTime = Message.ObjTimeForExport.Elapsed.TotalMinutes.ToString();
                     // Keeps one digit after the decimal point of the elapsed minutes; for example,
                     // 3.4567 becomes "3.4Minute".
-                    str = str.Substring(0, str.IndexOf('.') + 2) + "Minute";
+                    strElapsedTime = strElapsedTime.Substring(0, strElapsedTime.IndexOf('.') + 2) + "Minute";
                     Util.ShowAlert(Message.StrCompanyName, Message.StrAppName, "Migration Process Completed Successfully. Please find PST file at location " + m_strPathToSave + ".", Choice.OK, IconType.INFORMATION);
-                    string destinationPath = m_strPathToSave;
                     // Opens the export folder in Explorer once the user has dismissed the message.
-                    Process.Start(destinationPath);
+                    Process.Start(m_strPathToSave);
                 }
             }
             catch (Exception ex)
@@ -431,15 +427,15 @@ namespace SelriVel.Migration.Tools
                 SetControlPropertyThreadSafe(objStatusReport.lblMailCountData, "Text", statusObj.MailCount.ToString());
                 if (statusObj.FolderName != null)
                 {
-                    SetControlPropertyThreadSafe(objStatusReport.lblFolderNameData, "Text", statusObj.FolderName.ToString());
+                    SetControlPropertyThreadSafe(objStatusReport.lblFolderNameData, "Text", statusObj.FolderName);
                 }
                 if (statusObj.FolderPath != null)
                 {
-                    SetControlPropertyThreadSafe(objStatusReport.lblFolderPathData, "Text", statusObj.FolderPath.ToString());
+                    SetControlPropertyThreadSafe(objStatusReport.lblFolderPathData, "Text", statusObj.FolderPath);
                 }
                 if (statusObj.Subject != null)
                 {
-                    SetControlPropertyThreadSafe(objStatusReport.lblSubjectData, "Text", statusObj.Subject.ToString());
+                    SetControlPropertyThreadSafe(objStatusReport.lblSubjectData, "Text", statusObj.Subject);
                 }
             }
             catch (Exception ex)
