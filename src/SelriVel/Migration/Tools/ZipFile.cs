@@ -2,26 +2,18 @@ using System;
 using System.Text;
 using System.IO;
 using System.Data;
-using System.Data.OleDb;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.ComponentModel;
 using System.Windows.Forms;
 using log4net;
 using log4net.Config;
 
-using System.Data.Common;
-using Microsoft.Win32;
 using System.Collections;
 using System.Collections.Specialized;
-using Outlook = System.Object;
 using System.Text.RegularExpressions;
-using System.Configuration;
-using System.Resources;
 using System.Threading;
 using System.Xml;
 using Redemption;
-using PrinoVex.Gadgets;
 
 namespace SelriVel.Migration.Tools
 {
