@@ -869,11 +869,11 @@ namespace SelriVel.Migration.Tools
                 // of the first local file header (0x04034b50). That case is accepted only once,
                 // for the very first read; after that, every entry must start with the local
                 // header signature.
-                if ((FirstTime) && (intSignature == 0x08074b50))
+                if ((FirstTime) && (intSignature == ZIP_CONSTANT.ZIP_SPLIT_HEADER))
                 {
                     FirstTime = false;
                     int intSig1 = zipFileReader.ReadInt32();
-                    if (intSig1 == 0x04034b50)
+                    if (intSig1 == ZIP_CONSTANT.ZIP_LOCAL_HEADER)
                     {
                         zipEntry = new ZipFileEntry();
                         initZipLocalHeader(zipEntry, zipFileReader);
@@ -970,7 +970,7 @@ namespace SelriVel.Migration.Tools
                 }
                 // If the next four bytes are not a local header signature, the method returns
                 // null. The callers then resync by scanning forward for a marker.
-                if (intSignature == 0x04034b50)
+                if (intSignature == ZIP_CONSTANT.ZIP_LOCAL_HEADER)
                 {
                     FirstTime = false; 
                     zipEntry = new ZipFileEntry();
@@ -1132,7 +1132,7 @@ namespace SelriVel.Migration.Tools
             {
 
                 ZipLocalHeader zipHeader = new ZipLocalHeader();
-                zipHeader.Signature = 0X04034b50;
+                zipHeader.Signature = ZIP_CONSTANT.ZIP_LOCAL_HEADER;
                 zipHeader.Version = zipFileReader.ReadInt16();
                 zipHeader.GenPurposeFlag = zipFileReader.ReadInt16();
                 zipHeader.CompressionMethod = zipFileReader.ReadInt16();
