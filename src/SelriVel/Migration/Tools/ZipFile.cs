@@ -647,7 +647,7 @@ namespace SelriVel.Migration.Tools
                                     // folder. The folder is stored in m_objContact because
                                     // CreateContacts writes into that field, not into its
                                     // parameter.
-                                    RDOFolder cFolder = createFolders("Contacts", 10, p_rootFolder);
+                                    RDOFolder cFolder = createFolders("Contacts", (int)rdoDefaultFolders.olFolderContacts, p_rootFolder);
                                     m_objContact = cFolder;
                                     CreateContacts(cFolder, tmpStatusObj, f_objZipFile);
                                 }
@@ -660,7 +660,7 @@ namespace SelriVel.Migration.Tools
                                     objGroupXML = p_objFileEntry;
                                     m_objGroupEntry.Add(objGroupXML);
                                     StatusUpdate tmpStatusObj = new StatusUpdate();
-                                    RDOFolder cFolder = createFolders("Contacts", 10, p_rootFolder);
+                                    RDOFolder cFolder = createFolders("Contacts", (int)rdoDefaultFolders.olFolderContacts, p_rootFolder);
                                     m_objContact = cFolder;
                                     CreateGroup(tmpStatusObj, cFolder, f_objZipFile);
                                 }
@@ -674,7 +674,7 @@ namespace SelriVel.Migration.Tools
                                     m_objFileEntry.Add(objCalendarXML);
 
                                     StatusUpdate tmpStatusObj = new StatusUpdate();
-                                    RDOFolder calFolder = createFolders("Calendar", 9, p_rootFolder);
+                                    RDOFolder calFolder = createFolders("Calendar", (int)rdoDefaultFolders.olFolderCalendar, p_rootFolder);
                                     CreateCalendars(calFolder, tmpStatusObj, f_objZipFile);
                                 }
                             }
@@ -686,7 +686,7 @@ namespace SelriVel.Migration.Tools
                                     objTaskXML = p_objFileEntry;
                                     m_objTaskEntry.Add(objTaskXML);
                                     StatusUpdate tmpStatusObj = new StatusUpdate();
-                                    RDOFolder calFolder = createFolders("Tasks", 13, p_rootFolder);
+                                    RDOFolder calFolder = createFolders("Tasks", (int)rdoDefaultFolders.olFolderTasks, p_rootFolder);
                                     CreateTasks(calFolder, tmpStatusObj, f_objZipFile);
                                 }
                             }
@@ -814,7 +814,7 @@ namespace SelriVel.Migration.Tools
             try
             {
                 string sMailFolder = Path.GetDirectoryName(ReplaceSpecialChar(f_objFileEntry.FileName).Substring(f_objFileEntry.FileName.IndexOf("com.microsoft.__Messages") + 25, f_objFileEntry.FileName.Length - (f_objFileEntry.FileName.IndexOf("com.microsoft.__Messages") + 25))).Replace('/', '\\');
-                oMailFolder = createFolders(sMailFolder, 6, rootFolder1);
+                oMailFolder = createFolders(sMailFolder, (int)rdoDefaultFolders.olFolderInbox, rootFolder1);
                 subject = createMailItem(p_objXmlDoc, oMailFolder, p_objZipFile, rootFolder1);
                 itemCount++;
                 StatusUpdate tmpStatusObj = new StatusUpdate();
@@ -3709,7 +3709,7 @@ namespace SelriVel.Migration.Tools
                     }
                     catch
                     {
-                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(path, 3, "");
+                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(path, (int)rdoPstFormat.pstFormatANSI, "");
                     }
                 }
 
