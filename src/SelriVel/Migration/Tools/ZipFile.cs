@@ -178,13 +178,13 @@ namespace SelriVel.Migration.Tools
                     ThreadData tmpThreadData4 = new ThreadData(start3, fileInfo.Length, FileName, m_sPathToSave, null, 4);
 
                     Thread t1 = new Thread(new ParameterizedThreadStart(Read));
-                    t1.Start((Object)tmpThreadData1);
+                    t1.Start(tmpThreadData1);
                     Thread t2 = new Thread(new ParameterizedThreadStart(Read));
-                    t2.Start((Object)tmpThreadData2);
+                    t2.Start(tmpThreadData2);
                     Thread t3 = new Thread(new ParameterizedThreadStart(Read));
-                    t3.Start((Object)tmpThreadData3);
+                    t3.Start(tmpThreadData3);
                     Thread t4 = new Thread(new ParameterizedThreadStart(Read));
-                    t4.Start((Object)tmpThreadData4);
+                    t4.Start(tmpThreadData4);
 
                     singleEvent.WaitOne();
                     m_readQueue = false;
@@ -785,7 +785,7 @@ namespace SelriVel.Migration.Tools
                     {
                         ReadMailExec(p_objZipFile, f_objFileEntry, rootFolder1, oXmlDoc);
                     }
-                    else if ((Convert.ToDateTime(dtSortTempDate)).Date >= m_objFilter.dtEmailFrom.Value.AddDays(-1) && (Convert.ToDateTime(dtSortTempDate)).Date <= m_objFilter.dtEmailTo.Value)
+                    else if (dtSortTempDate.Date >= m_objFilter.dtEmailFrom.Value.AddDays(-1) && dtSortTempDate.Date <= m_objFilter.dtEmailTo.Value)
                     {
                         ReadMailExec(p_objZipFile, f_objFileEntry, rootFolder1, oXmlDoc);
                     }
@@ -882,7 +882,7 @@ namespace SelriVel.Migration.Tools
                         // non-finite ratio instead of throwing.
                         zipEntry.CompressRatio = (1 - ((float)zipEntry.Header.CompressedSize / (float)zipEntry.Header.UncompressedSize)) * 100;
                         if (zipEntry.Header.ExtraFieldLength > 0)
-                            zipFileReader.ReadBytes((int)zipEntry.Header.ExtraFieldLength);
+                            zipFileReader.ReadBytes(zipEntry.Header.ExtraFieldLength);
                         zipEntry.Header.StartOffset = p_objZipFile.Position;
                         bool intMarkerFound = false;
                         bool intLastChunk = false;
@@ -980,7 +980,7 @@ namespace SelriVel.Migration.Tools
                     zipEntry.CompressRatio = (1 - ((float)zipEntry.Header.CompressedSize / (float)zipEntry.Header.UncompressedSize)) * 100;
 
                     if (zipEntry.Header.ExtraFieldLength > 0)
-                        zipFileReader.ReadBytes((int)zipEntry.Header.ExtraFieldLength);
+                        zipFileReader.ReadBytes(zipEntry.Header.ExtraFieldLength);
                     zipEntry.Header.StartOffset = p_objZipFile.Position;
 
                     StringBuilder tmpStr = new StringBuilder();
@@ -2305,7 +2305,7 @@ namespace SelriVel.Migration.Tools
                             // mail filter.
                             if (objSortDateTemp != DateTime.MinValue)
                             {
-                                if ((Convert.ToDateTime(objSortDateTemp)).Date >= m_objFilter.dtCalenderFrom.Value.AddDays(-1) && (Convert.ToDateTime(objSortDateTemp)).Date <= m_objFilter.dtCalenderTo.Value)
+                                if (objSortDateTemp.Date >= m_objFilter.dtCalenderFrom.Value.AddDays(-1) && objSortDateTemp.Date <= m_objFilter.dtCalenderTo.Value)
                                 {
                                     addCalendartoPSTExec(p_objAppointmentItem, p_statusObj, tmpAppxmlDoc);
                                 }
@@ -3301,7 +3301,7 @@ namespace SelriVel.Migration.Tools
                         objAttachTemp = new ArrayList();
                         foreach (ZipFileEntry k in AttachmentEntries.Keys)
                         {
-                            addAttachment(p_objZipFileStream, AttachmentEntries[k].ToString(), k as ZipFileEntry);
+                            addAttachment(p_objZipFileStream, AttachmentEntries[k].ToString(), k);
                         }
                         // Parked files that were attached are removed only after the loop, because
                         // removing them while enumerating the keys would break the enumeration.
