@@ -220,15 +220,13 @@ namespace SelriVel.Migration.Tools
             {
                 try
                 {
-                    long p_Size;
                     ThreadData tmpThreadDataObj = (ThreadData)obj;
-                    p_Size = tmpThreadDataObj.p_size;
                     tmpZipFile.Seek(tmpThreadDataObj.StartOffset, SeekOrigin.Begin);
                     // The marker list is read from configuration by every thread. At least two
                     // comma-separated values must be present, because both scans index sMarkers[0]
                     // and sMarkers[1].
                     sMarkers = System.Configuration.ConfigurationSettings.AppSettings["marker"].Split(',');
-                    readLocalHeaderFiles(tmpZipFile, p_Size);
+                    readLocalHeaderFiles(tmpZipFile, tmpThreadDataObj.p_size);
                 }
                 catch (Exception ex)
                 {
@@ -2524,7 +2522,6 @@ namespace SelriVel.Migration.Tools
 
         internal void addCalendartoPSTExec(RDOAppointmentItem f_objAppointmentItem, RDOFolder p_objCalFolder, StatusUpdate p_statusObj, DataRow p_objCalDataRow)
         {
-            DateTime objSortTempDate = DateTime.MinValue;
             try
             {
                 RDORecurrencePattern rPattern = null;
@@ -2661,8 +2658,6 @@ namespace SelriVel.Migration.Tools
                         }
                     }
                 }
-
-                string strCategory = string.Empty;
 
                 if (p_objCalDataRow["Category"].ToString() != "")
                 {
@@ -3401,8 +3396,7 @@ namespace SelriVel.Migration.Tools
 
                     if (objFolder.Name.Equals(f_strFolderToSearch, StringComparison.OrdinalIgnoreCase) && folderPath.Equals(f_strFolderPath, StringComparison.OrdinalIgnoreCase))
                     {
-                        RDOFolder objOutputFolder = (RDOFolder)objFolder;
-                        return objOutputFolder;
+                        return (RDOFolder)objFolder;
                     }
                     else
                     {
@@ -3427,7 +3421,6 @@ namespace SelriVel.Migration.Tools
         internal RDOFolder createFolders(string p_strFolderPath, int p_iFolderType, RDOFolder rootFolder)
         {
             RDOFolder rootFolder1 = null;
-            String[] arrFolder = null;
             // The path is built one level at a time under the root. For example, "Inbox\Sub" is
             // searched as "\\\Inbox" and then "\\\Inbox\Sub" and looked up with the store name,
             // "\\Store\Inbox", and any level that is not found is created with the given folder type.
@@ -3439,9 +3432,8 @@ namespace SelriVel.Migration.Tools
 
                 foreach (string sNewFolder in p_strFolderPath.Split('\\'))
                 {
-                    string sNewPath = sNewFolder.ToString();
-                    rootPath = rootPath + @"\" + sNewPath;
-                    objFolder1 = getFolderInstance(rootFolder1, sNewPath, rootPath, rootFolder);
+                    rootPath = rootPath + @"\" + sNewFolder;
+                    objFolder1 = getFolderInstance(rootFolder1, sNewFolder, rootPath, rootFolder);
 
                     string folderPathToFind = rootPath.Insert(2, rootFolder.Store.Name);
                     try
@@ -3458,7 +3450,7 @@ namespace SelriVel.Migration.Tools
 
                     if (objFolder1 == null)
                     {
-                        objFolder1 = rootFolder1.Folders.Add(sNewPath, p_iFolderType);
+                        objFolder1 = rootFolder1.Folders.Add(sNewFolder, p_iFolderType);
                     }
 
                     rootFolder1 = objFolder1;
@@ -3472,7 +3464,6 @@ namespace SelriVel.Migration.Tools
             }
             finally
             {
-                arrFolder = null;
                 objFolder1 = null;
             }
             return rootFolder1;
