@@ -368,7 +368,6 @@ namespace SelriVel.Migration.Tools
                 bool intMarkerFound = false;
 
                 bool intLastChunk = false;
-                int intPeekOffset = 0;
 
                 zipFileReader = new System.IO.BinaryReader(p_objZipFileStream);
                 while (!intMarkerFound)
@@ -428,7 +427,7 @@ namespace SelriVel.Migration.Tools
                         // 100 bytes past where the chunk began.
                         p_objZipFileStream.Seek(-(intReadLength - (intDiffLength / 2)), System.IO.SeekOrigin.Current);
                     }
-                    if (intLastChunk || intPeekOffset == 1)
+                    if (intLastChunk)
                     {
                         break;
                     }
@@ -884,7 +883,6 @@ namespace SelriVel.Migration.Tools
                         zipEntry.Header.StartOffset = p_objZipFile.Position;
                         bool intMarkerFound = false;
                         bool intLastChunk = false;
-                        int intPeekOffset = 0;
                         byte[] zMarkerHeader = null;
 
                         StringBuilder tmpStr = new StringBuilder();
@@ -939,7 +937,7 @@ namespace SelriVel.Migration.Tools
                                 // the header.
                                 p_objZipFile.Seek(-(intReadLength - (intDiffLength / 2)), System.IO.SeekOrigin.Current);
                             }
-                            if (intLastChunk || intPeekOffset == 1)
+                            if (intLastChunk)
                             {
                                 break;
                             }
@@ -984,7 +982,6 @@ namespace SelriVel.Migration.Tools
                     StringBuilder tmpStr = new StringBuilder();
                     bool intMarkerFound = false;
                     bool intLastChunk = false;
-                    int intPeekOffset = 0;
                     byte[] zMarkerHeader = null;
 
                     while (!intMarkerFound)
@@ -1034,7 +1031,7 @@ namespace SelriVel.Migration.Tools
                             }
                             p_objZipFile.Seek(-(intReadLength - (intDiffLength / 2)), System.IO.SeekOrigin.Current);
                         }
-                        if (intLastChunk || intPeekOffset == 1)
+                        if (intLastChunk)
                         {
                             break;
                         }
