@@ -365,12 +365,12 @@ namespace SelriVel.Migration.Tools
 
                 StringBuilder tmpStr = new StringBuilder();
 
-                bool intMarkerFound = false;
+                bool bMarkerFound = false;
 
-                bool intLastChunk = false;
+                bool bLastChunk = false;
 
                 zipFileReader = new System.IO.BinaryReader(p_objZipFileStream);
-                while (!intMarkerFound)
+                while (!bMarkerFound)
                 {
                     int intReadLength;
                     if ((p_objZipFileStream.Position + ChunkSize) < p_objZipFileStream.Length)
@@ -387,7 +387,7 @@ namespace SelriVel.Migration.Tools
                         intReadLength = (int)(p_objZipFileStream.Length - p_objZipFileStream.Position);
                         tmpStr = new StringBuilder();
                         tmpStr.Append(BitConverter.ToString(zipFileReader.ReadBytes(intReadLength)));
-                        intLastChunk = true;
+                        bLastChunk = true;
                     }
 
                     tmpStr = tmpStr.Replace("-", "");
@@ -401,11 +401,11 @@ namespace SelriVel.Migration.Tools
                         if (tmpStr.ToString().Contains(sMarkers[0]))
                         {
                             intDiffLength = tmpStr.ToString().IndexOf(sMarkers[0]);
-                            intMarkerFound = true;
+                            bMarkerFound = true;
                         }
                         if (tmpStr.ToString().Contains(sMarkers[1]))
                         {
-                            if (intMarkerFound)
+                            if (bMarkerFound)
                             {
                                 if (intDiffLength > tmpStr.ToString().IndexOf(sMarkers[1]))
                                 {
@@ -414,7 +414,7 @@ namespace SelriVel.Migration.Tools
                             }
                             else
                             {
-                                intMarkerFound = true;
+                                bMarkerFound = true;
                                 intDiffLength = tmpStr.ToString().IndexOf(sMarkers[1]);
                             }
 
@@ -427,11 +427,11 @@ namespace SelriVel.Migration.Tools
                         // 100 bytes past where the chunk began.
                         p_objZipFileStream.Seek(-(intReadLength - (intDiffLength / 2)), System.IO.SeekOrigin.Current);
                     }
-                    if (intLastChunk)
+                    if (bLastChunk)
                     {
                         break;
                     }
-                    if (!intMarkerFound)
+                    if (!bMarkerFound)
                     {
                         // Stepping back seven bytes makes each chunk overlap the one before it, so
                         // a marker that straddles a chunk edge is still found on the next pass.
@@ -881,12 +881,12 @@ namespace SelriVel.Migration.Tools
                         if (zipEntry.Header.ExtraFieldLength > 0)
                             zipFileReader.ReadBytes(zipEntry.Header.ExtraFieldLength);
                         zipEntry.Header.StartOffset = p_objZipFile.Position;
-                        bool intMarkerFound = false;
-                        bool intLastChunk = false;
+                        bool bMarkerFound = false;
+                        bool bLastChunk = false;
                         byte[] zMarkerHeader = null;
 
                         StringBuilder tmpStr = new StringBuilder();
-                        while (!intMarkerFound)
+                        while (!bMarkerFound)
                         {
                             int intReadLength;
                             if ((p_objZipFile.Position + ChunkSize) < p_objZipFile.Length)
@@ -900,7 +900,7 @@ namespace SelriVel.Migration.Tools
                                 intReadLength = (int)(p_objZipFile.Length - p_objZipFile.Position);
                                 zMarkerHeader = zipFileReader.ReadBytes(intReadLength);
                                 tmpStr.Append(BitConverter.ToString(zMarkerHeader));
-                                intLastChunk = true;
+                                bLastChunk = true;
                             }
                             zMarkerHeader = null;
 
@@ -913,11 +913,11 @@ namespace SelriVel.Migration.Tools
                                 if (tmpStr.ToString().Contains(sMarkers[0]))
                                 {
                                     intDiffLength = tmpStr.ToString().IndexOf(sMarkers[0]);
-                                    intMarkerFound = true;
+                                    bMarkerFound = true;
                                 }
                                 if (tmpStr.ToString().Contains(sMarkers[1]))
                                 {
-                                    if (intMarkerFound)
+                                    if (bMarkerFound)
                                     {
                                         if (intDiffLength > tmpStr.ToString().IndexOf(sMarkers[1]))
                                         {
@@ -926,7 +926,7 @@ namespace SelriVel.Migration.Tools
                                     }
                                     else
                                     {
-                                        intMarkerFound = true;
+                                        bMarkerFound = true;
                                         intDiffLength = tmpStr.ToString().IndexOf(sMarkers[1]);
                                     }
 
@@ -937,11 +937,11 @@ namespace SelriVel.Migration.Tools
                                 // the header.
                                 p_objZipFile.Seek(-(intReadLength - (intDiffLength / 2)), System.IO.SeekOrigin.Current);
                             }
-                            if (intLastChunk)
+                            if (bLastChunk)
                             {
                                 break;
                             }
-                            if (!intMarkerFound)
+                            if (!bMarkerFound)
                             {
                                 p_objZipFile.Seek(-(7), System.IO.SeekOrigin.Current);
                             }
@@ -980,11 +980,11 @@ namespace SelriVel.Migration.Tools
                     zipEntry.Header.StartOffset = p_objZipFile.Position;
 
                     StringBuilder tmpStr = new StringBuilder();
-                    bool intMarkerFound = false;
-                    bool intLastChunk = false;
+                    bool bMarkerFound = false;
+                    bool bLastChunk = false;
                     byte[] zMarkerHeader = null;
 
-                    while (!intMarkerFound)
+                    while (!bMarkerFound)
                     {
                         int intReadLength;
                         if ((p_objZipFile.Position + ChunkSize) < p_objZipFile.Length)
@@ -998,7 +998,7 @@ namespace SelriVel.Migration.Tools
                             intReadLength = (int)(p_objZipFile.Length - p_objZipFile.Position);
                             zMarkerHeader = zipFileReader.ReadBytes(intReadLength);
                             tmpStr.Append(BitConverter.ToString(zMarkerHeader));
-                            intLastChunk = true;
+                            bLastChunk = true;
                         }
                         zMarkerHeader = null;
 
@@ -1011,11 +1011,11 @@ namespace SelriVel.Migration.Tools
                             if (tmpStr.ToString().Contains(sMarkers[0]))
                             {
                                 intDiffLength = tmpStr.ToString().IndexOf(sMarkers[0]);
-                                intMarkerFound = true;
+                                bMarkerFound = true;
                             }
                             if (tmpStr.ToString().Contains(sMarkers[1]))
                             {
-                                if (intMarkerFound)
+                                if (bMarkerFound)
                                 {
                                     if (intDiffLength > tmpStr.ToString().IndexOf(sMarkers[1]))
                                     {
@@ -1024,18 +1024,18 @@ namespace SelriVel.Migration.Tools
                                 }
                                 else
                                 {
-                                    intMarkerFound = true;
+                                    bMarkerFound = true;
                                     intDiffLength = tmpStr.ToString().IndexOf(sMarkers[1]);
                                 }
 
                             }
                             p_objZipFile.Seek(-(intReadLength - (intDiffLength / 2)), System.IO.SeekOrigin.Current);
                         }
-                        if (intLastChunk)
+                        if (bLastChunk)
                         {
                             break;
                         }
-                        if (!intMarkerFound)
+                        if (!bMarkerFound)
                         {
                             p_objZipFile.Seek(-(7), System.IO.SeekOrigin.Current);
                         }
