@@ -193,8 +193,8 @@ namespace SelriVel.Migration.Tools
                 {
                     // In single mode only one Read call decrements the counter, so it starts at 1.
                     m_exitContext = 1;
-                    ThreadData tmpThread = new ThreadData(0, fileInfo.Length, FileName, m_sPathToSave, null, 1);
-                    Read(tmpThread);
+                    ThreadData tmpThreadData = new ThreadData(0, fileInfo.Length, FileName, m_sPathToSave, null, 1);
+                    Read(tmpThreadData);
                     m_readQueue = false;
                 }
             }
@@ -683,8 +683,8 @@ namespace SelriVel.Migration.Tools
                                     objTaskXML = p_objFileEntry;
                                     m_objTaskEntry.Add(objTaskXML);
                                     StatusUpdate tmpStatusObj = new StatusUpdate();
-                                    RDOFolder calFolder = createFolders("Tasks", (int)rdoDefaultFolders.olFolderTasks, p_rootFolder);
-                                    CreateTasks(calFolder, tmpStatusObj, f_objZipFile);
+                                    RDOFolder taskFolder = createFolders("Tasks", (int)rdoDefaultFolders.olFolderTasks, p_rootFolder);
+                                    CreateTasks(taskFolder, tmpStatusObj, f_objZipFile);
                                 }
                             }
                         }
@@ -1295,11 +1295,11 @@ namespace SelriVel.Migration.Tools
                 // The expression starts with "//", so it searches the whole document of the cloned
                 // node, not just this task. The loop below then overwrites the value with the full
                 // comma-joined list when that list is present.
-                XmlNodeList xMailNodeList = tmpTaskXMLElement.Clone().SelectNodes("//OPFTaskCopyCategoryList//category");
+                XmlNodeList xCategoryNodeList = tmpTaskXMLElement.Clone().SelectNodes("//OPFTaskCopyCategoryList//category");
 
-                if (xMailNodeList != null && xMailNodeList.Count > 0 && xMailNodeList[0].Attributes["OPFCategoryCopyName"].Value != null)
+                if (xCategoryNodeList != null && xCategoryNodeList.Count > 0 && xCategoryNodeList[0].Attributes["OPFCategoryCopyName"].Value != null)
                 {
-                    objTask.Categories = xMailNodeList[0].Attributes["OPFCategoryCopyName"].Value;
+                    objTask.Categories = xCategoryNodeList[0].Attributes["OPFCategoryCopyName"].Value;
                 }
 
                 XmlNode xmlNodeCategories = tmpTaskXMLElement.Clone().SelectSingleNode("//OPFTaskCopyCategoryList");
@@ -1397,7 +1397,7 @@ namespace SelriVel.Migration.Tools
         internal void ProcessingSingleTaskNode(RDOFolder p_objTaskFolder, StatusUpdate p_objStatus, RDOTaskItem p_objTaskItem, RDOItems p_objRdoItems, DataRow p_objTaskRow)
         {
             string strProperty = "";
-            string strContactAttribute;
+            string strCategory;
             string strSubject = "";
             RDORecurrencePattern rPattern = null;
             try
@@ -1448,10 +1448,10 @@ namespace SelriVel.Migration.Tools
                 }
 
                 //Categories
-                strContactAttribute = p_objTaskRow["Category"].ToString();
-                if (strContactAttribute != null && strContactAttribute != "")
+                strCategory = p_objTaskRow["Category"].ToString();
+                if (strCategory != null && strCategory != "")
                 {
-                    p_objTaskItem.Categories = strContactAttribute;
+                    p_objTaskItem.Categories = strCategory;
                 }
 
                 // -------------------------------------- Recurrence -------------------------------------------------------
@@ -1877,7 +1877,7 @@ namespace SelriVel.Migration.Tools
                 {
                     objContact.Children = tmpContactXMLElement.GetElementsByTagName("OPFContactCopyChildren")[0].InnerText;
                 }
-                string strCategoryIM = "";
+                string strIMAddress = "";
                 XmlNode xmlNodeIMAddress = tmpContactXMLElement.Clone().SelectSingleNode("//OPFContactCopyIMAddressList");
                 if (xmlNodeIMAddress != null)
                 {
@@ -1885,13 +1885,13 @@ namespace SelriVel.Migration.Tools
                     {
                         if (tmpNodeIMAddress.Attributes["OPFContactEmailAddressAddress"] != null)
                         {
-                            strCategoryIM += tmpNodeIMAddress.Attributes["OPFContactEmailAddressAddress"].Value + ",";
+                            strIMAddress += tmpNodeIMAddress.Attributes["OPFContactEmailAddressAddress"].Value + ",";
                         }
                     }
                 }
-                if (!string.IsNullOrEmpty(strCategoryIM))
+                if (!string.IsNullOrEmpty(strIMAddress))
                 {
-                    objContact.IMAddress = strCategoryIM.TrimEnd(',');
+                    objContact.IMAddress = strIMAddress.TrimEnd(',');
                 }
 
                 if (tmpContactXMLElement.GetElementsByTagName("OPFContactCopySetNameSuffix")[0] != null)
@@ -2038,7 +2038,7 @@ namespace SelriVel.Migration.Tools
                 // follows. For example, ["<contact ", "a…/contact>", "<contact ", "b…"] becomes
                 // ["<contact a…", "<contact b…"].
                 string[] outSplitText = rx.Split(p_strXmlData);
-                bool tmpFlag = true;
+                bool bNextIsTag = true;
                 sContactNodes = new ArrayList();
                 int intTmpNodeCount = 0;
                 foreach (string tmpNode in outSplitText)
@@ -2050,16 +2050,16 @@ namespace SelriVel.Migration.Tools
                         // step.
                         if (tmpNode == "" || tmpNode == string.Empty) continue;
 
-                        if (tmpFlag)
+                        if (bNextIsTag)
                         {
                             sContactNodes.Add(tmpNode);
-                            tmpFlag = false;
+                            bNextIsTag = false;
                         }
                         else
                         {
                             sContactNodes[intTmpNodeCount] = sContactNodes[intTmpNodeCount] + tmpNode;
                             intTmpNodeCount++;
-                            tmpFlag = true;
+                            bNextIsTag = true;
                         }
 
                     }
@@ -2285,16 +2285,16 @@ namespace SelriVel.Migration.Tools
                             m_intTotalCount++;
                         }
                         
-                        XmlElement tmpAppxmlDoc = (XmlElement)appointmentNode;
+                        XmlElement tmpAppXMLElement = (XmlElement)appointmentNode;
                         p_objItems = oCalendarFolder.Items;
                         // The item is added before the date filter is checked. An appointment
                         // outside the range is created but never filled in or saved by this
                         // method.
                         p_objAppointmentItem = (RDOAppointmentItem)p_objItems.Add(oCalendarFolder.DefaultItemType);
-                        m_strZone = RetrieveProperties("OPFCalendarEventCopyTimeZone", tmpAppxmlDoc);
+                        m_strZone = RetrieveProperties("OPFCalendarEventCopyTimeZone", tmpAppXMLElement);
                         if (m_objFilter.chkBoxCalenderInterval.Checked)
                         {
-                            DateTime objSortDateTemp = readHeaderDateValues("OPFCalendarEventCopyStartTime", tmpAppxmlDoc);
+                            DateTime objSortDateTemp = readHeaderDateValues("OPFCalendarEventCopyStartTime", tmpAppXMLElement);
                             // Appointments without a readable start time pass the filter. The
                             // range check has the same one-day widening of the From date as the
                             // mail filter.
@@ -2302,17 +2302,17 @@ namespace SelriVel.Migration.Tools
                             {
                                 if (objSortDateTemp.Date >= m_objFilter.dtCalenderFrom.Value.AddDays(-1) && objSortDateTemp.Date <= m_objFilter.dtCalenderTo.Value)
                                 {
-                                    addCalendartoPSTExec(p_objAppointmentItem, p_statusObj, tmpAppxmlDoc);
+                                    addCalendartoPSTExec(p_objAppointmentItem, p_statusObj, tmpAppXMLElement);
                                 }
                             }
                             else
                             {
-                                addCalendartoPSTExec(p_objAppointmentItem, p_statusObj, tmpAppxmlDoc);
+                                addCalendartoPSTExec(p_objAppointmentItem, p_statusObj, tmpAppXMLElement);
                             }
                         }
                         else
                         {
-                            addCalendartoPSTExec(p_objAppointmentItem, p_statusObj, tmpAppxmlDoc);
+                            addCalendartoPSTExec(p_objAppointmentItem, p_statusObj, tmpAppXMLElement);
                         }
                     }
                     catch (Exception ex)
@@ -3107,7 +3107,7 @@ namespace SelriVel.Migration.Tools
                 {
                     // This parse only checks that the offset is numeric. A failure sends the whole
                     // date to MinValue, not just the offset.
-                    double intP_strTimeToReturn = Convert.ToDouble(p_strTimeToReturn);
+                    double dblTimeToReturn = Convert.ToDouble(p_strTimeToReturn);
                     string[] sTime = p_strTimeToReturn.Split('.');
                     // The offset is split at the dot into hours and minutes, the minutes taking the
                     // sign of the hours. For example, "5.30" adds 5 h 30 min, "-03.30" takes off
@@ -3291,9 +3291,9 @@ namespace SelriVel.Migration.Tools
                     {
                         sCurrentEMLPath = currentEmlPath;
                         objAttachTemp = new ArrayList();
-                        foreach (ZipFileEntry k in AttachmentEntries.Keys)
+                        foreach (ZipFileEntry objParkedEntry in AttachmentEntries.Keys)
                         {
-                            addAttachment(p_objZipFileStream, AttachmentEntries[k].ToString(), k);
+                            addAttachment(p_objZipFileStream, AttachmentEntries[objParkedEntry].ToString(), objParkedEntry);
                         }
                         // Parked files that were attached are removed only after the loop, because
                         // removing them while enumerating the keys would break the enumeration.
@@ -3509,7 +3509,7 @@ namespace SelriVel.Migration.Tools
                                 }
                                 // The caller's stream position is restored after the copy, because
                                 // the same stream is used to read the next entries.
-                                long intCurrentPosition = p_objZipFileStream.Position;
+                                long lngCurrentPosition = p_objZipFileStream.Position;
                                 p_objZipFileStream.Seek(lngZipStart, System.IO.SeekOrigin.Begin);
                                 while (lngRemain > 0)
                                 {
@@ -3525,7 +3525,7 @@ namespace SelriVel.Migration.Tools
                                     }
                                 }
 
-                                p_objZipFileStream.Position = intCurrentPosition;
+                                p_objZipFileStream.Position = lngCurrentPosition;
                                 attachFileStream.Close();
                                 addAttachmentRDOMail(tmpAttach, i, aFullPath);
                                 objAttachTemp.Add(p_objattachFileEntry);
@@ -3672,20 +3672,20 @@ namespace SelriVel.Migration.Tools
                 // The store file is named after the archive and placed in the chosen folder, for
                 // example "Archive.olm" becomes "<dest>\Archive.pst".
                 string path = Path.Combine(p_strDestPstPath, (p_strOLMName + ".pst"));
-                int f = 1;
+                int intPstFormat = 1;
                 if (p_bIsUnicode == false)
                 {
-                    f = (int)rdoPstFormat.pstFormatANSI;
+                    intPstFormat = (int)rdoPstFormat.pstFormatANSI;
                 }
                 else
                 {
-                    f = (int)rdoPstFormat.pstFormatUnicode;
+                    intPstFormat = (int)rdoPstFormat.pstFormatUnicode;
                 }
                  m_objRDOSession = new RDOSessionClass();
                 Message.ObjRdoSession = m_objRDOSession;
                 try
                 {
-                    m_objDestPstStore = m_objRDOSession.LogonPstStore(path, f, _name, null, null);
+                    m_objDestPstStore = m_objRDOSession.LogonPstStore(path, intPstFormat, _name, null, null);
                     m_objDestPstStore.ValidateIPMTree();
                 }
                 catch
@@ -3693,7 +3693,7 @@ namespace SelriVel.Migration.Tools
                     m_objRDOSession.Logon(null, null, null, null, null, null);
                     try
                     {
-                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(path, f, "");
+                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(path, intPstFormat, "");
                     }
                     catch
                     {
