@@ -207,7 +207,7 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        public void Read(Object obj)
+        public void Read(Object p_objThreadData)
         {
             /// <summary>
             /// Function public void Read 
@@ -220,7 +220,7 @@ namespace SelriVel.Migration.Tools
             {
                 try
                 {
-                    ThreadData tmpThreadDataObj = (ThreadData)obj;
+                    ThreadData tmpThreadDataObj = (ThreadData)p_objThreadData;
                     tmpZipFile.Seek(tmpThreadDataObj.StartOffset, SeekOrigin.Begin);
                     // The marker list is read from configuration by every thread. At least two
                     // comma-separated values must be present, because both scans index sMarkers[0]
@@ -725,15 +725,15 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        internal void ReadMail(FileStream p_objZipFile, ZipFileEntry f_objFileEntry, RDOFolder rootFolder1)
+        internal void ReadMail(FileStream p_objZipFile, ZipFileEntry f_objFileEntry, RDOFolder p_rootFolder)
         {
             /// <summary>
-            /// Function internal void ReadMail(System.IO.FileStream p_objZipFile, ZipFileEntry f_objFileEntry, RDOFolder rootFolder1)
+            /// Function internal void ReadMail(System.IO.FileStream p_objZipFile, ZipFileEntry f_objFileEntry, RDOFolder p_rootFolder)
             /// <ReadMail
             /// Parameters: 
             ///              (1)System.IO.FileStream p_objZipFile
             ///              (2)ZipFileEntry f_objFileEntry
-            ///              (3)RDOFolder rootFolder1
+            ///              (3)RDOFolder p_rootFolder
             /// Returns: void
             /// 
             /// </summary>
@@ -780,17 +780,17 @@ namespace SelriVel.Migration.Tools
                     // Drafts are always converted, whatever the date filter says.
                     if (sMailFolder.ToLower().Contains("drafts"))
                     {
-                        ReadMailExec(p_objZipFile, f_objFileEntry, rootFolder1, oXmlDoc);
+                        ReadMailExec(p_objZipFile, f_objFileEntry, p_rootFolder, oXmlDoc);
                     }
                     else if (dtSortTempDate.Date >= m_objFilter.dtEmailFrom.Value.AddDays(-1) && dtSortTempDate.Date <= m_objFilter.dtEmailTo.Value)
                     {
-                        ReadMailExec(p_objZipFile, f_objFileEntry, rootFolder1, oXmlDoc);
+                        ReadMailExec(p_objZipFile, f_objFileEntry, p_rootFolder, oXmlDoc);
                     }
                 }
 
                 else
                 {
-                    ReadMailExec(p_objZipFile, f_objFileEntry, rootFolder1, oXmlDoc);
+                    ReadMailExec(p_objZipFile, f_objFileEntry, p_rootFolder, oXmlDoc);
                 }
             }
             catch (Exception ex)
@@ -804,15 +804,15 @@ namespace SelriVel.Migration.Tools
                 oXmlDoc = null;
             }
         }
-        private void ReadMailExec(FileStream p_objZipFile, ZipFileEntry f_objFileEntry, RDOFolder rootFolder1, XmlDocument p_objXmlDoc)
+        private void ReadMailExec(FileStream p_objZipFile, ZipFileEntry f_objFileEntry, RDOFolder p_rootFolder, XmlDocument p_objXmlDoc)
         {
             string subject;
             RDOFolder oMailFolder = null;
             try
             {
                 string sMailFolder = Path.GetDirectoryName(ReplaceSpecialChar(f_objFileEntry.FileName).Substring(f_objFileEntry.FileName.IndexOf("com.microsoft.__Messages") + 25, f_objFileEntry.FileName.Length - (f_objFileEntry.FileName.IndexOf("com.microsoft.__Messages") + 25))).Replace('/', '\\');
-                oMailFolder = createFolders(sMailFolder, (int)rdoDefaultFolders.olFolderInbox, rootFolder1);
-                subject = createMailItem(p_objXmlDoc, oMailFolder, p_objZipFile, rootFolder1);
+                oMailFolder = createFolders(sMailFolder, (int)rdoDefaultFolders.olFolderInbox, p_rootFolder);
+                subject = createMailItem(p_objXmlDoc, oMailFolder, p_objZipFile, p_rootFolder);
                 itemCount++;
                 StatusUpdate tmpStatusObj = new StatusUpdate();
                 tmpStatusObj.Subject = subject;
@@ -2081,7 +2081,7 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        private void CreateGroup(StatusUpdate p_statusObj, RDOFolder objContact, FileStream p_objZipFile)
+        private void CreateGroup(StatusUpdate p_statusObj, RDOFolder oContactFolder, FileStream p_objZipFile)
         {
             try
             {
@@ -2096,8 +2096,8 @@ namespace SelriVel.Migration.Tools
                 oDistListXmlDoc.XmlResolver = null;
                 oDistListXmlDoc.LoadXml(xmlData);
                 XmlNodeList DistLists = oDistListXmlDoc.GetElementsByTagName("group");
-                p_statusObj.FolderPath = ((RDOFolder2)objContact).FolderPath;
-                p_statusObj.FolderName = objContact.Name;
+                p_statusObj.FolderPath = ((RDOFolder2)oContactFolder).FolderPath;
+                p_statusObj.FolderName = oContactFolder.Name;
 
                 try
                 {
@@ -2108,7 +2108,7 @@ namespace SelriVel.Migration.Tools
                         {
 
                             XmlElement tmpDistXMLElement = (XmlElement)DistListNode;
-                            oDistListItem = (RDODistListItem)objContact.Items.Add("IPM.DistList");
+                            oDistListItem = (RDODistListItem)oContactFolder.Items.Add("IPM.DistList");
 
                             oDistListItem.Categories = RetrieveGroupProperties("OPFGroupCopyCategoryList", tmpDistXMLElement);
                             oDistListItem.DLName = RetrieveGroupProperties("OPFGroupCopyDisplayName", tmpDistXMLElement);
