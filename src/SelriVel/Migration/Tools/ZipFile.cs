@@ -462,7 +462,7 @@ namespace SelriVel.Migration.Tools
             try
             {
                 string strOLMName = Path.GetFileNameWithoutExtension(FileName);
-                RDOFolder rootFolder1 = logonPST(m_sPathToSave, strOLMName, m_isUnicode);
+                RDOFolder rootFolder = logonPST(m_sPathToSave, strOLMName, m_isUnicode);
 
                 FileStream zipFileStream = new FileStream(FileName, FileMode.Open, FileAccess.Read);
                 while (m_readQueue)
@@ -499,7 +499,7 @@ namespace SelriVel.Migration.Tools
                                 }
                             }
 
-                            ReadFileEntry(zipFileStream, tmpFileEntry, rootFolder1);
+                            ReadFileEntry(zipFileStream, tmpFileEntry, rootFolder);
                             // The references to the entry and its data are dropped after each item
                             // so the memory can be reclaimed during long runs.
                             objData.zipFileEntry = null;
@@ -549,7 +549,7 @@ namespace SelriVel.Migration.Tools
                                 }
                             }
 
-                            ReadFileEntry(zipFileStream, tmpFileEntry, rootFolder1);
+                            ReadFileEntry(zipFileStream, tmpFileEntry, rootFolder);
                             objData = null;
                             tmpFileEntry.FileData = null;
                             tmpFileEntry = null;
@@ -575,10 +575,10 @@ namespace SelriVel.Migration.Tools
                 {
                     CompletionEvent();
                 }
-                if (rootFolder1 != null)
+                if (rootFolder != null)
                 {
-                    Marshal.ReleaseComObject(rootFolder1);
-                    rootFolder1 = null;
+                    Marshal.ReleaseComObject(rootFolder);
+                    rootFolder = null;
                 }
             }
 
@@ -3417,7 +3417,7 @@ namespace SelriVel.Migration.Tools
 
         internal RDOFolder createFolders(string p_strFolderPath, int p_iFolderType, RDOFolder rootFolder)
         {
-            RDOFolder rootFolder1 = null;
+            RDOFolder objCurrentFolder = null;
             // The path is built one level at a time under the root. For example, "Inbox\Sub" is
             // searched as "\\\Inbox" and then "\\\Inbox\Sub" and looked up with the store name,
             // "\\Store\Inbox", and any level that is not found is created with the given folder type.
@@ -3425,12 +3425,12 @@ namespace SelriVel.Migration.Tools
             RDOFolder objFolder1 = null;
             try
             {
-                rootFolder1 = rootFolder;
+                objCurrentFolder = rootFolder;
 
                 foreach (string sNewFolder in p_strFolderPath.Split('\\'))
                 {
                     rootPath = rootPath + @"\" + sNewFolder;
-                    objFolder1 = getFolderInstance(rootFolder1, sNewFolder, rootPath, rootFolder);
+                    objFolder1 = getFolderInstance(objCurrentFolder, sNewFolder, rootPath, rootFolder);
 
                     string folderPathToFind = rootPath.Insert(2, rootFolder.Store.Name);
                     try
@@ -3447,10 +3447,10 @@ namespace SelriVel.Migration.Tools
 
                     if (objFolder1 == null)
                     {
-                        objFolder1 = rootFolder1.Folders.Add(sNewFolder, p_iFolderType);
+                        objFolder1 = objCurrentFolder.Folders.Add(sNewFolder, p_iFolderType);
                     }
 
-                    rootFolder1 = objFolder1;
+                    objCurrentFolder = objFolder1;
                 }
             }
 
@@ -3463,7 +3463,7 @@ namespace SelriVel.Migration.Tools
             {
                 objFolder1 = null;
             }
-            return rootFolder1;
+            return objCurrentFolder;
         }
         private bool addAttachment(FileStream p_objZipFileStream, string p_strFileName, ZipFileEntry p_objattachFileEntry)
         {
