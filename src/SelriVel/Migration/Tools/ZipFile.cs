@@ -38,7 +38,7 @@ namespace SelriVel.Migration.Tools
         #region Variables
 
         internal string sCurrentEMLPath;
-        private int m_exitContext;
+        private int m_intRunningReaders;
         private int m_intTotalCount;
 
         internal string f_strIsRecc = null;
@@ -129,7 +129,7 @@ namespace SelriVel.Migration.Tools
                 // Each of the four reader threads decrements this count when it finishes. The
                 // thread that brings it to zero sets singleEvent, and the queue consumer is told
                 // to stop only after that.
-                m_exitContext = 4;
+                m_intRunningReaders = 4;
 
                 long lngFileLen;
                 long start1, start2, start3;
@@ -192,7 +192,7 @@ namespace SelriVel.Migration.Tools
                 else
                 {
                     // In single mode only one Read call decrements the counter, so it starts at 1.
-                    m_exitContext = 1;
+                    m_intRunningReaders = 1;
                     ThreadData tmpThreadData = new ThreadData(0, fileInfo.Length, FileName, m_sPathToSave, null, 1);
                     Read(tmpThreadData);
                     m_readQueue = false;
@@ -237,7 +237,7 @@ namespace SelriVel.Migration.Tools
                 {
                     // The count is decremented in finally, so a reader that fails still counts as
                     // done. Without this, WaitOne would never return.
-                    if (Interlocked.Decrement(ref m_exitContext) == 0)
+                    if (Interlocked.Decrement(ref m_intRunningReaders) == 0)
                     {
                         singleEvent.Set();
                     }
