@@ -1064,14 +1064,14 @@ namespace SelriVel.Migration.Tools
         /// because archive entry names use it as the path separator, and Path.GetFileName and
         /// GetDirectoryName rely on it.
         /// </summary>
-        private String ReplaceSpecialChar(String text)
+        private String ReplaceSpecialChar(String p_strName)
         {
             try
             {
                 foreach (char c in f_invalid)
                 {
                     if (c != '/')
-                        text = text.Replace(c, '_');
+                        p_strName = p_strName.Replace(c, '_');
                 }
 
             }
@@ -1080,7 +1080,7 @@ namespace SelriVel.Migration.Tools
                 m_objLogFile.Error("ZipFile Class -> ReplaceSpecialChar() :: " + ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
             }
-            return text;
+            return p_strName;
         }
         private void initZipFileName(ZipFileEntry zipEntry, int fileLength, BinaryReader zipFileReader)
         {
@@ -2396,25 +2396,25 @@ namespace SelriVel.Migration.Tools
                     f_objAppointment.AllDayEvent = true;
                 }
 
-                XmlNodeList xCalenderXmlList = oCalendarElement.Clone().SelectNodes("//OPFCalendarEventCopyAttendeeList//appointmentAttendee");
+                XmlNodeList xAttendeeNodeList = oCalendarElement.Clone().SelectNodes("//OPFCalendarEventCopyAttendeeList//appointmentAttendee");
 
-                foreach (XmlNode xCalenderNode in xCalenderXmlList)
+                foreach (XmlNode xAttendeeNode in xAttendeeNodeList)
                 {
                     string strEmailID = string.Empty;
                     string strUserName = string.Empty;
                     string strType = string.Empty;
 
-                    if (xCalenderNode.Attributes["OPFCalendarAttendeeAddress"] != null)
+                    if (xAttendeeNode.Attributes["OPFCalendarAttendeeAddress"] != null)
                     {
-                        strEmailID += RetrieveAttendee("OPFCalendarAttendeeAddress", xCalenderNode);
+                        strEmailID += RetrieveAttendee("OPFCalendarAttendeeAddress", xAttendeeNode);
                     }
-                    if (xCalenderNode.Attributes["OPFCalendarAttendeeName"] != null)
+                    if (xAttendeeNode.Attributes["OPFCalendarAttendeeName"] != null)
                     {
-                        strUserName = RetrieveAttendee("OPFCalendarAttendeeName", xCalenderNode);
+                        strUserName = RetrieveAttendee("OPFCalendarAttendeeName", xAttendeeNode);
                     }
-                    if (xCalenderNode.Attributes["OPFCalendarAttendeeType"] != null)
+                    if (xAttendeeNode.Attributes["OPFCalendarAttendeeType"] != null)
                     {
-                        strType = RetrieveAttendee("OPFCalendarAttendeeType", xCalenderNode);
+                        strType = RetrieveAttendee("OPFCalendarAttendeeType", xAttendeeNode);
                     }
 
                     // The attendee type is passed as text taken from the archive, as the recipient
@@ -3422,7 +3422,7 @@ namespace SelriVel.Migration.Tools
             // searched as "\\\Inbox" and then "\\\Inbox\Sub" and looked up with the store name,
             // "\\Store\Inbox", and any level that is not found is created with the given folder type.
             string rootPath = @"\\";
-            RDOFolder objFolder1 = null;
+            RDOFolder objFolder = null;
             try
             {
                 objCurrentFolder = rootFolder;
@@ -3430,27 +3430,27 @@ namespace SelriVel.Migration.Tools
                 foreach (string sNewFolder in p_strFolderPath.Split('\\'))
                 {
                     rootPath = rootPath + @"\" + sNewFolder;
-                    objFolder1 = getFolderInstance(objCurrentFolder, sNewFolder, rootPath, rootFolder);
+                    objFolder = getFolderInstance(objCurrentFolder, sNewFolder, rootPath, rootFolder);
 
                     string folderPathToFind = rootPath.Insert(2, rootFolder.Store.Name);
                     try
                     {
                         // A path that cannot be resolved throws, and that is treated as "not
                         // found", which leads to the folder being created.
-                        objFolder1 = m_objRDOSession.GetFolderFromPath(folderPathToFind);
+                        objFolder = m_objRDOSession.GetFolderFromPath(folderPathToFind);
                     }
                     catch (Exception)
                     {
-                        objFolder1 = null;
+                        objFolder = null;
 
                     }
 
-                    if (objFolder1 == null)
+                    if (objFolder == null)
                     {
-                        objFolder1 = objCurrentFolder.Folders.Add(sNewFolder, p_iFolderType);
+                        objFolder = objCurrentFolder.Folders.Add(sNewFolder, p_iFolderType);
                     }
 
-                    objCurrentFolder = objFolder1;
+                    objCurrentFolder = objFolder;
                 }
             }
 
@@ -3461,7 +3461,7 @@ namespace SelriVel.Migration.Tools
             }
             finally
             {
-                objFolder1 = null;
+                objFolder = null;
             }
             return objCurrentFolder;
         }
