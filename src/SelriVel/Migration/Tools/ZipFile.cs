@@ -2,26 +2,18 @@ using System;
 using System.Text;
 using System.IO;
 using System.Data;
-using System.Data.OleDb;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.ComponentModel;
 using System.Windows.Forms;
 using log4net;
 using log4net.Config;
 
-using System.Data.Common;
-using Microsoft.Win32;
 using System.Collections;
 using System.Collections.Specialized;
-using Outlook = System.Object;
 using System.Text.RegularExpressions;
-using System.Configuration;
-using System.Resources;
 using System.Threading;
 using System.Xml;
 using Redemption;
-using PrinoVex.Gadgets;
 
 namespace SelriVel.Migration.Tools
 {
@@ -46,7 +38,7 @@ namespace SelriVel.Migration.Tools
         #region Variables
 
         internal string sCurrentEMLPath;
-        private int m_exitContext;
+        private int m_intRunningReaders;
         private int m_intTotalCount;
 
         internal string f_strIsRecc = null;
@@ -137,7 +129,7 @@ namespace SelriVel.Migration.Tools
                 // Each of the four reader threads decrements this count when it finishes. The
                 // thread that brings it to zero sets singleEvent, and the queue consumer is told
                 // to stop only after that.
-                m_exitContext = 4;
+                m_intRunningReaders = 4;
 
                 long lngFileLen;
                 long start1, start2, start3;
@@ -186,13 +178,13 @@ namespace SelriVel.Migration.Tools
                     ThreadData tmpThreadData4 = new ThreadData(start3, fileInfo.Length, FileName, m_sPathToSave, null, 4);
 
                     Thread t1 = new Thread(new ParameterizedThreadStart(Read));
-                    t1.Start((Object)tmpThreadData1);
+                    t1.Start(tmpThreadData1);
                     Thread t2 = new Thread(new ParameterizedThreadStart(Read));
-                    t2.Start((Object)tmpThreadData2);
+                    t2.Start(tmpThreadData2);
                     Thread t3 = new Thread(new ParameterizedThreadStart(Read));
-                    t3.Start((Object)tmpThreadData3);
+                    t3.Start(tmpThreadData3);
                     Thread t4 = new Thread(new ParameterizedThreadStart(Read));
-                    t4.Start((Object)tmpThreadData4);
+                    t4.Start(tmpThreadData4);
 
                     singleEvent.WaitOne();
                     m_readQueue = false;
@@ -200,9 +192,9 @@ namespace SelriVel.Migration.Tools
                 else
                 {
                     // In single mode only one Read call decrements the counter, so it starts at 1.
-                    m_exitContext = 1;
-                    ThreadData tmpThread = new ThreadData(0, fileInfo.Length, FileName, m_sPathToSave, null, 1);
-                    Read(tmpThread);
+                    m_intRunningReaders = 1;
+                    ThreadData tmpThreadData = new ThreadData(0, fileInfo.Length, FileName, m_sPathToSave, null, 1);
+                    Read(tmpThreadData);
                     m_readQueue = false;
                 }
             }
@@ -215,7 +207,7 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        public void Read(Object obj)
+        public void Read(Object p_objThreadData)
         {
             /// <summary>
             /// Function public void Read 
@@ -228,15 +220,13 @@ namespace SelriVel.Migration.Tools
             {
                 try
                 {
-                    long p_Size;
-                    ThreadData tmpThreadDataObj = (ThreadData)obj;
-                    p_Size = tmpThreadDataObj.p_size;
+                    ThreadData tmpThreadDataObj = (ThreadData)p_objThreadData;
                     tmpZipFile.Seek(tmpThreadDataObj.StartOffset, SeekOrigin.Begin);
                     // The marker list is read from configuration by every thread. At least two
                     // comma-separated values must be present, because both scans index sMarkers[0]
                     // and sMarkers[1].
                     sMarkers = System.Configuration.ConfigurationSettings.AppSettings["marker"].Split(',');
-                    readLocalHeaderFiles(tmpZipFile, p_Size);
+                    readLocalHeaderFiles(tmpZipFile, tmpThreadDataObj.p_size);
                 }
                 catch (Exception ex)
                 {
@@ -247,7 +237,7 @@ namespace SelriVel.Migration.Tools
                 {
                     // The count is decremented in finally, so a reader that fails still counts as
                     // done. Without this, WaitOne would never return.
-                    if (Interlocked.Decrement(ref m_exitContext) == 0)
+                    if (Interlocked.Decrement(ref m_intRunningReaders) == 0)
                     {
                         singleEvent.Set();
                     }
@@ -375,13 +365,12 @@ namespace SelriVel.Migration.Tools
 
                 StringBuilder tmpStr = new StringBuilder();
 
-                bool intMarkerFound = false;
+                bool bMarkerFound = false;
 
-                bool intLastChunk = false;
-                int intPeekOffset = 0;
+                bool bLastChunk = false;
 
                 zipFileReader = new System.IO.BinaryReader(p_objZipFileStream);
-                while (!intMarkerFound)
+                while (!bMarkerFound)
                 {
                     int intReadLength;
                     if ((p_objZipFileStream.Position + ChunkSize) < p_objZipFileStream.Length)
@@ -398,7 +387,7 @@ namespace SelriVel.Migration.Tools
                         intReadLength = (int)(p_objZipFileStream.Length - p_objZipFileStream.Position);
                         tmpStr = new StringBuilder();
                         tmpStr.Append(BitConverter.ToString(zipFileReader.ReadBytes(intReadLength)));
-                        intLastChunk = true;
+                        bLastChunk = true;
                     }
 
                     tmpStr = tmpStr.Replace("-", "");
@@ -412,11 +401,11 @@ namespace SelriVel.Migration.Tools
                         if (tmpStr.ToString().Contains(sMarkers[0]))
                         {
                             intDiffLength = tmpStr.ToString().IndexOf(sMarkers[0]);
-                            intMarkerFound = true;
+                            bMarkerFound = true;
                         }
                         if (tmpStr.ToString().Contains(sMarkers[1]))
                         {
-                            if (intMarkerFound)
+                            if (bMarkerFound)
                             {
                                 if (intDiffLength > tmpStr.ToString().IndexOf(sMarkers[1]))
                                 {
@@ -425,7 +414,7 @@ namespace SelriVel.Migration.Tools
                             }
                             else
                             {
-                                intMarkerFound = true;
+                                bMarkerFound = true;
                                 intDiffLength = tmpStr.ToString().IndexOf(sMarkers[1]);
                             }
 
@@ -438,11 +427,11 @@ namespace SelriVel.Migration.Tools
                         // 100 bytes past where the chunk began.
                         p_objZipFileStream.Seek(-(intReadLength - (intDiffLength / 2)), System.IO.SeekOrigin.Current);
                     }
-                    if (intLastChunk || intPeekOffset == 1)
+                    if (bLastChunk)
                     {
                         break;
                     }
-                    if (!intMarkerFound)
+                    if (!bMarkerFound)
                     {
                         // Stepping back seven bytes makes each chunk overlap the one before it, so
                         // a marker that straddles a chunk edge is still found on the next pass.
@@ -473,7 +462,7 @@ namespace SelriVel.Migration.Tools
             try
             {
                 string strOLMName = Path.GetFileNameWithoutExtension(FileName);
-                RDOFolder rootFolder1 = logonPST(m_sPathToSave, strOLMName, m_isUnicode);
+                RDOFolder rootFolder = logonPST(m_sPathToSave, strOLMName, m_isUnicode);
 
                 FileStream zipFileStream = new FileStream(FileName, FileMode.Open, FileAccess.Read);
                 while (m_readQueue)
@@ -510,7 +499,7 @@ namespace SelriVel.Migration.Tools
                                 }
                             }
 
-                            ReadFileEntry(zipFileStream, tmpFileEntry, rootFolder1);
+                            ReadFileEntry(zipFileStream, tmpFileEntry, rootFolder);
                             // The references to the entry and its data are dropped after each item
                             // so the memory can be reclaimed during long runs.
                             objData.zipFileEntry = null;
@@ -560,7 +549,7 @@ namespace SelriVel.Migration.Tools
                                 }
                             }
 
-                            ReadFileEntry(zipFileStream, tmpFileEntry, rootFolder1);
+                            ReadFileEntry(zipFileStream, tmpFileEntry, rootFolder);
                             objData = null;
                             tmpFileEntry.FileData = null;
                             tmpFileEntry = null;
@@ -586,10 +575,10 @@ namespace SelriVel.Migration.Tools
                 {
                     CompletionEvent();
                 }
-                if (rootFolder1 != null)
+                if (rootFolder != null)
                 {
-                    Marshal.ReleaseComObject(rootFolder1);
-                    rootFolder1 = null;
+                    Marshal.ReleaseComObject(rootFolder);
+                    rootFolder = null;
                 }
             }
 
@@ -655,7 +644,7 @@ namespace SelriVel.Migration.Tools
                                     // folder. The folder is stored in m_objContact because
                                     // CreateContacts writes into that field, not into its
                                     // parameter.
-                                    RDOFolder cFolder = createFolders("Contacts", 10, p_rootFolder);
+                                    RDOFolder cFolder = createFolders("Contacts", (int)rdoDefaultFolders.olFolderContacts, p_rootFolder);
                                     m_objContact = cFolder;
                                     CreateContacts(cFolder, tmpStatusObj, f_objZipFile);
                                 }
@@ -668,7 +657,7 @@ namespace SelriVel.Migration.Tools
                                     objGroupXML = p_objFileEntry;
                                     m_objGroupEntry.Add(objGroupXML);
                                     StatusUpdate tmpStatusObj = new StatusUpdate();
-                                    RDOFolder cFolder = createFolders("Contacts", 10, p_rootFolder);
+                                    RDOFolder cFolder = createFolders("Contacts", (int)rdoDefaultFolders.olFolderContacts, p_rootFolder);
                                     m_objContact = cFolder;
                                     CreateGroup(tmpStatusObj, cFolder, f_objZipFile);
                                 }
@@ -682,7 +671,7 @@ namespace SelriVel.Migration.Tools
                                     m_objFileEntry.Add(objCalendarXML);
 
                                     StatusUpdate tmpStatusObj = new StatusUpdate();
-                                    RDOFolder calFolder = createFolders("Calendar", 9, p_rootFolder);
+                                    RDOFolder calFolder = createFolders("Calendar", (int)rdoDefaultFolders.olFolderCalendar, p_rootFolder);
                                     CreateCalendars(calFolder, tmpStatusObj, f_objZipFile);
                                 }
                             }
@@ -694,8 +683,8 @@ namespace SelriVel.Migration.Tools
                                     objTaskXML = p_objFileEntry;
                                     m_objTaskEntry.Add(objTaskXML);
                                     StatusUpdate tmpStatusObj = new StatusUpdate();
-                                    RDOFolder calFolder = createFolders("Tasks", 13, p_rootFolder);
-                                    CreateTasks(calFolder, tmpStatusObj, f_objZipFile);
+                                    RDOFolder taskFolder = createFolders("Tasks", (int)rdoDefaultFolders.olFolderTasks, p_rootFolder);
+                                    CreateTasks(taskFolder, tmpStatusObj, f_objZipFile);
                                 }
                             }
                         }
@@ -736,15 +725,15 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        internal void ReadMail(FileStream p_objZipFile, ZipFileEntry f_objFileEntry, RDOFolder rootFolder1)
+        internal void ReadMail(FileStream p_objZipFile, ZipFileEntry f_objFileEntry, RDOFolder p_rootFolder)
         {
             /// <summary>
-            /// Function internal void ReadMail(System.IO.FileStream p_objZipFile, ZipFileEntry f_objFileEntry, RDOFolder rootFolder1)
+            /// Function internal void ReadMail(System.IO.FileStream p_objZipFile, ZipFileEntry f_objFileEntry, RDOFolder p_rootFolder)
             /// <ReadMail
             /// Parameters: 
             ///              (1)System.IO.FileStream p_objZipFile
             ///              (2)ZipFileEntry f_objFileEntry
-            ///              (3)RDOFolder rootFolder1
+            ///              (3)RDOFolder p_rootFolder
             /// Returns: void
             /// 
             /// </summary>
@@ -791,17 +780,17 @@ namespace SelriVel.Migration.Tools
                     // Drafts are always converted, whatever the date filter says.
                     if (sMailFolder.ToLower().Contains("drafts"))
                     {
-                        ReadMailExec(p_objZipFile, f_objFileEntry, rootFolder1, oXmlDoc);
+                        ReadMailExec(p_objZipFile, f_objFileEntry, p_rootFolder, oXmlDoc);
                     }
-                    else if ((Convert.ToDateTime(dtSortTempDate)).Date >= m_objFilter.dtEmailFrom.Value.AddDays(-1) && (Convert.ToDateTime(dtSortTempDate)).Date <= m_objFilter.dtEmailTo.Value)
+                    else if (dtSortTempDate.Date >= m_objFilter.dtEmailFrom.Value.AddDays(-1) && dtSortTempDate.Date <= m_objFilter.dtEmailTo.Value)
                     {
-                        ReadMailExec(p_objZipFile, f_objFileEntry, rootFolder1, oXmlDoc);
+                        ReadMailExec(p_objZipFile, f_objFileEntry, p_rootFolder, oXmlDoc);
                     }
                 }
 
                 else
                 {
-                    ReadMailExec(p_objZipFile, f_objFileEntry, rootFolder1, oXmlDoc);
+                    ReadMailExec(p_objZipFile, f_objFileEntry, p_rootFolder, oXmlDoc);
                 }
             }
             catch (Exception ex)
@@ -815,15 +804,15 @@ namespace SelriVel.Migration.Tools
                 oXmlDoc = null;
             }
         }
-        private void ReadMailExec(FileStream p_objZipFile, ZipFileEntry f_objFileEntry, RDOFolder rootFolder1, XmlDocument p_objXmlDoc)
+        private void ReadMailExec(FileStream p_objZipFile, ZipFileEntry f_objFileEntry, RDOFolder p_rootFolder, XmlDocument p_objXmlDoc)
         {
             string subject;
             RDOFolder oMailFolder = null;
             try
             {
                 string sMailFolder = Path.GetDirectoryName(ReplaceSpecialChar(f_objFileEntry.FileName).Substring(f_objFileEntry.FileName.IndexOf("com.microsoft.__Messages") + 25, f_objFileEntry.FileName.Length - (f_objFileEntry.FileName.IndexOf("com.microsoft.__Messages") + 25))).Replace('/', '\\');
-                oMailFolder = createFolders(sMailFolder, 6, rootFolder1);
-                subject = createMailItem(p_objXmlDoc, oMailFolder, p_objZipFile, rootFolder1);
+                oMailFolder = createFolders(sMailFolder, (int)rdoDefaultFolders.olFolderInbox, p_rootFolder);
+                subject = createMailItem(p_objXmlDoc, oMailFolder, p_objZipFile, p_rootFolder);
                 itemCount++;
                 StatusUpdate tmpStatusObj = new StatusUpdate();
                 tmpStatusObj.Subject = subject;
@@ -877,11 +866,11 @@ namespace SelriVel.Migration.Tools
                 // of the first local file header (0x04034b50). That case is accepted only once,
                 // for the very first read; after that, every entry must start with the local
                 // header signature.
-                if ((FirstTime) && (intSignature == 0x08074b50))
+                if ((FirstTime) && (intSignature == ZIP_CONSTANT.ZIP_SPLIT_HEADER))
                 {
                     FirstTime = false;
                     int intSig1 = zipFileReader.ReadInt32();
-                    if (intSig1 == 0x04034b50)
+                    if (intSig1 == ZIP_CONSTANT.ZIP_LOCAL_HEADER)
                     {
                         zipEntry = new ZipFileEntry();
                         initZipLocalHeader(zipEntry, zipFileReader);
@@ -890,15 +879,14 @@ namespace SelriVel.Migration.Tools
                         // non-finite ratio instead of throwing.
                         zipEntry.CompressRatio = (1 - ((float)zipEntry.Header.CompressedSize / (float)zipEntry.Header.UncompressedSize)) * 100;
                         if (zipEntry.Header.ExtraFieldLength > 0)
-                            zipFileReader.ReadBytes((int)zipEntry.Header.ExtraFieldLength);
+                            zipFileReader.ReadBytes(zipEntry.Header.ExtraFieldLength);
                         zipEntry.Header.StartOffset = p_objZipFile.Position;
-                        bool intMarkerFound = false;
-                        bool intLastChunk = false;
-                        int intPeekOffset = 0;
+                        bool bMarkerFound = false;
+                        bool bLastChunk = false;
                         byte[] zMarkerHeader = null;
 
                         StringBuilder tmpStr = new StringBuilder();
-                        while (!intMarkerFound)
+                        while (!bMarkerFound)
                         {
                             int intReadLength;
                             if ((p_objZipFile.Position + ChunkSize) < p_objZipFile.Length)
@@ -912,7 +900,7 @@ namespace SelriVel.Migration.Tools
                                 intReadLength = (int)(p_objZipFile.Length - p_objZipFile.Position);
                                 zMarkerHeader = zipFileReader.ReadBytes(intReadLength);
                                 tmpStr.Append(BitConverter.ToString(zMarkerHeader));
-                                intLastChunk = true;
+                                bLastChunk = true;
                             }
                             zMarkerHeader = null;
 
@@ -925,11 +913,11 @@ namespace SelriVel.Migration.Tools
                                 if (tmpStr.ToString().Contains(sMarkers[0]))
                                 {
                                     intDiffLength = tmpStr.ToString().IndexOf(sMarkers[0]);
-                                    intMarkerFound = true;
+                                    bMarkerFound = true;
                                 }
                                 if (tmpStr.ToString().Contains(sMarkers[1]))
                                 {
-                                    if (intMarkerFound)
+                                    if (bMarkerFound)
                                     {
                                         if (intDiffLength > tmpStr.ToString().IndexOf(sMarkers[1]))
                                         {
@@ -938,7 +926,7 @@ namespace SelriVel.Migration.Tools
                                     }
                                     else
                                     {
-                                        intMarkerFound = true;
+                                        bMarkerFound = true;
                                         intDiffLength = tmpStr.ToString().IndexOf(sMarkers[1]);
                                     }
 
@@ -949,11 +937,11 @@ namespace SelriVel.Migration.Tools
                                 // the header.
                                 p_objZipFile.Seek(-(intReadLength - (intDiffLength / 2)), System.IO.SeekOrigin.Current);
                             }
-                            if (intLastChunk || intPeekOffset == 1)
+                            if (bLastChunk)
                             {
                                 break;
                             }
-                            if (!intMarkerFound)
+                            if (!bMarkerFound)
                             {
                                 p_objZipFile.Seek(-(7), System.IO.SeekOrigin.Current);
                             }
@@ -978,7 +966,7 @@ namespace SelriVel.Migration.Tools
                 }
                 // If the next four bytes are not a local header signature, the method returns
                 // null. The callers then resync by scanning forward for a marker.
-                if (intSignature == 0x04034b50)
+                if (intSignature == ZIP_CONSTANT.ZIP_LOCAL_HEADER)
                 {
                     FirstTime = false; 
                     zipEntry = new ZipFileEntry();
@@ -988,16 +976,15 @@ namespace SelriVel.Migration.Tools
                     zipEntry.CompressRatio = (1 - ((float)zipEntry.Header.CompressedSize / (float)zipEntry.Header.UncompressedSize)) * 100;
 
                     if (zipEntry.Header.ExtraFieldLength > 0)
-                        zipFileReader.ReadBytes((int)zipEntry.Header.ExtraFieldLength);
+                        zipFileReader.ReadBytes(zipEntry.Header.ExtraFieldLength);
                     zipEntry.Header.StartOffset = p_objZipFile.Position;
 
                     StringBuilder tmpStr = new StringBuilder();
-                    bool intMarkerFound = false;
-                    bool intLastChunk = false;
-                    int intPeekOffset = 0;
+                    bool bMarkerFound = false;
+                    bool bLastChunk = false;
                     byte[] zMarkerHeader = null;
 
-                    while (!intMarkerFound)
+                    while (!bMarkerFound)
                     {
                         int intReadLength;
                         if ((p_objZipFile.Position + ChunkSize) < p_objZipFile.Length)
@@ -1011,7 +998,7 @@ namespace SelriVel.Migration.Tools
                             intReadLength = (int)(p_objZipFile.Length - p_objZipFile.Position);
                             zMarkerHeader = zipFileReader.ReadBytes(intReadLength);
                             tmpStr.Append(BitConverter.ToString(zMarkerHeader));
-                            intLastChunk = true;
+                            bLastChunk = true;
                         }
                         zMarkerHeader = null;
 
@@ -1024,11 +1011,11 @@ namespace SelriVel.Migration.Tools
                             if (tmpStr.ToString().Contains(sMarkers[0]))
                             {
                                 intDiffLength = tmpStr.ToString().IndexOf(sMarkers[0]);
-                                intMarkerFound = true;
+                                bMarkerFound = true;
                             }
                             if (tmpStr.ToString().Contains(sMarkers[1]))
                             {
-                                if (intMarkerFound)
+                                if (bMarkerFound)
                                 {
                                     if (intDiffLength > tmpStr.ToString().IndexOf(sMarkers[1]))
                                     {
@@ -1037,18 +1024,18 @@ namespace SelriVel.Migration.Tools
                                 }
                                 else
                                 {
-                                    intMarkerFound = true;
+                                    bMarkerFound = true;
                                     intDiffLength = tmpStr.ToString().IndexOf(sMarkers[1]);
                                 }
 
                             }
                             p_objZipFile.Seek(-(intReadLength - (intDiffLength / 2)), System.IO.SeekOrigin.Current);
                         }
-                        if (intLastChunk || intPeekOffset == 1)
+                        if (bLastChunk)
                         {
                             break;
                         }
-                        if (!intMarkerFound)
+                        if (!bMarkerFound)
                         {
                             p_objZipFile.Seek(-(7), System.IO.SeekOrigin.Current);
                         }
@@ -1077,14 +1064,14 @@ namespace SelriVel.Migration.Tools
         /// because archive entry names use it as the path separator, and Path.GetFileName and
         /// GetDirectoryName rely on it.
         /// </summary>
-        private String ReplaceSpecialChar(String text)
+        private String ReplaceSpecialChar(String p_strName)
         {
             try
             {
                 foreach (char c in f_invalid)
                 {
                     if (c != '/')
-                        text = text.Replace(c, '_');
+                        p_strName = p_strName.Replace(c, '_');
                 }
 
             }
@@ -1093,7 +1080,7 @@ namespace SelriVel.Migration.Tools
                 m_objLogFile.Error("ZipFile Class -> ReplaceSpecialChar() :: " + ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
             }
-            return text;
+            return p_strName;
         }
         private void initZipFileName(ZipFileEntry zipEntry, int fileLength, BinaryReader zipFileReader)
         {
@@ -1140,7 +1127,7 @@ namespace SelriVel.Migration.Tools
             {
 
                 ZipLocalHeader zipHeader = new ZipLocalHeader();
-                zipHeader.Signature = 0X04034b50;
+                zipHeader.Signature = ZIP_CONSTANT.ZIP_LOCAL_HEADER;
                 zipHeader.Version = zipFileReader.ReadInt16();
                 zipHeader.GenPurposeFlag = zipFileReader.ReadInt16();
                 zipHeader.CompressionMethod = zipFileReader.ReadInt16();
@@ -1308,11 +1295,11 @@ namespace SelriVel.Migration.Tools
                 // The expression starts with "//", so it searches the whole document of the cloned
                 // node, not just this task. The loop below then overwrites the value with the full
                 // comma-joined list when that list is present.
-                XmlNodeList xMailNodeList = tmpTaskXMLElement.Clone().SelectNodes("//OPFTaskCopyCategoryList//category");
+                XmlNodeList xCategoryNodeList = tmpTaskXMLElement.Clone().SelectNodes("//OPFTaskCopyCategoryList//category");
 
-                if (xMailNodeList != null && xMailNodeList.Count > 0 && xMailNodeList[0].Attributes["OPFCategoryCopyName"].Value != null)
+                if (xCategoryNodeList != null && xCategoryNodeList.Count > 0 && xCategoryNodeList[0].Attributes["OPFCategoryCopyName"].Value != null)
                 {
-                    objTask.Categories = xMailNodeList[0].Attributes["OPFCategoryCopyName"].Value;
+                    objTask.Categories = xCategoryNodeList[0].Attributes["OPFCategoryCopyName"].Value;
                 }
 
                 XmlNode xmlNodeCategories = tmpTaskXMLElement.Clone().SelectSingleNode("//OPFTaskCopyCategoryList");
@@ -1410,7 +1397,7 @@ namespace SelriVel.Migration.Tools
         internal void ProcessingSingleTaskNode(RDOFolder p_objTaskFolder, StatusUpdate p_objStatus, RDOTaskItem p_objTaskItem, RDOItems p_objRdoItems, DataRow p_objTaskRow)
         {
             string strProperty = "";
-            string strContactAttribute;
+            string strCategory;
             string strSubject = "";
             RDORecurrencePattern rPattern = null;
             try
@@ -1461,10 +1448,10 @@ namespace SelriVel.Migration.Tools
                 }
 
                 //Categories
-                strContactAttribute = p_objTaskRow["Category"].ToString();
-                if (strContactAttribute != null && strContactAttribute != "")
+                strCategory = p_objTaskRow["Category"].ToString();
+                if (strCategory != null && strCategory != "")
                 {
-                    p_objTaskItem.Categories = strContactAttribute;
+                    p_objTaskItem.Categories = strCategory;
                 }
 
                 // -------------------------------------- Recurrence -------------------------------------------------------
@@ -1890,7 +1877,7 @@ namespace SelriVel.Migration.Tools
                 {
                     objContact.Children = tmpContactXMLElement.GetElementsByTagName("OPFContactCopyChildren")[0].InnerText;
                 }
-                string strCategoryIM = "";
+                string strIMAddress = "";
                 XmlNode xmlNodeIMAddress = tmpContactXMLElement.Clone().SelectSingleNode("//OPFContactCopyIMAddressList");
                 if (xmlNodeIMAddress != null)
                 {
@@ -1898,13 +1885,13 @@ namespace SelriVel.Migration.Tools
                     {
                         if (tmpNodeIMAddress.Attributes["OPFContactEmailAddressAddress"] != null)
                         {
-                            strCategoryIM += tmpNodeIMAddress.Attributes["OPFContactEmailAddressAddress"].Value + ",";
+                            strIMAddress += tmpNodeIMAddress.Attributes["OPFContactEmailAddressAddress"].Value + ",";
                         }
                     }
                 }
-                if (!string.IsNullOrEmpty(strCategoryIM))
+                if (!string.IsNullOrEmpty(strIMAddress))
                 {
-                    objContact.IMAddress = strCategoryIM.TrimEnd(',');
+                    objContact.IMAddress = strIMAddress.TrimEnd(',');
                 }
 
                 if (tmpContactXMLElement.GetElementsByTagName("OPFContactCopySetNameSuffix")[0] != null)
@@ -2051,7 +2038,7 @@ namespace SelriVel.Migration.Tools
                 // follows. For example, ["<contact ", "a…/contact>", "<contact ", "b…"] becomes
                 // ["<contact a…", "<contact b…"].
                 string[] outSplitText = rx.Split(p_strXmlData);
-                bool tmpFlag = true;
+                bool bNextIsTag = true;
                 sContactNodes = new ArrayList();
                 int intTmpNodeCount = 0;
                 foreach (string tmpNode in outSplitText)
@@ -2063,16 +2050,16 @@ namespace SelriVel.Migration.Tools
                         // step.
                         if (tmpNode == "" || tmpNode == string.Empty) continue;
 
-                        if (tmpFlag)
+                        if (bNextIsTag)
                         {
                             sContactNodes.Add(tmpNode);
-                            tmpFlag = false;
+                            bNextIsTag = false;
                         }
                         else
                         {
                             sContactNodes[intTmpNodeCount] = sContactNodes[intTmpNodeCount] + tmpNode;
                             intTmpNodeCount++;
-                            tmpFlag = true;
+                            bNextIsTag = true;
                         }
 
                     }
@@ -2094,7 +2081,7 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        private void CreateGroup(StatusUpdate p_statusObj, RDOFolder objContact, FileStream p_objZipFile)
+        private void CreateGroup(StatusUpdate p_statusObj, RDOFolder oContactFolder, FileStream p_objZipFile)
         {
             try
             {
@@ -2109,8 +2096,8 @@ namespace SelriVel.Migration.Tools
                 oDistListXmlDoc.XmlResolver = null;
                 oDistListXmlDoc.LoadXml(xmlData);
                 XmlNodeList DistLists = oDistListXmlDoc.GetElementsByTagName("group");
-                p_statusObj.FolderPath = ((RDOFolder2)objContact).FolderPath;
-                p_statusObj.FolderName = objContact.Name;
+                p_statusObj.FolderPath = ((RDOFolder2)oContactFolder).FolderPath;
+                p_statusObj.FolderName = oContactFolder.Name;
 
                 try
                 {
@@ -2121,7 +2108,7 @@ namespace SelriVel.Migration.Tools
                         {
 
                             XmlElement tmpDistXMLElement = (XmlElement)DistListNode;
-                            oDistListItem = (RDODistListItem)objContact.Items.Add("IPM.DistList");
+                            oDistListItem = (RDODistListItem)oContactFolder.Items.Add("IPM.DistList");
 
                             oDistListItem.Categories = RetrieveGroupProperties("OPFGroupCopyCategoryList", tmpDistXMLElement);
                             oDistListItem.DLName = RetrieveGroupProperties("OPFGroupCopyDisplayName", tmpDistXMLElement);
@@ -2298,34 +2285,34 @@ namespace SelriVel.Migration.Tools
                             m_intTotalCount++;
                         }
                         
-                        XmlElement tmpAppxmlDoc = (XmlElement)appointmentNode;
+                        XmlElement tmpAppXMLElement = (XmlElement)appointmentNode;
                         p_objItems = oCalendarFolder.Items;
                         // The item is added before the date filter is checked. An appointment
                         // outside the range is created but never filled in or saved by this
                         // method.
                         p_objAppointmentItem = (RDOAppointmentItem)p_objItems.Add(oCalendarFolder.DefaultItemType);
-                        m_strZone = RetrieveProperties("OPFCalendarEventCopyTimeZone", tmpAppxmlDoc);
+                        m_strZone = RetrieveProperties("OPFCalendarEventCopyTimeZone", tmpAppXMLElement);
                         if (m_objFilter.chkBoxCalenderInterval.Checked)
                         {
-                            DateTime objSortDateTemp = readHeaderDateValues("OPFCalendarEventCopyStartTime", tmpAppxmlDoc);
+                            DateTime objSortDateTemp = readHeaderDateValues("OPFCalendarEventCopyStartTime", tmpAppXMLElement);
                             // Appointments without a readable start time pass the filter. The
                             // range check has the same one-day widening of the From date as the
                             // mail filter.
                             if (objSortDateTemp != DateTime.MinValue)
                             {
-                                if ((Convert.ToDateTime(objSortDateTemp)).Date >= m_objFilter.dtCalenderFrom.Value.AddDays(-1) && (Convert.ToDateTime(objSortDateTemp)).Date <= m_objFilter.dtCalenderTo.Value)
+                                if (objSortDateTemp.Date >= m_objFilter.dtCalenderFrom.Value.AddDays(-1) && objSortDateTemp.Date <= m_objFilter.dtCalenderTo.Value)
                                 {
-                                    addCalendartoPSTExec(p_objAppointmentItem, p_statusObj, tmpAppxmlDoc);
+                                    addCalendartoPSTExec(p_objAppointmentItem, p_statusObj, tmpAppXMLElement);
                                 }
                             }
                             else
                             {
-                                addCalendartoPSTExec(p_objAppointmentItem, p_statusObj, tmpAppxmlDoc);
+                                addCalendartoPSTExec(p_objAppointmentItem, p_statusObj, tmpAppXMLElement);
                             }
                         }
                         else
                         {
-                            addCalendartoPSTExec(p_objAppointmentItem, p_statusObj, tmpAppxmlDoc);
+                            addCalendartoPSTExec(p_objAppointmentItem, p_statusObj, tmpAppXMLElement);
                         }
                     }
                     catch (Exception ex)
@@ -2409,25 +2396,25 @@ namespace SelriVel.Migration.Tools
                     f_objAppointment.AllDayEvent = true;
                 }
 
-                XmlNodeList xCalenderXmlList = oCalendarElement.Clone().SelectNodes("//OPFCalendarEventCopyAttendeeList//appointmentAttendee");
+                XmlNodeList xAttendeeNodeList = oCalendarElement.Clone().SelectNodes("//OPFCalendarEventCopyAttendeeList//appointmentAttendee");
 
-                foreach (XmlNode xCalenderNode in xCalenderXmlList)
+                foreach (XmlNode xAttendeeNode in xAttendeeNodeList)
                 {
                     string strEmailID = string.Empty;
                     string strUserName = string.Empty;
                     string strType = string.Empty;
 
-                    if (xCalenderNode.Attributes["OPFCalendarAttendeeAddress"] != null)
+                    if (xAttendeeNode.Attributes["OPFCalendarAttendeeAddress"] != null)
                     {
-                        strEmailID += RetrieveAttendee("OPFCalendarAttendeeAddress", xCalenderNode);
+                        strEmailID += RetrieveAttendee("OPFCalendarAttendeeAddress", xAttendeeNode);
                     }
-                    if (xCalenderNode.Attributes["OPFCalendarAttendeeName"] != null)
+                    if (xAttendeeNode.Attributes["OPFCalendarAttendeeName"] != null)
                     {
-                        strUserName = RetrieveAttendee("OPFCalendarAttendeeName", xCalenderNode);
+                        strUserName = RetrieveAttendee("OPFCalendarAttendeeName", xAttendeeNode);
                     }
-                    if (xCalenderNode.Attributes["OPFCalendarAttendeeType"] != null)
+                    if (xAttendeeNode.Attributes["OPFCalendarAttendeeType"] != null)
                     {
-                        strType = RetrieveAttendee("OPFCalendarAttendeeType", xCalenderNode);
+                        strType = RetrieveAttendee("OPFCalendarAttendeeType", xAttendeeNode);
                     }
 
                     // The attendee type is passed as text taken from the archive, as the recipient
@@ -2532,7 +2519,6 @@ namespace SelriVel.Migration.Tools
 
         internal void addCalendartoPSTExec(RDOAppointmentItem f_objAppointmentItem, RDOFolder p_objCalFolder, StatusUpdate p_statusObj, DataRow p_objCalDataRow)
         {
-            DateTime objSortTempDate = DateTime.MinValue;
             try
             {
                 RDORecurrencePattern rPattern = null;
@@ -2669,8 +2655,6 @@ namespace SelriVel.Migration.Tools
                         }
                     }
                 }
-
-                string strCategory = string.Empty;
 
                 if (p_objCalDataRow["Category"].ToString() != "")
                 {
@@ -3123,7 +3107,7 @@ namespace SelriVel.Migration.Tools
                 {
                     // This parse only checks that the offset is numeric. A failure sends the whole
                     // date to MinValue, not just the offset.
-                    double intP_strTimeToReturn = Convert.ToDouble(p_strTimeToReturn);
+                    double dblTimeToReturn = Convert.ToDouble(p_strTimeToReturn);
                     string[] sTime = p_strTimeToReturn.Split('.');
                     // The offset is split at the dot into hours and minutes, the minutes taking the
                     // sign of the hours. For example, "5.30" adds 5 h 30 min, "-03.30" takes off
@@ -3307,9 +3291,9 @@ namespace SelriVel.Migration.Tools
                     {
                         sCurrentEMLPath = currentEmlPath;
                         objAttachTemp = new ArrayList();
-                        foreach (ZipFileEntry k in AttachmentEntries.Keys)
+                        foreach (ZipFileEntry objParkedEntry in AttachmentEntries.Keys)
                         {
-                            addAttachment(p_objZipFileStream, AttachmentEntries[k].ToString(), k as ZipFileEntry);
+                            addAttachment(p_objZipFileStream, AttachmentEntries[objParkedEntry].ToString(), objParkedEntry);
                         }
                         // Parked files that were attached are removed only after the loop, because
                         // removing them while enumerating the keys would break the enumeration.
@@ -3409,8 +3393,7 @@ namespace SelriVel.Migration.Tools
 
                     if (objFolder.Name.Equals(f_strFolderToSearch, StringComparison.OrdinalIgnoreCase) && folderPath.Equals(f_strFolderPath, StringComparison.OrdinalIgnoreCase))
                     {
-                        RDOFolder objOutputFolder = (RDOFolder)objFolder;
-                        return objOutputFolder;
+                        return (RDOFolder)objFolder;
                     }
                     else
                     {
@@ -3434,42 +3417,40 @@ namespace SelriVel.Migration.Tools
 
         internal RDOFolder createFolders(string p_strFolderPath, int p_iFolderType, RDOFolder rootFolder)
         {
-            RDOFolder rootFolder1 = null;
-            String[] arrFolder = null;
+            RDOFolder objCurrentFolder = null;
             // The path is built one level at a time under the root. For example, "Inbox\Sub" is
             // searched as "\\\Inbox" and then "\\\Inbox\Sub" and looked up with the store name,
             // "\\Store\Inbox", and any level that is not found is created with the given folder type.
             string rootPath = @"\\";
-            RDOFolder objFolder1 = null;
+            RDOFolder objFolder = null;
             try
             {
-                rootFolder1 = rootFolder;
+                objCurrentFolder = rootFolder;
 
                 foreach (string sNewFolder in p_strFolderPath.Split('\\'))
                 {
-                    string sNewPath = sNewFolder.ToString();
-                    rootPath = rootPath + @"\" + sNewPath;
-                    objFolder1 = getFolderInstance(rootFolder1, sNewPath, rootPath, rootFolder);
+                    rootPath = rootPath + @"\" + sNewFolder;
+                    objFolder = getFolderInstance(objCurrentFolder, sNewFolder, rootPath, rootFolder);
 
                     string folderPathToFind = rootPath.Insert(2, rootFolder.Store.Name);
                     try
                     {
                         // A path that cannot be resolved throws, and that is treated as "not
                         // found", which leads to the folder being created.
-                        objFolder1 = m_objRDOSession.GetFolderFromPath(folderPathToFind);
+                        objFolder = m_objRDOSession.GetFolderFromPath(folderPathToFind);
                     }
                     catch (Exception)
                     {
-                        objFolder1 = null;
+                        objFolder = null;
 
                     }
 
-                    if (objFolder1 == null)
+                    if (objFolder == null)
                     {
-                        objFolder1 = rootFolder1.Folders.Add(sNewPath, p_iFolderType);
+                        objFolder = objCurrentFolder.Folders.Add(sNewFolder, p_iFolderType);
                     }
 
-                    rootFolder1 = objFolder1;
+                    objCurrentFolder = objFolder;
                 }
             }
 
@@ -3480,10 +3461,9 @@ namespace SelriVel.Migration.Tools
             }
             finally
             {
-                arrFolder = null;
-                objFolder1 = null;
+                objFolder = null;
             }
-            return rootFolder1;
+            return objCurrentFolder;
         }
         private bool addAttachment(FileStream p_objZipFileStream, string p_strFileName, ZipFileEntry p_objattachFileEntry)
         {
@@ -3529,7 +3509,7 @@ namespace SelriVel.Migration.Tools
                                 }
                                 // The caller's stream position is restored after the copy, because
                                 // the same stream is used to read the next entries.
-                                long intCurrentPosition = p_objZipFileStream.Position;
+                                long lngCurrentPosition = p_objZipFileStream.Position;
                                 p_objZipFileStream.Seek(lngZipStart, System.IO.SeekOrigin.Begin);
                                 while (lngRemain > 0)
                                 {
@@ -3545,7 +3525,7 @@ namespace SelriVel.Migration.Tools
                                     }
                                 }
 
-                                p_objZipFileStream.Position = intCurrentPosition;
+                                p_objZipFileStream.Position = lngCurrentPosition;
                                 attachFileStream.Close();
                                 addAttachmentRDOMail(tmpAttach, i, aFullPath);
                                 objAttachTemp.Add(p_objattachFileEntry);
@@ -3692,20 +3672,20 @@ namespace SelriVel.Migration.Tools
                 // The store file is named after the archive and placed in the chosen folder, for
                 // example "Archive.olm" becomes "<dest>\Archive.pst".
                 string path = Path.Combine(p_strDestPstPath, (p_strOLMName + ".pst"));
-                int f = 1;
+                int intPstFormat = 1;
                 if (p_bIsUnicode == false)
                 {
-                    f = (int)rdoPstFormat.pstFormatANSI;
+                    intPstFormat = (int)rdoPstFormat.pstFormatANSI;
                 }
                 else
                 {
-                    f = (int)rdoPstFormat.pstFormatUnicode;
+                    intPstFormat = (int)rdoPstFormat.pstFormatUnicode;
                 }
                  m_objRDOSession = new RDOSessionClass();
                 Message.ObjRdoSession = m_objRDOSession;
                 try
                 {
-                    m_objDestPstStore = m_objRDOSession.LogonPstStore(path, f, _name, null, null);
+                    m_objDestPstStore = m_objRDOSession.LogonPstStore(path, intPstFormat, _name, null, null);
                     m_objDestPstStore.ValidateIPMTree();
                 }
                 catch
@@ -3713,11 +3693,11 @@ namespace SelriVel.Migration.Tools
                     m_objRDOSession.Logon(null, null, null, null, null, null);
                     try
                     {
-                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(path, f, "");
+                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(path, intPstFormat, "");
                     }
                     catch
                     {
-                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(path, 3, "");
+                        m_objDestPstStore = m_objRDOSession.Stores.AddPSTStore(path, (int)rdoPstFormat.pstFormatANSI, "");
                     }
                 }
 
