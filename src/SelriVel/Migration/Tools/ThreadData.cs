@@ -6,7 +6,7 @@ namespace SelriVel.Migration.Tools
     public class ThreadData
     {
         internal long StartOffset;
-        internal long p_size;
+        internal long Size;
         internal int ThreadCnt;
         internal string OLMFilePath;
         internal string PathToSave;
@@ -15,7 +15,7 @@ namespace SelriVel.Migration.Tools
         internal ThreadData(long startOffset, long size, string oLMFilePath, string pathToSave, Redemption.RDOFolder rootFolder, int threadCnt)
         {
             StartOffset = startOffset;
-            p_size = size;
+            Size = size;
             OLMFilePath = oLMFilePath;
             PathToSave = pathToSave;
             ThreadCnt = threadCnt;

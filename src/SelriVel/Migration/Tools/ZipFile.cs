@@ -226,7 +226,7 @@ namespace SelriVel.Migration.Tools
                     // comma-separated values must be present, because both scans index sMarkers[0]
                     // and sMarkers[1].
                     sMarkers = System.Configuration.ConfigurationSettings.AppSettings["marker"].Split(',');
-                    readLocalHeaderFiles(tmpZipFile, tmpThreadDataObj.p_size);
+                    readLocalHeaderFiles(tmpZipFile, tmpThreadDataObj.Size);
                 }
                 catch (Exception ex)
                 {
