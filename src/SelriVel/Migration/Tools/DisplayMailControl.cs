@@ -1,25 +1,19 @@
 using SelriVel.Migration.Tools.Properties;
 using log4net;
 using log4net.Config;
-using Microsoft.CSharp;
-using Microsoft.VisualBasic;
 using OLMManager;
-using Redemption;
 using PrinoVex.Gadgets;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OracleClient;
 using System.Diagnostics;
-using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
-using ZipFileReader;
 
 namespace SelriVel.Migration.Tools
 {
