@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -62,8 +61,6 @@ namespace SelriVel.Migration.Tools
 		private BackgroundWorker backWorkerExport;
 
 		public Panel pnlBody;
-
-		private FieldInfo[] pdfViewerFields;
 
 		private bool busy;
 
