@@ -114,7 +114,7 @@ namespace SelriVel.Migration.Tools
 			{
 				if (InvokeRequired)
 				{
-					OnCreateMailGetMime method = (OnCreateMailGetMime)((string MimeString2, string FilePath2) => ObjZipFiledll_MimeStringEvent(MimeString2, FilePath2));
+					OnCreateMailGetMime method = ObjZipFiledll_MimeStringEvent;
 					Invoke(method, MimeString, FilePath);
 				}
 			}
@@ -744,18 +744,16 @@ namespace SelriVel.Migration.Tools
 					{
 						foreach (DataRow row in dataSet.Tables[0].Rows)
 						{
-							object obj = row[0];
 							// Names are joined with ", " and the trailing separator trimmed;
 							// "a.pdf, b.doc, " becomes "a.pdf, b.doc".
-							mailTempProp.StrAttachment = mailTempProp.StrAttachment + obj + ", ";
+							mailTempProp.StrAttachment = mailTempProp.StrAttachment + row[0] + ", ";
 						}
-						MailTempProp mailTempProp2 = mailTempProp;
 						char[] trimChars = new char[2]
 						{
 							',',
 							' '
 						};
-						mailTempProp2.StrAttachment = mailTempProp.StrAttachment.TrimEnd(trimChars);
+						mailTempProp.StrAttachment = mailTempProp.StrAttachment.TrimEnd(trimChars);
 					}
 					else
 					{
@@ -1142,7 +1140,7 @@ namespace SelriVel.Migration.Tools
 				m_bImageFirstTime = false;
 				p_objGridview.Columns[" "].DisplayIndex = 0;
 				p_objGridview.Columns[" "].Width = 20;
-				foreach (DataGridViewRow item in (IEnumerable)p_objGridview.Rows)
+				foreach (DataGridViewRow item in p_objGridview.Rows)
 				{
 					if (item.Cells["hasAttachment"].Value.ToString() == "1")
 					{
@@ -1165,8 +1163,7 @@ namespace SelriVel.Migration.Tools
 		{
 			try
 			{
-				string text = p_FolderName;
-				switch (text)
+				switch (p_FolderName)
 				{
 				case "Inbox":
 					p_treeNode.ImageIndex = 1;
@@ -1270,8 +1267,7 @@ namespace SelriVel.Migration.Tools
 					};
 				}
 				TreeNode treeNode = null;
-				string[] array2 = array;
-				foreach (string text in array2)
+				foreach (string text in array)
 				{
 					TreeNode treeNode2 = new TreeNode(text);
 					treeNode2.Tag = text;
