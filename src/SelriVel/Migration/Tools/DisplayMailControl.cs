@@ -861,115 +861,115 @@ namespace SelriVel.Migration.Tools
 
 		public string readRecurrence(ref DataGridViewRow p_objSelectedRow)
 		{
-			string text = string.Empty;
-			string text2 = string.Empty;
-			string empty = string.Empty;
-			string empty2 = string.Empty;
-			string empty3 = string.Empty;
-			string text3 = string.Empty;
-			string text4 = string.Empty;
-			string text5 = string.Empty;
+			string l_strRecurrence = string.Empty;
+			string l_strPattern = string.Empty;
+			string l_strDays = string.Empty;
+			string l_strMonth = string.Empty;
+			string l_strDayOfMonth = string.Empty;
+			string l_strStartDate = string.Empty;
+			string l_strWeek = string.Empty;
+			string l_strEndDate = string.Empty;
 			try
 			{
-				text2 = p_objSelectedRow.Cells["RecPattern"].Value.ToString();
-				text3 = p_objSelectedRow.Cells["RecStartDate"].Value.ToString();
-				text5 = p_objSelectedRow.Cells["RecEndDate"].Value.ToString();
-				switch (text2)
+				l_strPattern = p_objSelectedRow.Cells["RecPattern"].Value.ToString();
+				l_strStartDate = p_objSelectedRow.Cells["RecStartDate"].Value.ToString();
+				l_strEndDate = p_objSelectedRow.Cells["RecEndDate"].Value.ToString();
+				switch (l_strPattern)
 				{
 				case "Daily":
-					text = "Occurs Daily from ";
+					l_strRecurrence = "Occurs Daily from ";
 					break;
 				case "Weekly":
-					empty = p_objSelectedRow.Cells["Days"].Value.ToString();
-					text = "Occurs Weekly on " + empty + " from ";
+					l_strDays = p_objSelectedRow.Cells["Days"].Value.ToString();
+					l_strRecurrence = "Occurs Weekly on " + l_strDays + " from ";
 					break;
 				case "Absolute Monthly":
-					empty3 = p_objSelectedRow.Cells["DayOfMonth"].Value.ToString();
-					text = "Occurs every month of date " + empty3 + " from ";
+					l_strDayOfMonth = p_objSelectedRow.Cells["DayOfMonth"].Value.ToString();
+					l_strRecurrence = "Occurs every month of date " + l_strDayOfMonth + " from ";
 					break;
 				case "Relative Monthly":
-					text4 = p_objSelectedRow.Cells["Week"].Value.ToString();
-					text4 = getWeekFromNumber(text4);
-					empty = p_objSelectedRow.Cells["Days"].Value.ToString();
-					text = "Occurs every " + empty + " of " + text4 + " week from ";
+					l_strWeek = p_objSelectedRow.Cells["Week"].Value.ToString();
+					l_strWeek = getWeekFromNumber(l_strWeek);
+					l_strDays = p_objSelectedRow.Cells["Days"].Value.ToString();
+					l_strRecurrence = "Occurs every " + l_strDays + " of " + l_strWeek + " week from ";
 					break;
 				case "Absolute Yearly":
-					empty2 = p_objSelectedRow.Cells["Months"].Value.ToString();
-					empty3 = p_objSelectedRow.Cells["DayOfMonth"].Value.ToString();
-					empty2 = getMonthFromID(empty2);
-					text = "Occurs every " + empty2 + " on " + empty3 + " from ";
+					l_strMonth = p_objSelectedRow.Cells["Months"].Value.ToString();
+					l_strDayOfMonth = p_objSelectedRow.Cells["DayOfMonth"].Value.ToString();
+					l_strMonth = getMonthFromID(l_strMonth);
+					l_strRecurrence = "Occurs every " + l_strMonth + " on " + l_strDayOfMonth + " from ";
 					break;
 				case "Relative Yearly":
-					empty2 = p_objSelectedRow.Cells["Months"].Value.ToString();
-					empty = p_objSelectedRow.Cells["Days"].Value.ToString();
-					text4 = p_objSelectedRow.Cells["Week"].Value.ToString();
-					text4 = getWeekFromNumber(text4);
-					empty2 = getMonthFromID(empty2);
-					text = "Occurs every " + empty + " of " + text4 + " week of " + empty2 + " from ";
+					l_strMonth = p_objSelectedRow.Cells["Months"].Value.ToString();
+					l_strDays = p_objSelectedRow.Cells["Days"].Value.ToString();
+					l_strWeek = p_objSelectedRow.Cells["Week"].Value.ToString();
+					l_strWeek = getWeekFromNumber(l_strWeek);
+					l_strMonth = getMonthFromID(l_strMonth);
+					l_strRecurrence = "Occurs every " + l_strDays + " of " + l_strWeek + " week of " + l_strMonth + " from ";
 					break;
 				}
-				text = text + text3 + " To " + text5;
+				l_strRecurrence = l_strRecurrence + l_strStartDate + " To " + l_strEndDate;
 			}
 			catch (Exception value)
 			{
 				m_objLogFile.Error("DisplayMailControl Class -> readRecurrence() ::" + value.Message);
 				m_objLogFile.Error("Stack Strace :: " + value.StackTrace);
 			}
-			return text;
+			return l_strRecurrence;
 		}
 
 		public string readRecurrence(DataRow p_objSelectedRow)
 		{
-			string text = string.Empty;
-			string text2 = string.Empty;
-			string text3 = string.Empty;
-			string empty = string.Empty;
-			string empty2 = string.Empty;
-			string text4 = string.Empty;
-			string text5 = string.Empty;
-			string text6 = string.Empty;
+			string l_strRecurrence = string.Empty;
+			string l_strPattern = string.Empty;
+			string l_strDays = string.Empty;
+			string l_strMonth = string.Empty;
+			string l_strDayOfMonth = string.Empty;
+			string l_strStartDate = string.Empty;
+			string l_strWeek = string.Empty;
+			string l_strEndDate = string.Empty;
 			try
 			{
-				text2 = p_objSelectedRow["RecPattern"].ToString();
-				text4 = p_objSelectedRow["RecStartDate"].ToString();
-				text6 = p_objSelectedRow["RecEndDate"].ToString();
-				switch (text2)
+				l_strPattern = p_objSelectedRow["RecPattern"].ToString();
+				l_strStartDate = p_objSelectedRow["RecStartDate"].ToString();
+				l_strEndDate = p_objSelectedRow["RecEndDate"].ToString();
+				switch (l_strPattern)
 				{
 				case "Daily":
-					text = "Occurs Daily from ";
+					l_strRecurrence = "Occurs Daily from ";
 					break;
 				case "Weekly":
-					text3 = p_objSelectedRow["Days"].ToString();
-					text = "Occurs Weekly on " + text3 + " from ";
+					l_strDays = p_objSelectedRow["Days"].ToString();
+					l_strRecurrence = "Occurs Weekly on " + l_strDays + " from ";
 					break;
 				case "Absolute Monthly":
-					empty2 = p_objSelectedRow["DayOfMonth"].ToString();
-					text = "Occurs every month of date " + empty2 + " from ";
+					l_strDayOfMonth = p_objSelectedRow["DayOfMonth"].ToString();
+					l_strRecurrence = "Occurs every month of date " + l_strDayOfMonth + " from ";
 					break;
 				case "Relative Monthly":
-					text5 = p_objSelectedRow["Week"].ToString();
-					text5 = getWeekFromNumber(text5);
-					text3 = p_objSelectedRow["Days"].ToString();
-					text = "Occurs every " + text3 + " of " + text5 + " week from ";
+					l_strWeek = p_objSelectedRow["Week"].ToString();
+					l_strWeek = getWeekFromNumber(l_strWeek);
+					l_strDays = p_objSelectedRow["Days"].ToString();
+					l_strRecurrence = "Occurs every " + l_strDays + " of " + l_strWeek + " week from ";
 					break;
 				case "Absolute Yearly":
-					empty = p_objSelectedRow["Months"].ToString();
-					empty2 = p_objSelectedRow["DayOfMonth"].ToString();
-					empty = getMonthFromID(empty);
-					text = "Occurs every " + empty + " on " + empty2 + " from ";
+					l_strMonth = p_objSelectedRow["Months"].ToString();
+					l_strDayOfMonth = p_objSelectedRow["DayOfMonth"].ToString();
+					l_strMonth = getMonthFromID(l_strMonth);
+					l_strRecurrence = "Occurs every " + l_strMonth + " on " + l_strDayOfMonth + " from ";
 					break;
 				case "Relative Yearly":
-					empty = p_objSelectedRow["Months"].ToString();
-					text3 = p_objSelectedRow["Days"].ToString();
-					text5 = p_objSelectedRow["Week"].ToString();
-					text5 = getWeekFromNumber(text5);
-					empty = getMonthFromID(empty);
-					text = "Occurs every " + text3 + " of " + text5 + " week of " + empty + " from ";
+					l_strMonth = p_objSelectedRow["Months"].ToString();
+					l_strDays = p_objSelectedRow["Days"].ToString();
+					l_strWeek = p_objSelectedRow["Week"].ToString();
+					l_strWeek = getWeekFromNumber(l_strWeek);
+					l_strMonth = getMonthFromID(l_strMonth);
+					l_strRecurrence = "Occurs every " + l_strDays + " of " + l_strWeek + " week of " + l_strMonth + " from ";
 					break;
 				}
-				if (text4 != "" && text6 != "")
+				if (l_strStartDate != "" && l_strEndDate != "")
 				{
-					text = text + text4 + " To " + text6;
+					l_strRecurrence = l_strRecurrence + l_strStartDate + " To " + l_strEndDate;
 				}
 			}
 			catch (Exception value)
@@ -977,54 +977,54 @@ namespace SelriVel.Migration.Tools
 				m_objLogFile.Error("DisplayMailControl Class -> readRecurrence() ::" + value.Message);
 				m_objLogFile.Error("Stack Strace :: " + value.StackTrace);
 			}
-			return text;
+			return l_strRecurrence;
 		}
 
 		public string getMonthFromID(string p_strMonthId)
 		{
-			string empty = string.Empty;
+			string l_strMonth = string.Empty;
 			try
 			{
 				switch (p_strMonthId)
 				{
 				case "1":
-					empty = "January";
+					l_strMonth = "January";
 					break;
 				case "2":
-					empty = "February";
+					l_strMonth = "February";
 					break;
 				case "3":
-					empty = "March";
+					l_strMonth = "March";
 					break;
 				case "4":
-					empty = "April";
+					l_strMonth = "April";
 					break;
 				case "5":
-					empty = "May";
+					l_strMonth = "May";
 					break;
 				case "6":
-					empty = "June";
+					l_strMonth = "June";
 					break;
 				case "7":
-					empty = "July";
+					l_strMonth = "July";
 					break;
 				case "8":
-					empty = "August";
+					l_strMonth = "August";
 					break;
 				case "9":
-					empty = "September";
+					l_strMonth = "September";
 					break;
 				case "10":
-					empty = "October";
+					l_strMonth = "October";
 					break;
 				case "11":
-					empty = "November";
+					l_strMonth = "November";
 					break;
 				case "12":
-					empty = "December";
+					l_strMonth = "December";
 					break;
 				default:
-					empty = "No Month";
+					l_strMonth = "No Month";
 					break;
 				}
 			}
@@ -1033,30 +1033,30 @@ namespace SelriVel.Migration.Tools
 				m_objLogFile.Error("DisplayMailControl Class -> getMonthFromID() ::" + value.Message);
 				m_objLogFile.Error("Stack Strace :: " + value.StackTrace);
 			}
-			return empty;
+			return l_strMonth;
 		}
 
 		public string getWeekFromNumber(string p_strWeek)
 		{
-			string empty = string.Empty;
+			string l_strWeek = string.Empty;
 			try
 			{
 				switch (p_strWeek)
 				{
 				case "1":
-					empty = "first";
+					l_strWeek = "first";
 					break;
 				case "2":
-					empty = "second";
+					l_strWeek = "second";
 					break;
 				case "3":
-					empty = "third";
+					l_strWeek = "third";
 					break;
 				case "4":
-					empty = "fourth";
+					l_strWeek = "fourth";
 					break;
 				case "5":
-					empty = "last";
+					l_strWeek = "last";
 					break;
 				}
 			}
@@ -1065,7 +1065,7 @@ namespace SelriVel.Migration.Tools
 				m_objLogFile.Error("DisplayMailControl Class -> getWeekFromNumber() ::" + value.Message);
 				m_objLogFile.Error("Stack Strace :: " + value.StackTrace);
 			}
-			return empty;
+			return l_strWeek;
 		}
 
 		public string readMailDataFromFile(long p_startOff, long p_endOff)
