@@ -127,38 +127,38 @@ namespace SelriVel.Migration.Tools
 
 		private void trvFolder_AfterSelect(object sender, TreeViewEventArgs e)
 		{
-			string text = null;
+			string l_strFolderPath = null;
 			DataSet dataSet = null;
 			try
 			{
-				text = trvFolder.SelectedNode.FullPath;
-				if (!text.Equals(Path.GetFileNameWithoutExtension(Message.StrFileName)))
+				l_strFolderPath = trvFolder.SelectedNode.FullPath;
+				if (!l_strFolderPath.Equals(Path.GetFileNameWithoutExtension(Message.StrFileName)))
 				{
 					splitContainerBody.Visible = false;
 					pnlBack.Controls.Clear();
-					text = text.Substring(text.IndexOf('\\') + 1);
-					string text2 = Path.GetFileName(text);
+					l_strFolderPath = l_strFolderPath.Substring(l_strFolderPath.IndexOf('\\') + 1);
+					string l_strFolderName = Path.GetFileName(l_strFolderPath);
 					// The last path segment is kept as the current folder name, cut to 30
 					// characters plus "...." when longer; a 42-character name becomes its first 30
 					// characters followed by "....".
-					if (text2.Length > 30)
+					if (l_strFolderName.Length > 30)
 					{
-						text2 = text2.Substring(0, 30) + "....";
+						l_strFolderName = l_strFolderName.Substring(0, 30) + "....";
 					}
 					AddOLMToDatabase addOLMToDatabase = new AddOLMToDatabase();
-					if (text.Contains(Message.StrCal))
+					if (l_strFolderPath.Contains(Message.StrCal))
 					{
 						Message.bLoadTaskView = false;
 						Message.bLoadContactView = false;
-						Message.StrCurrentFolder = text2;
+						Message.StrCurrentFolder = l_strFolderName;
 						dataSet = addOLMToDatabase.getCalendarInfoFromDB(Message.IntFileId.ToString());
 						loadCalenderInfoToGridView(dataSet);
 					}
-					else if (text.Contains(Message.StrTask))
+					else if (l_strFolderPath.Contains(Message.StrTask))
 					{
 						DataGridViewRow row = null;
 						Message.bLoadContactView = false;
-						Message.StrCurrentFolder = text2;
+						Message.StrCurrentFolder = l_strFolderName;
 						dataSet = addOLMToDatabase.getTaskInfoFromDB(Message.IntFileId.ToString());
 						loadTaskInfoToGridView(dataSet);
 						// The task view control is built only once while bLoadTaskView stays true;
@@ -172,17 +172,17 @@ namespace SelriVel.Migration.Tools
 						row = m_objPagingCntrl.DataGrid.Rows[0];
 						displayTaskToBrowser(row);
 					}
-					else if (text.Contains(Message.StrContact))
+					else if (l_strFolderPath.Contains(Message.StrContact))
 					{
-						Message.StrCurrentFolder = text2;
+						Message.StrCurrentFolder = l_strFolderName;
 						backWorkerContact.RunWorkerAsync();
 					}
 					else
 					{
 						Message.bLoadTaskView = false;
 						Message.bLoadContactView = false;
-						Message.StrCurrentFolder = text2;
-						dataSet = addOLMToDatabase.getEmailsFromFolderPath(text, Message.IntFileId);
+						Message.StrCurrentFolder = l_strFolderName;
+						dataSet = addOLMToDatabase.getEmailsFromFolderPath(l_strFolderPath, Message.IntFileId);
 						loadMailInfoToGridView(dataSet);
 					}
 				}
@@ -305,11 +305,11 @@ namespace SelriVel.Migration.Tools
 					Message.ObjMainForm.toolStripStatuslblName.Text = "File Exported Successfully.";
 					Message.ObjMainForm.toolStripStatuslblName.Visible = true;
 					Message.ObjTimeForExport.Stop();
-					string text = null;
-					text = Message.ObjTimeForExport.Elapsed.TotalMinutes.ToString();
+					string l_strElapsedTime = null;
+					l_strElapsedTime = Message.ObjTimeForExport.Elapsed.TotalMinutes.ToString();
 					// Keeps one digit after the decimal point of the minutes value, e.g. "12.3456"
 					// becomes "12.3Minute". This text is not used further in this method.
-					text = text.Substring(0, text.IndexOf('.') + 2) + "Minute";
+					l_strElapsedTime = l_strElapsedTime.Substring(0, l_strElapsedTime.IndexOf('.') + 2) + "Minute";
 					Util.ShowAlert(Message.StrCompanyName, Message.StrAppName, "Migration Process Completed Successfully. Please find PST file at location " + ((string)p_obj)+".", Choice.OK, IconType.INFORMATION);
 					string fileName = (string)p_obj;
 					Process.Start(fileName);
@@ -350,8 +350,8 @@ namespace SelriVel.Migration.Tools
 						}
 						else
 						{
-							string item = theNode.FullPath.Substring(theNode.FullPath.IndexOf("\\") + 1);
-							list.Add(item);
+							string l_strFolderPath = theNode.FullPath.Substring(theNode.FullPath.IndexOf("\\") + 1);
+							list.Add(l_strFolderPath);
 						}
 					}
 					// Recursion runs whether or not this node is checked, so a checked child under
@@ -717,7 +717,7 @@ namespace SelriVel.Migration.Tools
 		private void displayMailToBrowser(DataGridViewRow p_objSelectedRow)
 		{
 			AddOLMToDatabase addOLMToDatabase = new AddOLMToDatabase();
-			string text = string.Empty;
+			string l_strBody = string.Empty;
 			DataSet dataSet = null;
 			MailTempProp mailTempProp = null;
 			try
@@ -738,7 +738,7 @@ namespace SelriVel.Migration.Tools
 					long emailID = long.Parse(p_objSelectedRow.Cells["EmailID"].Value.ToString());
 					long startOff = long.Parse(p_objSelectedRow.Cells["StartOffset"].Value.ToString());
 					long endOff = long.Parse(p_objSelectedRow.Cells["EndOffset"].Value.ToString());
-					text = readMailDataFromFile(startOff, endOff);
+					l_strBody = readMailDataFromFile(startOff, endOff);
 					dataSet = addOLMToDatabase.getAttachMentInfoFromDB(emailID);
 					if (dataSet != null && dataSet.Tables[0] != null)
 					{
@@ -764,7 +764,7 @@ namespace SelriVel.Migration.Tools
 					mailTempProp.StrTo = p_objSelectedRow.Cells["To"].Value.ToString();
 					mailTempProp.StrFrom = p_objSelectedRow.Cells["From"].Value.ToString();
 					mailTempProp.StrCc = p_objSelectedRow.Cells["CC"].Value.ToString();
-					mailTempProp.StrBody = text;
+					mailTempProp.StrBody = l_strBody;
 				}
 				Message.ObjMailControl.AssignValues(mailTempProp);
 			}
@@ -780,11 +780,11 @@ namespace SelriVel.Migration.Tools
 			try
 			{
 				TaskTempProp taskTempProp = new TaskTempProp();
-				string text = p_objSelectedRow.Cells["RecPattern"].Value.ToString();
+				string l_strRecPattern = p_objSelectedRow.Cells["RecPattern"].Value.ToString();
 				string strRec = string.Empty;
 				// Only an empty RecPattern gives "No Recurrence"; any other value goes through
 				// readRecurrence.
-				if (text.Equals(""))
+				if (l_strRecPattern.Equals(""))
 				{
 					strRec = "No Recurrence";
 				}
@@ -821,24 +821,24 @@ namespace SelriVel.Migration.Tools
 			try
 			{
 				ContactTempProp contactTempProp = new ContactTempProp();
-				string text = string.Empty;
-				string empty = string.Empty;
-				text = text + p_objSelectedRow.Cells["BCompany"].Value.ToString() + " ";
-				text = text + p_objSelectedRow.Cells["BusinessTitle"].Value.ToString() + " ";
-				text = text + p_objSelectedRow.Cells["Baddr"].Value.ToString() + " ";
-				text = text + p_objSelectedRow.Cells["BCity"].Value.ToString() + " ";
-				text = text + p_objSelectedRow.Cells["BState"].Value.ToString() + " ";
-				text = text + p_objSelectedRow.Cells["BCountry"].Value.ToString() + " ";
-				text = text + p_objSelectedRow.Cells["BZipCode"].Value.ToString() + " ";
-				text = text + p_objSelectedRow.Cells["BFax"].Value.ToString() + " ";
-				text += p_objSelectedRow.Cells["Bhome"].Value.ToString();
-				contactTempProp.StrBAddr1 = text;
-				empty += p_objSelectedRow.Cells["HAddr"].Value.ToString() + " ";
-				empty += p_objSelectedRow.Cells["HCity"].Value.ToString() + " ";
-				empty += p_objSelectedRow.Cells["HState"].Value.ToString() + " ";
-				empty += p_objSelectedRow.Cells["HCountry"].Value.ToString() + " ";
-				empty += p_objSelectedRow.Cells["HZipCode"].Value.ToString();
-				contactTempProp.StrHAddr1 = empty;
+				string l_strBusinessAddress = string.Empty;
+				string l_strHomeAddress = string.Empty;
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["BCompany"].Value.ToString() + " ";
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["BusinessTitle"].Value.ToString() + " ";
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["Baddr"].Value.ToString() + " ";
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["BCity"].Value.ToString() + " ";
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["BState"].Value.ToString() + " ";
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["BCountry"].Value.ToString() + " ";
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["BZipCode"].Value.ToString() + " ";
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["BFax"].Value.ToString() + " ";
+				l_strBusinessAddress += p_objSelectedRow.Cells["Bhome"].Value.ToString();
+				contactTempProp.StrBAddr1 = l_strBusinessAddress;
+				l_strHomeAddress += p_objSelectedRow.Cells["HAddr"].Value.ToString() + " ";
+				l_strHomeAddress += p_objSelectedRow.Cells["HCity"].Value.ToString() + " ";
+				l_strHomeAddress += p_objSelectedRow.Cells["HState"].Value.ToString() + " ";
+				l_strHomeAddress += p_objSelectedRow.Cells["HCountry"].Value.ToString() + " ";
+				l_strHomeAddress += p_objSelectedRow.Cells["HZipCode"].Value.ToString();
+				contactTempProp.StrHAddr1 = l_strHomeAddress;
 				contactTempProp.StrAnni = p_objSelectedRow.Cells["Annivarsary"].Value.ToString();
 				contactTempProp.StrBirth = p_objSelectedRow.Cells["BirthDay"].Value.ToString();
 				contactTempProp.StrCell = p_objSelectedRow.Cells["CellPhone"].Value.ToString();
