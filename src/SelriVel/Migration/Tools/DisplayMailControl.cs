@@ -389,16 +389,16 @@ namespace SelriVel.Migration.Tools
 
 		private void loadMailInfoToGridView(DataSet f_objDataset)
 		{
-			DataTable dataTable = null;
+			DataTable l_objMailTable = null;
 			DataGridViewRow row = null;
 			try
 			{
 				if (f_objDataset != null && f_objDataset.Tables[0] != null)
 				{
-					dataTable = f_objDataset.Tables[0];
-					dataTable.Columns["MailFrom"].ColumnName = "From";
-					dataTable.Columns["ReceivedTime"].ColumnName = "Received Time";
-					loadPagingControl(dataTable);
+					l_objMailTable = f_objDataset.Tables[0];
+					l_objMailTable.Columns["MailFrom"].ColumnName = "From";
+					l_objMailTable.Columns["ReceivedTime"].ColumnName = "Received Time";
+					loadPagingControl(l_objMailTable);
 					m_objPagingCntrl.DataGrid.Columns["StartOffset"].Visible = false;
 					m_objPagingCntrl.DataGrid.Columns["EndOffset"].Visible = false;
 					m_objPagingCntrl.DataGrid.Columns["hasAttachment"].Visible = false;
@@ -430,16 +430,16 @@ namespace SelriVel.Migration.Tools
 
 		public void loadCalenderInfoToGridView(DataSet p_objDataSet)
 		{
-			DataTable dataTable = null;
+			DataTable l_objCalendarTable = null;
 			try
 			{
 				if (p_objDataSet != null && p_objDataSet.Tables[0] != null)
 				{
-					dataTable = p_objDataSet.Tables[0];
-					dataTable.Columns["EventStartTime"].ColumnName = "Start Time";
-					dataTable.Columns["EventEndTime"].ColumnName = "End Time";
-					LoadCalendarEntries(dataTable);
-					CalendarEventControl c = new CalendarEventControl(Message.ObjLst, dataTable);
+					l_objCalendarTable = p_objDataSet.Tables[0];
+					l_objCalendarTable.Columns["EventStartTime"].ColumnName = "Start Time";
+					l_objCalendarTable.Columns["EventEndTime"].ColumnName = "End Time";
+					LoadCalendarEntries(l_objCalendarTable);
+					CalendarEventControl c = new CalendarEventControl(Message.ObjLst, l_objCalendarTable);
 					c.Dock = DockStyle.Fill;
 					pnlBack.Controls.Clear();
 					pnlBack.Controls.Add(c);
@@ -500,15 +500,15 @@ namespace SelriVel.Migration.Tools
 
 		public void loadTaskInfoToGridView(DataSet p_objDataSet)
 		{
-			DataTable dataTable = null;
+			DataTable l_objTaskTable = null;
 			try
 			{
 				if (p_objDataSet != null && p_objDataSet.Tables[0] != null)
 				{
-					dataTable = p_objDataSet.Tables[0];
-					dataTable.Columns["StartDate"].ColumnName = "Start Date";
-					dataTable.Columns["DueDate"].ColumnName = "Due Date";
-					loadPagingControl(dataTable);
+					l_objTaskTable = p_objDataSet.Tables[0];
+					l_objTaskTable.Columns["StartDate"].ColumnName = "Start Date";
+					l_objTaskTable.Columns["DueDate"].ColumnName = "Due Date";
+					loadPagingControl(l_objTaskTable);
 					pnlBack.Controls.Clear();
 					pnlBack.Controls.Add(splitContainerBody);
 					splitContainerBody.Visible = true;
@@ -529,7 +529,7 @@ namespace SelriVel.Migration.Tools
 
 		public void loadContactInfoToGridView(object p_obj)
 		{
-			DataTable dataTable = null;
+			DataTable l_objContactTable = null;
 			DataSet dataSet = (DataSet)p_obj;
 			try
 			{
@@ -540,8 +540,8 @@ namespace SelriVel.Migration.Tools
 				}
 				else if (dataSet != null && dataSet.Tables[0] != null)
 				{
-					dataTable = dataSet.Tables[0];
-					ContactBaseControl contactBaseControl = new ContactBaseControl(dataTable, 8);
+					l_objContactTable = dataSet.Tables[0];
+					ContactBaseControl contactBaseControl = new ContactBaseControl(l_objContactTable, 8);
 					contactBaseControl.Dock = DockStyle.Fill;
 					contactBaseControl.Visible = true;
 					pnlBack.Controls.Clear();
