@@ -1070,8 +1070,8 @@ namespace SelriVel.Migration.Tools
 
 		public string readMailDataFromFile(long p_startOff, long p_endOff)
 		{
-			string text = string.Empty;
-			string empty = string.Empty;
+			string l_strXml = string.Empty;
+			string l_strBody = string.Empty;
 			FileStream fileStream = null;
 			BinaryReader binaryReader = null;
 			XmlDocument xmlDocument = new XmlDocument();
@@ -1082,25 +1082,25 @@ namespace SelriVel.Migration.Tools
 			{
 				if (p_startOff == 0L && p_endOff == 0L)
 				{
-					return empty;
+					return l_strBody;
 				}
 				fileStream = new FileStream(Message.StrFileName, FileMode.Open, FileAccess.Read);
 				binaryReader = new BinaryReader(fileStream);
 				fileStream.Seek(p_startOff, SeekOrigin.Begin);
 				// Length is end minus start; offsets 100 and 350 read 250 bytes starting at byte
 				// 100.
-				long num = p_endOff - p_startOff;
-				byte[] value = new byte[num];
-				value = binaryReader.ReadBytes((int)num);
-				text = Encoding.UTF8.GetString(value);
-				xmlDocument.LoadXml(text);
+				long l_lngLength = p_endOff - p_startOff;
+				byte[] l_bytData = new byte[l_lngLength];
+				l_bytData = binaryReader.ReadBytes((int)l_lngLength);
+				l_strXml = Encoding.UTF8.GetString(l_bytData);
+				xmlDocument.LoadXml(l_strXml);
 				// Only the first "email" element is read; the cast assumes it exists, and a
 				// missing one ends in the catch with an empty result.
 				XmlNode xmlNode = xmlDocument.GetElementsByTagName("email")[0];
 				XmlElement xmlElement = (XmlElement)xmlNode;
 				if (xmlElement.GetElementsByTagName("OPFMessageCopyBody")[0] != null)
 				{
-					empty = xmlElement.GetElementsByTagName("OPFMessageCopyBody")[0].InnerText;
+					l_strBody = xmlElement.GetElementsByTagName("OPFMessageCopyBody")[0].InnerText;
 				}
 			}
 			catch (Exception value2)
@@ -1121,7 +1121,7 @@ namespace SelriVel.Migration.Tools
 					fileStream.Close();
 				}
 			}
-			return empty;
+			return l_strBody;
 		}
 
 		public void visibleControls()
@@ -1140,15 +1140,15 @@ namespace SelriVel.Migration.Tools
 				m_bImageFirstTime = false;
 				p_objGridview.Columns[" "].DisplayIndex = 0;
 				p_objGridview.Columns[" "].Width = 20;
-				foreach (DataGridViewRow item in p_objGridview.Rows)
+				foreach (DataGridViewRow l_objRow in p_objGridview.Rows)
 				{
-					if (item.Cells["hasAttachment"].Value.ToString() == "1")
+					if (l_objRow.Cells["hasAttachment"].Value.ToString() == "1")
 					{
-						item.Cells[" "].Value = Resources.Attachment;
+						l_objRow.Cells[" "].Value = Resources.Attachment;
 					}
 					else
 					{
-						item.Cells[" "].Value = Resources.blank;
+						l_objRow.Cells[" "].Value = Resources.blank;
 					}
 				}
 			}
@@ -1214,7 +1214,7 @@ namespace SelriVel.Migration.Tools
 		{
 			try
 			{
-				string p_strFolderPath = (string)p_obj;
+				string l_strFolderPath = (string)p_obj;
 				TreeNode treeNode = null;
 				if (!Message.IsFirstNode)
 				{
@@ -1225,14 +1225,14 @@ namespace SelriVel.Migration.Tools
 					trvFolder.ExpandAll();
 					trvFolder.Nodes.Add(treeNode);
 					trvFolder.ExpandAll();
-					generateTreeView(p_strFolderPath, ref treeNode);
+					generateTreeView(l_strFolderPath, ref treeNode);
 					Message.IsFirstNode = true;
 				}
 				else
 				{
 					treeNode = trvFolder.Nodes[0];
 					trvFolder.ExpandAll();
-					generateTreeView(p_strFolderPath, ref treeNode);
+					generateTreeView(l_strFolderPath, ref treeNode);
 					trvFolder.ExpandAll();
 				}
 				trvFolder.Refresh();
@@ -1304,12 +1304,12 @@ namespace SelriVel.Migration.Tools
 
 		private void backWorkerContact_DoWork(object sender, DoWorkEventArgs e)
 		{
-			DataSet p_objDataSet = null;
+			DataSet l_objDataSet = null;
 			AddOLMToDatabase addOLMToDatabase = new AddOLMToDatabase();
 			try
 			{
-				p_objDataSet = addOLMToDatabase.getContactInfoFromDB(Message.IntFileId.ToString());
-				loadContactInfoToGridView(p_objDataSet);
+				l_objDataSet = addOLMToDatabase.getContactInfoFromDB(Message.IntFileId.ToString());
+				loadContactInfoToGridView(l_objDataSet);
 			}
 			catch (Exception value)
 			{
@@ -1320,15 +1320,15 @@ namespace SelriVel.Migration.Tools
 
 		public void addFirstNode()
 		{
-			TreeNode value = new TreeNode();
+			TreeNode l_objRootNode = new TreeNode();
 			try
 			{
-				value = new TreeNode(Path.GetFileNameWithoutExtension(m_strFileName));
-				value.Name = Path.GetFileNameWithoutExtension(m_strFileName);
-				value.Tag = m_strFileName;
-				value.ImageIndex = 0;
+				l_objRootNode = new TreeNode(Path.GetFileNameWithoutExtension(m_strFileName));
+				l_objRootNode.Name = Path.GetFileNameWithoutExtension(m_strFileName);
+				l_objRootNode.Tag = m_strFileName;
+				l_objRootNode.ImageIndex = 0;
 				trvFolder.ExpandAll();
-				trvFolder.Nodes.Add(value);
+				trvFolder.Nodes.Add(l_objRootNode);
 				trvFolder.ExpandAll();
 				Message.IsFirstNode = true;
 			}
