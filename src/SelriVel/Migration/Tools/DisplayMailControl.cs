@@ -1246,7 +1246,7 @@ namespace SelriVel.Migration.Tools
 
 		public void generateTreeView(string p_strFolderPath, ref TreeNode p_FirstNode)
 		{
-			string[] array = null;
+			string[] l_strSegments = null;
 			char[] separator = new char[1]
 			{
 				'\\'
@@ -1257,41 +1257,41 @@ namespace SelriVel.Migration.Tools
 				{
 					// RemoveEmptyEntries drops the empty pieces from leading, trailing or doubled
 					// backslashes, so "\Inbox\\Work\" still yields two levels.
-					array = p_strFolderPath.Split(separator, StringSplitOptions.RemoveEmptyEntries);
+					l_strSegments = p_strFolderPath.Split(separator, StringSplitOptions.RemoveEmptyEntries);
 				}
 				else
 				{
-					array = new string[1]
+					l_strSegments = new string[1]
 					{
 						p_strFolderPath
 					};
 				}
-				TreeNode treeNode = null;
-				foreach (string text in array)
+				TreeNode l_objCurrentNode = null;
+				foreach (string l_strSegment in l_strSegments)
 				{
-					TreeNode treeNode2 = new TreeNode(text);
-					treeNode2.Tag = text;
-					treeNode2.Name = text;
-					setImageIndex(ref treeNode2, text);
+					TreeNode l_objNewNode = new TreeNode(l_strSegment);
+					l_objNewNode.Tag = l_strSegment;
+					l_objNewNode.Name = l_strSegment;
+					setImageIndex(ref l_objNewNode, l_strSegment);
 					// The first segment hangs off the root; the Add is skipped when a node with
 					// that key already exists, and the lookup below then finds either the new or
 					// the old node.
-					if (treeNode == null)
+					if (l_objCurrentNode == null)
 					{
-						if (!p_FirstNode.Nodes.ContainsKey(text))
+						if (!p_FirstNode.Nodes.ContainsKey(l_strSegment))
 						{
-							p_FirstNode.Nodes.Add(treeNode2);
+							p_FirstNode.Nodes.Add(l_objNewNode);
 						}
-						treeNode = p_FirstNode.Nodes[p_FirstNode.Nodes.IndexOfKey(text)];
+						l_objCurrentNode = p_FirstNode.Nodes[p_FirstNode.Nodes.IndexOfKey(l_strSegment)];
 					}
-					else if (!treeNode.Nodes.ContainsKey(text))
+					else if (!l_objCurrentNode.Nodes.ContainsKey(l_strSegment))
 					{
-						treeNode.Nodes.Add(treeNode2);
-						treeNode = treeNode2;
+						l_objCurrentNode.Nodes.Add(l_objNewNode);
+						l_objCurrentNode = l_objNewNode;
 					}
 					else
 					{
-						treeNode = treeNode.Nodes[treeNode.Nodes.IndexOfKey(text)];
+						l_objCurrentNode = l_objCurrentNode.Nodes[l_objCurrentNode.Nodes.IndexOfKey(l_strSegment)];
 					}
 				}
 			}
