@@ -337,7 +337,7 @@ namespace SelriVel.Migration.Tools
 
 		private List<string> CheckedNames(TreeNodeCollection theNodes)
 		{
-			List<string> list = new List<string>();
+			List<string> l_objCheckedNames = new List<string>();
 			if (theNodes != null)
 			{
 				foreach (TreeNode theNode in theNodes)
@@ -346,20 +346,20 @@ namespace SelriVel.Migration.Tools
 					{
 						if (((string)theNode.Tag).Equals(Message.StrFileName))
 						{
-							list.Add((string)theNode.Tag);
+							l_objCheckedNames.Add((string)theNode.Tag);
 						}
 						else
 						{
 							string l_strFolderPath = theNode.FullPath.Substring(theNode.FullPath.IndexOf("\\") + 1);
-							list.Add(l_strFolderPath);
+							l_objCheckedNames.Add(l_strFolderPath);
 						}
 					}
 					// Recursion runs whether or not this node is checked, so a checked child under
 					// an unchecked parent is still reported.
-					list.AddRange(CheckedNames(theNode.Nodes));
+					l_objCheckedNames.AddRange(CheckedNames(theNode.Nodes));
 				}
 			}
-			return list;
+			return l_objCheckedNames;
 		}
 
 		public void loadTaskViewControl()
