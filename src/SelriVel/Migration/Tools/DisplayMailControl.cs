@@ -806,8 +806,7 @@ namespace SelriVel.Migration.Tools
 				{
 					taskTempProp.StrStatus = "Pending";
 				}
-				TaskControl objTaskControl = Message.ObjTaskControl;
-				objTaskControl.assignProp(taskTempProp);
+				Message.ObjTaskControl.assignProp(taskTempProp);
 			}
 			catch (Exception value)
 			{
@@ -849,8 +848,7 @@ namespace SelriVel.Migration.Tools
 				contactTempProp.StrPager = p_objSelectedRow.Cells["Pager"].Value.ToString();
 				contactTempProp.StrSpouse = p_objSelectedRow.Cells["SpouseName"].Value.ToString();
 				contactTempProp.StrEmail = p_objSelectedRow.Cells["Email Address"].Value.ToString();
-				ContactControl objContactControl = Message.ObjContactControl;
-				objContactControl.assignValues(contactTempProp);
+				Message.ObjContactControl.assignValues(contactTempProp);
 			}
 			catch (Exception value)
 			{
