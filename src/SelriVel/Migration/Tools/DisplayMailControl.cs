@@ -1101,10 +1101,10 @@ namespace SelriVel.Migration.Tools
 					l_strBody = xmlElement.GetElementsByTagName("OPFMessageCopyBody")[0].InnerText;
 				}
 			}
-			catch (Exception value2)
+			catch (Exception value)
 			{
-				m_objLogFile.Error("DisplayMailControl Class -> readMailFromFile() ::" + value2.Message);
-				m_objLogFile.Error("Stack Strace :: " + value2.StackTrace);
+				m_objLogFile.Error("DisplayMailControl Class -> readMailFromFile() ::" + value.Message);
+				m_objLogFile.Error("Stack Strace :: " + value.StackTrace);
 			}
 			finally
 			{
@@ -1330,10 +1330,10 @@ namespace SelriVel.Migration.Tools
 				trvFolder.ExpandAll();
 				Message.IsFirstNode = true;
 			}
-			catch (Exception value2)
+			catch (Exception value)
 			{
-				m_objLogFile.Error("DisplayMailControl Class -> addFirstNode() ::" + value2.Message);
-				m_objLogFile.Error("Stack Strace :: " + value2.StackTrace);
+				m_objLogFile.Error("DisplayMailControl Class -> addFirstNode() ::" + value.Message);
+				m_objLogFile.Error("Stack Strace :: " + value.StackTrace);
 			}
 		}
 
