@@ -1,25 +1,18 @@
 using SelriVel.Migration.Tools.Properties;
 using log4net;
 using log4net.Config;
-using Microsoft.CSharp;
-using Microsoft.VisualBasic;
 using OLMManager;
-using Redemption;
 using PrinoVex.Gadgets;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OracleClient;
 using System.Diagnostics;
-using System.Globalization;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
-using ZipFileReader;
 
 namespace SelriVel.Migration.Tools
 {
@@ -68,8 +61,6 @@ namespace SelriVel.Migration.Tools
 		private BackgroundWorker backWorkerExport;
 
 		public Panel pnlBody;
-
-		private FieldInfo[] pdfViewerFields;
 
 		private bool busy;
 
@@ -123,7 +114,7 @@ namespace SelriVel.Migration.Tools
 			{
 				if (InvokeRequired)
 				{
-					OnCreateMailGetMime method = (OnCreateMailGetMime)((string MimeString2, string FilePath2) => ObjZipFiledll_MimeStringEvent(MimeString2, FilePath2));
+					OnCreateMailGetMime method = ObjZipFiledll_MimeStringEvent;
 					Invoke(method, MimeString, FilePath);
 				}
 			}
@@ -136,38 +127,38 @@ namespace SelriVel.Migration.Tools
 
 		private void trvFolder_AfterSelect(object sender, TreeViewEventArgs e)
 		{
-			string text = null;
+			string l_strFolderPath = null;
 			DataSet dataSet = null;
 			try
 			{
-				text = trvFolder.SelectedNode.FullPath;
-				if (!text.Equals(Path.GetFileNameWithoutExtension(Message.StrFileName)))
+				l_strFolderPath = trvFolder.SelectedNode.FullPath;
+				if (!l_strFolderPath.Equals(Path.GetFileNameWithoutExtension(Message.StrFileName)))
 				{
 					splitContainerBody.Visible = false;
 					pnlBack.Controls.Clear();
-					text = text.Substring(text.IndexOf('\\') + 1);
-					string text2 = Path.GetFileName(text);
+					l_strFolderPath = l_strFolderPath.Substring(l_strFolderPath.IndexOf('\\') + 1);
+					string l_strFolderName = Path.GetFileName(l_strFolderPath);
 					// The last path segment is kept as the current folder name, cut to 30
 					// characters plus "...." when longer; a 42-character name becomes its first 30
 					// characters followed by "....".
-					if (text2.Length > 30)
+					if (l_strFolderName.Length > 30)
 					{
-						text2 = text2.Substring(0, 30) + "....";
+						l_strFolderName = l_strFolderName.Substring(0, 30) + "....";
 					}
 					AddOLMToDatabase addOLMToDatabase = new AddOLMToDatabase();
-					if (text.Contains(Message.StrCal))
+					if (l_strFolderPath.Contains(Message.StrCal))
 					{
 						Message.bLoadTaskView = false;
 						Message.bLoadContactView = false;
-						Message.StrCurrentFolder = text2;
+						Message.StrCurrentFolder = l_strFolderName;
 						dataSet = addOLMToDatabase.getCalendarInfoFromDB(Message.IntFileId.ToString());
 						loadCalenderInfoToGridView(dataSet);
 					}
-					else if (text.Contains(Message.StrTask))
+					else if (l_strFolderPath.Contains(Message.StrTask))
 					{
 						DataGridViewRow row = null;
 						Message.bLoadContactView = false;
-						Message.StrCurrentFolder = text2;
+						Message.StrCurrentFolder = l_strFolderName;
 						dataSet = addOLMToDatabase.getTaskInfoFromDB(Message.IntFileId.ToString());
 						loadTaskInfoToGridView(dataSet);
 						// The task view control is built only once while bLoadTaskView stays true;
@@ -181,17 +172,17 @@ namespace SelriVel.Migration.Tools
 						row = m_objPagingCntrl.DataGrid.Rows[0];
 						displayTaskToBrowser(row);
 					}
-					else if (text.Contains(Message.StrContact))
+					else if (l_strFolderPath.Contains(Message.StrContact))
 					{
-						Message.StrCurrentFolder = text2;
+						Message.StrCurrentFolder = l_strFolderName;
 						backWorkerContact.RunWorkerAsync();
 					}
 					else
 					{
 						Message.bLoadTaskView = false;
 						Message.bLoadContactView = false;
-						Message.StrCurrentFolder = text2;
-						dataSet = addOLMToDatabase.getEmailsFromFolderPath(text, Message.IntFileId);
+						Message.StrCurrentFolder = l_strFolderName;
+						dataSet = addOLMToDatabase.getEmailsFromFolderPath(l_strFolderPath, Message.IntFileId);
 						loadMailInfoToGridView(dataSet);
 					}
 				}
@@ -314,11 +305,11 @@ namespace SelriVel.Migration.Tools
 					Message.ObjMainForm.toolStripStatuslblName.Text = "File Exported Successfully.";
 					Message.ObjMainForm.toolStripStatuslblName.Visible = true;
 					Message.ObjTimeForExport.Stop();
-					string text = null;
-					text = Message.ObjTimeForExport.Elapsed.TotalMinutes.ToString();
+					string l_strElapsedTime = null;
+					l_strElapsedTime = Message.ObjTimeForExport.Elapsed.TotalMinutes.ToString();
 					// Keeps one digit after the decimal point of the minutes value, e.g. "12.3456"
 					// becomes "12.3Minute". This text is not used further in this method.
-					text = text.Substring(0, text.IndexOf('.') + 2) + "Minute";
+					l_strElapsedTime = l_strElapsedTime.Substring(0, l_strElapsedTime.IndexOf('.') + 2) + "Minute";
 					Util.ShowAlert(Message.StrCompanyName, Message.StrAppName, "Migration Process Completed Successfully. Please find PST file at location " + ((string)p_obj)+".", Choice.OK, IconType.INFORMATION);
 					string fileName = (string)p_obj;
 					Process.Start(fileName);
@@ -346,7 +337,7 @@ namespace SelriVel.Migration.Tools
 
 		private List<string> CheckedNames(TreeNodeCollection theNodes)
 		{
-			List<string> list = new List<string>();
+			List<string> l_objCheckedNames = new List<string>();
 			if (theNodes != null)
 			{
 				foreach (TreeNode theNode in theNodes)
@@ -355,20 +346,20 @@ namespace SelriVel.Migration.Tools
 					{
 						if (((string)theNode.Tag).Equals(Message.StrFileName))
 						{
-							list.Add((string)theNode.Tag);
+							l_objCheckedNames.Add((string)theNode.Tag);
 						}
 						else
 						{
-							string item = theNode.FullPath.Substring(theNode.FullPath.IndexOf("\\") + 1);
-							list.Add(item);
+							string l_strFolderPath = theNode.FullPath.Substring(theNode.FullPath.IndexOf("\\") + 1);
+							l_objCheckedNames.Add(l_strFolderPath);
 						}
 					}
 					// Recursion runs whether or not this node is checked, so a checked child under
 					// an unchecked parent is still reported.
-					list.AddRange(CheckedNames(theNode.Nodes));
+					l_objCheckedNames.AddRange(CheckedNames(theNode.Nodes));
 				}
 			}
-			return list;
+			return l_objCheckedNames;
 		}
 
 		public void loadTaskViewControl()
@@ -398,16 +389,16 @@ namespace SelriVel.Migration.Tools
 
 		private void loadMailInfoToGridView(DataSet f_objDataset)
 		{
-			DataTable dataTable = null;
+			DataTable l_objMailTable = null;
 			DataGridViewRow row = null;
 			try
 			{
 				if (f_objDataset != null && f_objDataset.Tables[0] != null)
 				{
-					dataTable = f_objDataset.Tables[0];
-					dataTable.Columns["MailFrom"].ColumnName = "From";
-					dataTable.Columns["ReceivedTime"].ColumnName = "Received Time";
-					loadPagingControl(dataTable);
+					l_objMailTable = f_objDataset.Tables[0];
+					l_objMailTable.Columns["MailFrom"].ColumnName = "From";
+					l_objMailTable.Columns["ReceivedTime"].ColumnName = "Received Time";
+					loadPagingControl(l_objMailTable);
 					m_objPagingCntrl.DataGrid.Columns["StartOffset"].Visible = false;
 					m_objPagingCntrl.DataGrid.Columns["EndOffset"].Visible = false;
 					m_objPagingCntrl.DataGrid.Columns["hasAttachment"].Visible = false;
@@ -439,16 +430,16 @@ namespace SelriVel.Migration.Tools
 
 		public void loadCalenderInfoToGridView(DataSet p_objDataSet)
 		{
-			DataTable dataTable = null;
+			DataTable l_objCalendarTable = null;
 			try
 			{
 				if (p_objDataSet != null && p_objDataSet.Tables[0] != null)
 				{
-					dataTable = p_objDataSet.Tables[0];
-					dataTable.Columns["EventStartTime"].ColumnName = "Start Time";
-					dataTable.Columns["EventEndTime"].ColumnName = "End Time";
-					LoadCalendarEntries(dataTable);
-					CalendarEventControl c = new CalendarEventControl(Message.ObjLst, dataTable);
+					l_objCalendarTable = p_objDataSet.Tables[0];
+					l_objCalendarTable.Columns["EventStartTime"].ColumnName = "Start Time";
+					l_objCalendarTable.Columns["EventEndTime"].ColumnName = "End Time";
+					LoadCalendarEntries(l_objCalendarTable);
+					CalendarEventControl c = new CalendarEventControl(Message.ObjLst, l_objCalendarTable);
 					c.Dock = DockStyle.Fill;
 					pnlBack.Controls.Clear();
 					pnlBack.Controls.Add(c);
@@ -509,15 +500,15 @@ namespace SelriVel.Migration.Tools
 
 		public void loadTaskInfoToGridView(DataSet p_objDataSet)
 		{
-			DataTable dataTable = null;
+			DataTable l_objTaskTable = null;
 			try
 			{
 				if (p_objDataSet != null && p_objDataSet.Tables[0] != null)
 				{
-					dataTable = p_objDataSet.Tables[0];
-					dataTable.Columns["StartDate"].ColumnName = "Start Date";
-					dataTable.Columns["DueDate"].ColumnName = "Due Date";
-					loadPagingControl(dataTable);
+					l_objTaskTable = p_objDataSet.Tables[0];
+					l_objTaskTable.Columns["StartDate"].ColumnName = "Start Date";
+					l_objTaskTable.Columns["DueDate"].ColumnName = "Due Date";
+					loadPagingControl(l_objTaskTable);
 					pnlBack.Controls.Clear();
 					pnlBack.Controls.Add(splitContainerBody);
 					splitContainerBody.Visible = true;
@@ -538,7 +529,7 @@ namespace SelriVel.Migration.Tools
 
 		public void loadContactInfoToGridView(object p_obj)
 		{
-			DataTable dataTable = null;
+			DataTable l_objContactTable = null;
 			DataSet dataSet = (DataSet)p_obj;
 			try
 			{
@@ -549,8 +540,8 @@ namespace SelriVel.Migration.Tools
 				}
 				else if (dataSet != null && dataSet.Tables[0] != null)
 				{
-					dataTable = dataSet.Tables[0];
-					ContactBaseControl contactBaseControl = new ContactBaseControl(dataTable, 8);
+					l_objContactTable = dataSet.Tables[0];
+					ContactBaseControl contactBaseControl = new ContactBaseControl(l_objContactTable, 8);
 					contactBaseControl.Dock = DockStyle.Fill;
 					contactBaseControl.Visible = true;
 					pnlBack.Controls.Clear();
@@ -726,7 +717,7 @@ namespace SelriVel.Migration.Tools
 		private void displayMailToBrowser(DataGridViewRow p_objSelectedRow)
 		{
 			AddOLMToDatabase addOLMToDatabase = new AddOLMToDatabase();
-			string text = string.Empty;
+			string l_strBody = string.Empty;
 			DataSet dataSet = null;
 			MailTempProp mailTempProp = null;
 			try
@@ -747,24 +738,22 @@ namespace SelriVel.Migration.Tools
 					long emailID = long.Parse(p_objSelectedRow.Cells["EmailID"].Value.ToString());
 					long startOff = long.Parse(p_objSelectedRow.Cells["StartOffset"].Value.ToString());
 					long endOff = long.Parse(p_objSelectedRow.Cells["EndOffset"].Value.ToString());
-					text = readMailDataFromFile(startOff, endOff);
+					l_strBody = readMailDataFromFile(startOff, endOff);
 					dataSet = addOLMToDatabase.getAttachMentInfoFromDB(emailID);
 					if (dataSet != null && dataSet.Tables[0] != null)
 					{
 						foreach (DataRow row in dataSet.Tables[0].Rows)
 						{
-							object obj = row[0];
 							// Names are joined with ", " and the trailing separator trimmed;
 							// "a.pdf, b.doc, " becomes "a.pdf, b.doc".
-							mailTempProp.StrAttachment = mailTempProp.StrAttachment + obj + ", ";
+							mailTempProp.StrAttachment = mailTempProp.StrAttachment + row[0] + ", ";
 						}
-						MailTempProp mailTempProp2 = mailTempProp;
 						char[] trimChars = new char[2]
 						{
 							',',
 							' '
 						};
-						mailTempProp2.StrAttachment = mailTempProp.StrAttachment.TrimEnd(trimChars);
+						mailTempProp.StrAttachment = mailTempProp.StrAttachment.TrimEnd(trimChars);
 					}
 					else
 					{
@@ -775,7 +764,7 @@ namespace SelriVel.Migration.Tools
 					mailTempProp.StrTo = p_objSelectedRow.Cells["To"].Value.ToString();
 					mailTempProp.StrFrom = p_objSelectedRow.Cells["From"].Value.ToString();
 					mailTempProp.StrCc = p_objSelectedRow.Cells["CC"].Value.ToString();
-					mailTempProp.StrBody = text;
+					mailTempProp.StrBody = l_strBody;
 				}
 				Message.ObjMailControl.AssignValues(mailTempProp);
 			}
@@ -791,11 +780,11 @@ namespace SelriVel.Migration.Tools
 			try
 			{
 				TaskTempProp taskTempProp = new TaskTempProp();
-				string text = p_objSelectedRow.Cells["RecPattern"].Value.ToString();
+				string l_strRecPattern = p_objSelectedRow.Cells["RecPattern"].Value.ToString();
 				string strRec = string.Empty;
 				// Only an empty RecPattern gives "No Recurrence"; any other value goes through
 				// readRecurrence.
-				if (text.Equals(""))
+				if (l_strRecPattern.Equals(""))
 				{
 					strRec = "No Recurrence";
 				}
@@ -817,8 +806,7 @@ namespace SelriVel.Migration.Tools
 				{
 					taskTempProp.StrStatus = "Pending";
 				}
-				TaskControl objTaskControl = Message.ObjTaskControl;
-				objTaskControl.assignProp(taskTempProp);
+				Message.ObjTaskControl.assignProp(taskTempProp);
 			}
 			catch (Exception value)
 			{
@@ -832,24 +820,24 @@ namespace SelriVel.Migration.Tools
 			try
 			{
 				ContactTempProp contactTempProp = new ContactTempProp();
-				string text = string.Empty;
-				string empty = string.Empty;
-				text = text + p_objSelectedRow.Cells["BCompany"].Value.ToString() + " ";
-				text = text + p_objSelectedRow.Cells["BusinessTitle"].Value.ToString() + " ";
-				text = text + p_objSelectedRow.Cells["Baddr"].Value.ToString() + " ";
-				text = text + p_objSelectedRow.Cells["BCity"].Value.ToString() + " ";
-				text = text + p_objSelectedRow.Cells["BState"].Value.ToString() + " ";
-				text = text + p_objSelectedRow.Cells["BCountry"].Value.ToString() + " ";
-				text = text + p_objSelectedRow.Cells["BZipCode"].Value.ToString() + " ";
-				text = text + p_objSelectedRow.Cells["BFax"].Value.ToString() + " ";
-				text += p_objSelectedRow.Cells["Bhome"].Value.ToString();
-				contactTempProp.StrBAddr1 = text;
-				empty += p_objSelectedRow.Cells["HAddr"].Value.ToString() + " ";
-				empty += p_objSelectedRow.Cells["HCity"].Value.ToString() + " ";
-				empty += p_objSelectedRow.Cells["HState"].Value.ToString() + " ";
-				empty += p_objSelectedRow.Cells["HCountry"].Value.ToString() + " ";
-				empty += p_objSelectedRow.Cells["HZipCode"].Value.ToString();
-				contactTempProp.StrHAddr1 = empty;
+				string l_strBusinessAddress = string.Empty;
+				string l_strHomeAddress = string.Empty;
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["BCompany"].Value.ToString() + " ";
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["BusinessTitle"].Value.ToString() + " ";
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["Baddr"].Value.ToString() + " ";
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["BCity"].Value.ToString() + " ";
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["BState"].Value.ToString() + " ";
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["BCountry"].Value.ToString() + " ";
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["BZipCode"].Value.ToString() + " ";
+				l_strBusinessAddress = l_strBusinessAddress + p_objSelectedRow.Cells["BFax"].Value.ToString() + " ";
+				l_strBusinessAddress += p_objSelectedRow.Cells["Bhome"].Value.ToString();
+				contactTempProp.StrBAddr1 = l_strBusinessAddress;
+				l_strHomeAddress += p_objSelectedRow.Cells["HAddr"].Value.ToString() + " ";
+				l_strHomeAddress += p_objSelectedRow.Cells["HCity"].Value.ToString() + " ";
+				l_strHomeAddress += p_objSelectedRow.Cells["HState"].Value.ToString() + " ";
+				l_strHomeAddress += p_objSelectedRow.Cells["HCountry"].Value.ToString() + " ";
+				l_strHomeAddress += p_objSelectedRow.Cells["HZipCode"].Value.ToString();
+				contactTempProp.StrHAddr1 = l_strHomeAddress;
 				contactTempProp.StrAnni = p_objSelectedRow.Cells["Annivarsary"].Value.ToString();
 				contactTempProp.StrBirth = p_objSelectedRow.Cells["BirthDay"].Value.ToString();
 				contactTempProp.StrCell = p_objSelectedRow.Cells["CellPhone"].Value.ToString();
@@ -860,8 +848,7 @@ namespace SelriVel.Migration.Tools
 				contactTempProp.StrPager = p_objSelectedRow.Cells["Pager"].Value.ToString();
 				contactTempProp.StrSpouse = p_objSelectedRow.Cells["SpouseName"].Value.ToString();
 				contactTempProp.StrEmail = p_objSelectedRow.Cells["Email Address"].Value.ToString();
-				ContactControl objContactControl = Message.ObjContactControl;
-				objContactControl.assignValues(contactTempProp);
+				Message.ObjContactControl.assignValues(contactTempProp);
 			}
 			catch (Exception value)
 			{
@@ -872,115 +859,115 @@ namespace SelriVel.Migration.Tools
 
 		public string readRecurrence(ref DataGridViewRow p_objSelectedRow)
 		{
-			string text = string.Empty;
-			string text2 = string.Empty;
-			string empty = string.Empty;
-			string empty2 = string.Empty;
-			string empty3 = string.Empty;
-			string text3 = string.Empty;
-			string text4 = string.Empty;
-			string text5 = string.Empty;
+			string l_strRecurrence = string.Empty;
+			string l_strPattern = string.Empty;
+			string l_strDays = string.Empty;
+			string l_strMonth = string.Empty;
+			string l_strDayOfMonth = string.Empty;
+			string l_strStartDate = string.Empty;
+			string l_strWeek = string.Empty;
+			string l_strEndDate = string.Empty;
 			try
 			{
-				text2 = p_objSelectedRow.Cells["RecPattern"].Value.ToString();
-				text3 = p_objSelectedRow.Cells["RecStartDate"].Value.ToString();
-				text5 = p_objSelectedRow.Cells["RecEndDate"].Value.ToString();
-				switch (text2)
+				l_strPattern = p_objSelectedRow.Cells["RecPattern"].Value.ToString();
+				l_strStartDate = p_objSelectedRow.Cells["RecStartDate"].Value.ToString();
+				l_strEndDate = p_objSelectedRow.Cells["RecEndDate"].Value.ToString();
+				switch (l_strPattern)
 				{
 				case "Daily":
-					text = "Occurs Daily from ";
+					l_strRecurrence = "Occurs Daily from ";
 					break;
 				case "Weekly":
-					empty = p_objSelectedRow.Cells["Days"].Value.ToString();
-					text = "Occurs Weekly on " + empty + " from ";
+					l_strDays = p_objSelectedRow.Cells["Days"].Value.ToString();
+					l_strRecurrence = "Occurs Weekly on " + l_strDays + " from ";
 					break;
 				case "Absolute Monthly":
-					empty3 = p_objSelectedRow.Cells["DayOfMonth"].Value.ToString();
-					text = "Occurs every month of date " + empty3 + " from ";
+					l_strDayOfMonth = p_objSelectedRow.Cells["DayOfMonth"].Value.ToString();
+					l_strRecurrence = "Occurs every month of date " + l_strDayOfMonth + " from ";
 					break;
 				case "Relative Monthly":
-					text4 = p_objSelectedRow.Cells["Week"].Value.ToString();
-					text4 = getWeekFromNumber(text4);
-					empty = p_objSelectedRow.Cells["Days"].Value.ToString();
-					text = "Occurs every " + empty + " of " + text4 + " week from ";
+					l_strWeek = p_objSelectedRow.Cells["Week"].Value.ToString();
+					l_strWeek = getWeekFromNumber(l_strWeek);
+					l_strDays = p_objSelectedRow.Cells["Days"].Value.ToString();
+					l_strRecurrence = "Occurs every " + l_strDays + " of " + l_strWeek + " week from ";
 					break;
 				case "Absolute Yearly":
-					empty2 = p_objSelectedRow.Cells["Months"].Value.ToString();
-					empty3 = p_objSelectedRow.Cells["DayOfMonth"].Value.ToString();
-					empty2 = getMonthFromID(empty2);
-					text = "Occurs every " + empty2 + " on " + empty3 + " from ";
+					l_strMonth = p_objSelectedRow.Cells["Months"].Value.ToString();
+					l_strDayOfMonth = p_objSelectedRow.Cells["DayOfMonth"].Value.ToString();
+					l_strMonth = getMonthFromID(l_strMonth);
+					l_strRecurrence = "Occurs every " + l_strMonth + " on " + l_strDayOfMonth + " from ";
 					break;
 				case "Relative Yearly":
-					empty2 = p_objSelectedRow.Cells["Months"].Value.ToString();
-					empty = p_objSelectedRow.Cells["Days"].Value.ToString();
-					text4 = p_objSelectedRow.Cells["Week"].Value.ToString();
-					text4 = getWeekFromNumber(text4);
-					empty2 = getMonthFromID(empty2);
-					text = "Occurs every " + empty + " of " + text4 + " week of " + empty2 + " from ";
+					l_strMonth = p_objSelectedRow.Cells["Months"].Value.ToString();
+					l_strDays = p_objSelectedRow.Cells["Days"].Value.ToString();
+					l_strWeek = p_objSelectedRow.Cells["Week"].Value.ToString();
+					l_strWeek = getWeekFromNumber(l_strWeek);
+					l_strMonth = getMonthFromID(l_strMonth);
+					l_strRecurrence = "Occurs every " + l_strDays + " of " + l_strWeek + " week of " + l_strMonth + " from ";
 					break;
 				}
-				text = text + text3 + " To " + text5;
+				l_strRecurrence = l_strRecurrence + l_strStartDate + " To " + l_strEndDate;
 			}
 			catch (Exception value)
 			{
 				m_objLogFile.Error("DisplayMailControl Class -> readRecurrence() ::" + value.Message);
 				m_objLogFile.Error("Stack Strace :: " + value.StackTrace);
 			}
-			return text;
+			return l_strRecurrence;
 		}
 
 		public string readRecurrence(DataRow p_objSelectedRow)
 		{
-			string text = string.Empty;
-			string text2 = string.Empty;
-			string text3 = string.Empty;
-			string empty = string.Empty;
-			string empty2 = string.Empty;
-			string text4 = string.Empty;
-			string text5 = string.Empty;
-			string text6 = string.Empty;
+			string l_strRecurrence = string.Empty;
+			string l_strPattern = string.Empty;
+			string l_strDays = string.Empty;
+			string l_strMonth = string.Empty;
+			string l_strDayOfMonth = string.Empty;
+			string l_strStartDate = string.Empty;
+			string l_strWeek = string.Empty;
+			string l_strEndDate = string.Empty;
 			try
 			{
-				text2 = p_objSelectedRow["RecPattern"].ToString();
-				text4 = p_objSelectedRow["RecStartDate"].ToString();
-				text6 = p_objSelectedRow["RecEndDate"].ToString();
-				switch (text2)
+				l_strPattern = p_objSelectedRow["RecPattern"].ToString();
+				l_strStartDate = p_objSelectedRow["RecStartDate"].ToString();
+				l_strEndDate = p_objSelectedRow["RecEndDate"].ToString();
+				switch (l_strPattern)
 				{
 				case "Daily":
-					text = "Occurs Daily from ";
+					l_strRecurrence = "Occurs Daily from ";
 					break;
 				case "Weekly":
-					text3 = p_objSelectedRow["Days"].ToString();
-					text = "Occurs Weekly on " + text3 + " from ";
+					l_strDays = p_objSelectedRow["Days"].ToString();
+					l_strRecurrence = "Occurs Weekly on " + l_strDays + " from ";
 					break;
 				case "Absolute Monthly":
-					empty2 = p_objSelectedRow["DayOfMonth"].ToString();
-					text = "Occurs every month of date " + empty2 + " from ";
+					l_strDayOfMonth = p_objSelectedRow["DayOfMonth"].ToString();
+					l_strRecurrence = "Occurs every month of date " + l_strDayOfMonth + " from ";
 					break;
 				case "Relative Monthly":
-					text5 = p_objSelectedRow["Week"].ToString();
-					text5 = getWeekFromNumber(text5);
-					text3 = p_objSelectedRow["Days"].ToString();
-					text = "Occurs every " + text3 + " of " + text5 + " week from ";
+					l_strWeek = p_objSelectedRow["Week"].ToString();
+					l_strWeek = getWeekFromNumber(l_strWeek);
+					l_strDays = p_objSelectedRow["Days"].ToString();
+					l_strRecurrence = "Occurs every " + l_strDays + " of " + l_strWeek + " week from ";
 					break;
 				case "Absolute Yearly":
-					empty = p_objSelectedRow["Months"].ToString();
-					empty2 = p_objSelectedRow["DayOfMonth"].ToString();
-					empty = getMonthFromID(empty);
-					text = "Occurs every " + empty + " on " + empty2 + " from ";
+					l_strMonth = p_objSelectedRow["Months"].ToString();
+					l_strDayOfMonth = p_objSelectedRow["DayOfMonth"].ToString();
+					l_strMonth = getMonthFromID(l_strMonth);
+					l_strRecurrence = "Occurs every " + l_strMonth + " on " + l_strDayOfMonth + " from ";
 					break;
 				case "Relative Yearly":
-					empty = p_objSelectedRow["Months"].ToString();
-					text3 = p_objSelectedRow["Days"].ToString();
-					text5 = p_objSelectedRow["Week"].ToString();
-					text5 = getWeekFromNumber(text5);
-					empty = getMonthFromID(empty);
-					text = "Occurs every " + text3 + " of " + text5 + " week of " + empty + " from ";
+					l_strMonth = p_objSelectedRow["Months"].ToString();
+					l_strDays = p_objSelectedRow["Days"].ToString();
+					l_strWeek = p_objSelectedRow["Week"].ToString();
+					l_strWeek = getWeekFromNumber(l_strWeek);
+					l_strMonth = getMonthFromID(l_strMonth);
+					l_strRecurrence = "Occurs every " + l_strDays + " of " + l_strWeek + " week of " + l_strMonth + " from ";
 					break;
 				}
-				if (text4 != "" && text6 != "")
+				if (l_strStartDate != "" && l_strEndDate != "")
 				{
-					text = text + text4 + " To " + text6;
+					l_strRecurrence = l_strRecurrence + l_strStartDate + " To " + l_strEndDate;
 				}
 			}
 			catch (Exception value)
@@ -988,54 +975,54 @@ namespace SelriVel.Migration.Tools
 				m_objLogFile.Error("DisplayMailControl Class -> readRecurrence() ::" + value.Message);
 				m_objLogFile.Error("Stack Strace :: " + value.StackTrace);
 			}
-			return text;
+			return l_strRecurrence;
 		}
 
 		public string getMonthFromID(string p_strMonthId)
 		{
-			string empty = string.Empty;
+			string l_strMonth = string.Empty;
 			try
 			{
 				switch (p_strMonthId)
 				{
 				case "1":
-					empty = "January";
+					l_strMonth = "January";
 					break;
 				case "2":
-					empty = "February";
+					l_strMonth = "February";
 					break;
 				case "3":
-					empty = "March";
+					l_strMonth = "March";
 					break;
 				case "4":
-					empty = "April";
+					l_strMonth = "April";
 					break;
 				case "5":
-					empty = "May";
+					l_strMonth = "May";
 					break;
 				case "6":
-					empty = "June";
+					l_strMonth = "June";
 					break;
 				case "7":
-					empty = "July";
+					l_strMonth = "July";
 					break;
 				case "8":
-					empty = "August";
+					l_strMonth = "August";
 					break;
 				case "9":
-					empty = "September";
+					l_strMonth = "September";
 					break;
 				case "10":
-					empty = "October";
+					l_strMonth = "October";
 					break;
 				case "11":
-					empty = "November";
+					l_strMonth = "November";
 					break;
 				case "12":
-					empty = "December";
+					l_strMonth = "December";
 					break;
 				default:
-					empty = "No Month";
+					l_strMonth = "No Month";
 					break;
 				}
 			}
@@ -1044,30 +1031,30 @@ namespace SelriVel.Migration.Tools
 				m_objLogFile.Error("DisplayMailControl Class -> getMonthFromID() ::" + value.Message);
 				m_objLogFile.Error("Stack Strace :: " + value.StackTrace);
 			}
-			return empty;
+			return l_strMonth;
 		}
 
 		public string getWeekFromNumber(string p_strWeek)
 		{
-			string empty = string.Empty;
+			string l_strWeek = string.Empty;
 			try
 			{
 				switch (p_strWeek)
 				{
 				case "1":
-					empty = "first";
+					l_strWeek = "first";
 					break;
 				case "2":
-					empty = "second";
+					l_strWeek = "second";
 					break;
 				case "3":
-					empty = "third";
+					l_strWeek = "third";
 					break;
 				case "4":
-					empty = "fourth";
+					l_strWeek = "fourth";
 					break;
 				case "5":
-					empty = "last";
+					l_strWeek = "last";
 					break;
 				}
 			}
@@ -1076,13 +1063,13 @@ namespace SelriVel.Migration.Tools
 				m_objLogFile.Error("DisplayMailControl Class -> getWeekFromNumber() ::" + value.Message);
 				m_objLogFile.Error("Stack Strace :: " + value.StackTrace);
 			}
-			return empty;
+			return l_strWeek;
 		}
 
 		public string readMailDataFromFile(long p_startOff, long p_endOff)
 		{
-			string text = string.Empty;
-			string empty = string.Empty;
+			string l_strXml = string.Empty;
+			string l_strBody = string.Empty;
 			FileStream fileStream = null;
 			BinaryReader binaryReader = null;
 			XmlDocument xmlDocument = new XmlDocument();
@@ -1093,31 +1080,31 @@ namespace SelriVel.Migration.Tools
 			{
 				if (p_startOff == 0L && p_endOff == 0L)
 				{
-					return empty;
+					return l_strBody;
 				}
 				fileStream = new FileStream(Message.StrFileName, FileMode.Open, FileAccess.Read);
 				binaryReader = new BinaryReader(fileStream);
 				fileStream.Seek(p_startOff, SeekOrigin.Begin);
 				// Length is end minus start; offsets 100 and 350 read 250 bytes starting at byte
 				// 100.
-				long num = p_endOff - p_startOff;
-				byte[] value = new byte[num];
-				value = binaryReader.ReadBytes((int)num);
-				text = Encoding.UTF8.GetString(value);
-				xmlDocument.LoadXml(text);
+				long l_lngLength = p_endOff - p_startOff;
+				byte[] l_bytData = new byte[l_lngLength];
+				l_bytData = binaryReader.ReadBytes((int)l_lngLength);
+				l_strXml = Encoding.UTF8.GetString(l_bytData);
+				xmlDocument.LoadXml(l_strXml);
 				// Only the first "email" element is read; the cast assumes it exists, and a
 				// missing one ends in the catch with an empty result.
 				XmlNode xmlNode = xmlDocument.GetElementsByTagName("email")[0];
 				XmlElement xmlElement = (XmlElement)xmlNode;
 				if (xmlElement.GetElementsByTagName("OPFMessageCopyBody")[0] != null)
 				{
-					empty = xmlElement.GetElementsByTagName("OPFMessageCopyBody")[0].InnerText;
+					l_strBody = xmlElement.GetElementsByTagName("OPFMessageCopyBody")[0].InnerText;
 				}
 			}
-			catch (Exception value2)
+			catch (Exception value)
 			{
-				m_objLogFile.Error("DisplayMailControl Class -> readMailFromFile() ::" + value2.Message);
-				m_objLogFile.Error("Stack Strace :: " + value2.StackTrace);
+				m_objLogFile.Error("DisplayMailControl Class -> readMailFromFile() ::" + value.Message);
+				m_objLogFile.Error("Stack Strace :: " + value.StackTrace);
 			}
 			finally
 			{
@@ -1132,7 +1119,7 @@ namespace SelriVel.Migration.Tools
 					fileStream.Close();
 				}
 			}
-			return empty;
+			return l_strBody;
 		}
 
 		public void visibleControls()
@@ -1151,15 +1138,15 @@ namespace SelriVel.Migration.Tools
 				m_bImageFirstTime = false;
 				p_objGridview.Columns[" "].DisplayIndex = 0;
 				p_objGridview.Columns[" "].Width = 20;
-				foreach (DataGridViewRow item in (IEnumerable)p_objGridview.Rows)
+				foreach (DataGridViewRow l_objRow in p_objGridview.Rows)
 				{
-					if (item.Cells["hasAttachment"].Value.ToString() == "1")
+					if (l_objRow.Cells["hasAttachment"].Value.ToString() == "1")
 					{
-						item.Cells[" "].Value = Resources.Attachment;
+						l_objRow.Cells[" "].Value = Resources.Attachment;
 					}
 					else
 					{
-						item.Cells[" "].Value = Resources.blank;
+						l_objRow.Cells[" "].Value = Resources.blank;
 					}
 				}
 			}
@@ -1174,8 +1161,7 @@ namespace SelriVel.Migration.Tools
 		{
 			try
 			{
-				string text = p_FolderName;
-				switch (text)
+				switch (p_FolderName)
 				{
 				case "Inbox":
 					p_treeNode.ImageIndex = 1;
@@ -1226,7 +1212,7 @@ namespace SelriVel.Migration.Tools
 		{
 			try
 			{
-				string p_strFolderPath = (string)p_obj;
+				string l_strFolderPath = (string)p_obj;
 				TreeNode treeNode = null;
 				if (!Message.IsFirstNode)
 				{
@@ -1237,14 +1223,14 @@ namespace SelriVel.Migration.Tools
 					trvFolder.ExpandAll();
 					trvFolder.Nodes.Add(treeNode);
 					trvFolder.ExpandAll();
-					generateTreeView(p_strFolderPath, ref treeNode);
+					generateTreeView(l_strFolderPath, ref treeNode);
 					Message.IsFirstNode = true;
 				}
 				else
 				{
 					treeNode = trvFolder.Nodes[0];
 					trvFolder.ExpandAll();
-					generateTreeView(p_strFolderPath, ref treeNode);
+					generateTreeView(l_strFolderPath, ref treeNode);
 					trvFolder.ExpandAll();
 				}
 				trvFolder.Refresh();
@@ -1258,7 +1244,7 @@ namespace SelriVel.Migration.Tools
 
 		public void generateTreeView(string p_strFolderPath, ref TreeNode p_FirstNode)
 		{
-			string[] array = null;
+			string[] l_strSegments = null;
 			char[] separator = new char[1]
 			{
 				'\\'
@@ -1269,42 +1255,41 @@ namespace SelriVel.Migration.Tools
 				{
 					// RemoveEmptyEntries drops the empty pieces from leading, trailing or doubled
 					// backslashes, so "\Inbox\\Work\" still yields two levels.
-					array = p_strFolderPath.Split(separator, StringSplitOptions.RemoveEmptyEntries);
+					l_strSegments = p_strFolderPath.Split(separator, StringSplitOptions.RemoveEmptyEntries);
 				}
 				else
 				{
-					array = new string[1]
+					l_strSegments = new string[1]
 					{
 						p_strFolderPath
 					};
 				}
-				TreeNode treeNode = null;
-				string[] array2 = array;
-				foreach (string text in array2)
+				TreeNode l_objCurrentNode = null;
+				foreach (string l_strSegment in l_strSegments)
 				{
-					TreeNode treeNode2 = new TreeNode(text);
-					treeNode2.Tag = text;
-					treeNode2.Name = text;
-					setImageIndex(ref treeNode2, text);
+					TreeNode l_objNewNode = new TreeNode(l_strSegment);
+					l_objNewNode.Tag = l_strSegment;
+					l_objNewNode.Name = l_strSegment;
+					setImageIndex(ref l_objNewNode, l_strSegment);
 					// The first segment hangs off the root; the Add is skipped when a node with
 					// that key already exists, and the lookup below then finds either the new or
 					// the old node.
-					if (treeNode == null)
+					if (l_objCurrentNode == null)
 					{
-						if (!p_FirstNode.Nodes.ContainsKey(text))
+						if (!p_FirstNode.Nodes.ContainsKey(l_strSegment))
 						{
-							p_FirstNode.Nodes.Add(treeNode2);
+							p_FirstNode.Nodes.Add(l_objNewNode);
 						}
-						treeNode = p_FirstNode.Nodes[p_FirstNode.Nodes.IndexOfKey(text)];
+						l_objCurrentNode = p_FirstNode.Nodes[p_FirstNode.Nodes.IndexOfKey(l_strSegment)];
 					}
-					else if (!treeNode.Nodes.ContainsKey(text))
+					else if (!l_objCurrentNode.Nodes.ContainsKey(l_strSegment))
 					{
-						treeNode.Nodes.Add(treeNode2);
-						treeNode = treeNode2;
+						l_objCurrentNode.Nodes.Add(l_objNewNode);
+						l_objCurrentNode = l_objNewNode;
 					}
 					else
 					{
-						treeNode = treeNode.Nodes[treeNode.Nodes.IndexOfKey(text)];
+						l_objCurrentNode = l_objCurrentNode.Nodes[l_objCurrentNode.Nodes.IndexOfKey(l_strSegment)];
 					}
 				}
 			}
@@ -1317,12 +1302,12 @@ namespace SelriVel.Migration.Tools
 
 		private void backWorkerContact_DoWork(object sender, DoWorkEventArgs e)
 		{
-			DataSet p_objDataSet = null;
+			DataSet l_objDataSet = null;
 			AddOLMToDatabase addOLMToDatabase = new AddOLMToDatabase();
 			try
 			{
-				p_objDataSet = addOLMToDatabase.getContactInfoFromDB(Message.IntFileId.ToString());
-				loadContactInfoToGridView(p_objDataSet);
+				l_objDataSet = addOLMToDatabase.getContactInfoFromDB(Message.IntFileId.ToString());
+				loadContactInfoToGridView(l_objDataSet);
 			}
 			catch (Exception value)
 			{
@@ -1333,22 +1318,22 @@ namespace SelriVel.Migration.Tools
 
 		public void addFirstNode()
 		{
-			TreeNode value = new TreeNode();
+			TreeNode l_objRootNode = new TreeNode();
 			try
 			{
-				value = new TreeNode(Path.GetFileNameWithoutExtension(m_strFileName));
-				value.Name = Path.GetFileNameWithoutExtension(m_strFileName);
-				value.Tag = m_strFileName;
-				value.ImageIndex = 0;
+				l_objRootNode = new TreeNode(Path.GetFileNameWithoutExtension(m_strFileName));
+				l_objRootNode.Name = Path.GetFileNameWithoutExtension(m_strFileName);
+				l_objRootNode.Tag = m_strFileName;
+				l_objRootNode.ImageIndex = 0;
 				trvFolder.ExpandAll();
-				trvFolder.Nodes.Add(value);
+				trvFolder.Nodes.Add(l_objRootNode);
 				trvFolder.ExpandAll();
 				Message.IsFirstNode = true;
 			}
-			catch (Exception value2)
+			catch (Exception value)
 			{
-				m_objLogFile.Error("DisplayMailControl Class -> addFirstNode() ::" + value2.Message);
-				m_objLogFile.Error("Stack Strace :: " + value2.StackTrace);
+				m_objLogFile.Error("DisplayMailControl Class -> addFirstNode() ::" + value.Message);
+				m_objLogFile.Error("Stack Strace :: " + value.StackTrace);
 			}
 		}
 
